@@ -1,0 +1,6 @@
+namespace Com.Lanvevex.Iddk.Android
+{
+	public partial class Iddk2000Apis
+	{
+	}
+}
