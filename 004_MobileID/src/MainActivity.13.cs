@@ -19,7 +19,7 @@ using Android.Views.Animations;
 
 namespace MobileID
 {
-    public partial class MainActivity : ListActivity, Common.IDismissCallbacks
+    public partial class MainActivity : ListActivity, IDismissCallbacks
     {
         public partial class InitTask : AsyncTask<string, int, int>
         {

@@ -20,119 +20,8 @@ using Android.Support.V4.Content;
 
 namespace MobileID
 {
-    [Activity(Label = "MobileID", MainLauncher = true, Icon = "@drawable/ic_launcher", Theme = "@style/AppTheme", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize, ScreenOrientation = ScreenOrientation.Portrait, Name = "MobileID.MobileID.MainActivity")]
-    [Obsolete]
     public partial class MainActivity : ListActivity, IDismissCallbacks
     {
-        private AppPreferences m_oAppPreferences;
-
-        private const int ACTIVITYFRREASON = 0x11;
-        private const int ACTIVITYENROLLFINGER = 0x14;
-
-        private string m_sURL;
-
-        private bool m_bUsePhotoCaptureActivityInsteadOfNativeActivity;
-
-        private string m_sUsername;
-        private bool m_bTwoFinger;
-
-        private bool m_bInitialSetupFinishing;
-
-        private bool m_bSkipLogin;
-        private string m_sSkipLoginUsername;
-
-        private bool m_bRememberLastUsername;
-
-        private bool m_bNoPassword;
-        private bool m_bPasswordForEnrollOnly;
-        private bool m_bADFS;
-        private string m_sADFSURL;
-        private string m_sADFSURLReplaceValue;
-        private bool m_bADFSLogout;
-        private bool m_bADFSExternalBrowser;
-
-        private bool m_bRequireUserFinger;
-        private bool m_bAllowUserFingerEnroll;
-        private string m_sUserAllowedFingers;
-
-        private bool m_bHideNameColumn;
-        private bool m_bShowDateColumn;
-        private bool m_bShowFRScoreColumn;
-        private bool m_bShowIrisScoreColumn;
-
-        private DateTime m_dLastActivity;
-
-        private int m_iNumResultTypes;
-        private string[] m_sResultTypes;
-        private int m_iIrisNumResultTypes;
-        private string[] m_sIrisResultTypes;
-
-        private bool m_bRFP;
-        private string[] m_sRFPs;
-        private string m_sRFP;
-
-        private bool m_bFRReasonsFreeText;
-        private string m_sFRReasonsFreeTextPrompt;
-        private string[] m_sFRReasons;
-
-        private ListView m_lvTransactions;
-        private LinearLayout m_oLayoutColHeaders;
-        private string m_sCacheName;
-        private const int ACTIVITYPROBEPHOTOACTIVITY = 29;
-
-        private TextView m_txtStatusMessage;
-        private TextView m_txtRFP;
-        private TextView m_txtRFPPrompt;
-        private Spinner m_spinRFP;
-
-        private LinearLayout m_oLayoutOldUIButtons;
-        private LinearLayout m_oLayoutNewUIButtons;
-        private Button m_btnCaptureOneFP;
-        private Button m_btnCaptureOneFR;
-        private Button m_btnCaptureOneIris;
-        private Button m_btnCaptureOneEnroll;
-        private ImageButton m_imgbtnCaptureOneFP;
-        private ImageButton m_imgbtnCaptureOneFR;
-        private ImageButton m_imgbtnCaptureOneIris;
-        private ImageButton m_imgbtnCaptureOneEnroll;
-
-        private Android.Widget.Space m_space1;
-        private Android.Widget.Space m_space2;
-        private Android.Widget.Space m_space3;
-        private Android.Widget.Space m_space4;
-        private Android.Widget.Space m_space5;
-
-        private Android.App.ActionBar.Tab m_oFPTab;
-        private Android.App.ActionBar.Tab m_oFRTab;
-        private Android.App.ActionBar.Tab m_oIrisTab;
-        private Android.App.ActionBar.Tab m_oEnrollTab;
-        private RetrieveUserConfigTask m_oRetrieveUserConfigTask;
-
-        private TransactionAdapter m_oAdapterFP;
-        private TransactionFRAdapter m_oAdapterFR;
-        private TransactionIrisAdapter m_oAdapterIris;
-        private TransactionEnrollAdapter m_oAdapterEnroll;
-
-        private string m_sLastError;
-
-        private bool m_bNewUI;
-
-        private bool m_bFR;
-        private bool m_bIris;
-
-        private string m_sFRColumnHeader;
-        private string m_sSwitchToFPText;
-        private string m_sFRCaptureButtonText;
-
-        private string m_sIrisCaptureButtonText;
-        private string m_sSwitchToFRText;
-        private string m_sSwitchToIrisText;
-        private string m_sFPCaptureButtonText;
-
-        private bool m_bEnroll;
-        private string m_sEnrollColumnHeader;
-        private string m_sSwitchToEnrollText;
-        private string m_sEnrollCaptureButtonText;
 
         /// <summary>
         /// Rebuilds the main screen for whichever view (FP, FR, Iris or Enroll) the preferences
@@ -924,6 +813,5 @@ namespace MobileID
             return 0;
         }
 
-        private const int ACTIVITYDEVICETYPEPROMPT_Login = 0x47;
     }
 }

@@ -180,18 +180,18 @@ namespace MobileID
         private bool m_bRetrieveUserConfiguration;
 
         // Fingers that are allowed 
-        private int m_iFinger1, m_iFinger2;
+        private int m_iFinger1 = -1, m_iFinger2 = -1;
         /// <summary>
         /// Holds the allowed fingers as text, next to the numeric m_iFinger1 and m_iFinger2.
         /// </summary>
-        private string m_sAllowedFingers;
+        private string m_sAllowedFingers = "";
 
         // Indicates that we should skip login
         private bool m_bSkipLogin;
         /// <summary>
         /// Used only together with m_bSkipLogin.
         /// </summary>
-        private string m_sSkipLoginUsername;
+        private string m_sSkipLoginUsername = "";
 
         // Indicates that we should remember last username
         private bool m_bRememberLastUsername;
@@ -229,23 +229,23 @@ namespace MobileID
         private bool m_bUserFingerEnrollSkipVerify;
 
         // The number of required finger prints to login
-        private int m_iNumRequiredUserEnrolledFingers;
+        private int m_iNumRequiredUserEnrolledFingers = -1;
 
         // Holds the user's allowed finger's from the CJIS data: S1 or S2
-        private string m_sUserAllowedFingers;
+        private string m_sUserAllowedFingers = "";
 
         // Indicates that an enabled device must register and may not have a network connection.
         private bool m_bRegisterMachineOnly;
 
         // Custom device registration instructions if the application is pending or registered.
-        private string m_sCustomDeviceRegistrationErrorMessage;
+        private string m_sCustomDeviceRegistrationErrorMessage = "";
         /// <summary>
         /// The pending-state counterpart of m_sCustomDeviceRegistrationErrorMessage.
         /// </summary>
-        private string m_sCustomDeviceRegistrationPendingMessage;
+        private string m_sCustomDeviceRegistrationPendingMessage = "";
 
         // A custom message displayed in the user notification bar.
-        private string m_sUserNotification;
+        private string m_sUserNotification = "";
 
         // Indicates that we search the send queue and not the retained history database if true
         private bool m_bSearchQueue;
@@ -475,11 +475,11 @@ namespace MobileID
         private string m_sCacheName;
 
         // Maximum dimensions of selected images for image review screens.  Corrects iPhone / iPad screen dimension issues.
-        private int m_iNewProbeMaxWidth;
+        private int m_iNewProbeMaxWidth = -1;
         /// <summary>
         /// Paired with m_iNewProbeMaxWidth as the limits for images on the review screens.
         /// </summary>
-        private int m_iNewProbeMaxHeight;
+        private int m_iNewProbeMaxHeight = -1;
 
         // Objects for the appearance of the 'hidden' progress bar which shows while sending.
         private ProgressBar m_oProgressBar;
@@ -648,7 +648,7 @@ namespace MobileID
         private bool m_bIrisScannerFound;
 
         // How many seconds of idle power on a SICUIB device to shutdown its fingerprint scanner.
-        private int m_iSICUIBShutdownDelaySeconds;
+        private int m_iSICUIBShutdownDelaySeconds = Common.SICUIBDELAYSHUTDOWN;
 
         // Indicates whether we may or may not shut down the fingerprint scanner ever (i.e., I think some devices leave power on, but later versions get it wrong).
         private bool m_bSICUIB301SkipShutdown;
@@ -671,16 +671,16 @@ namespace MobileID
         private int m_iSICUIBBatteryCurrentVoltageDisplay;
 
         // How many seconds to keep power on for fingerprint scanners in standby mode.
-        private int m_iSICUIB301NumSecondsLeaveFPPoweredOn;
+        private int m_iSICUIB301NumSecondsLeaveFPPoweredOn = Common.SICUIBNUMSECONDSLEAVEFPPOWEREDON;
 
         // How many seconds to keep power on for iris scanners in standby mode.
-        private int m_iSICUIB301NumSecondsLeaveIrisPoweredOn;
+        private int m_iSICUIB301NumSecondsLeaveIrisPoweredOn = Common.SICUIBNUMSECONDSLEAVEIRISPOWEREDON;
 
         // If doing a SICUIB fingerprint scan, this flag will disable the display of startup messages when the device battery is low.
         private bool m_bSICUIB301LowBatteryStartupMsg;
 
         // Customize the startup message on a low battery with the following next three strings.
-        private string m_sSICUIB301LowBatteryStartupMsgTitle;
+        private string m_sSICUIB301LowBatteryStartupMsgTitle = "Low Battery Warning";
         /// <summary>
         /// Custom startup message shown when the battery is low. The title is in
         /// m_sSICUIB301LowBatteryStartupMsgTitle.
@@ -688,7 +688,7 @@ namespace MobileID
         private string m_sSICUIB301LowBatteryStartupMsg;
 
         // Percentage power for the app to present a low battery dialog on startup.
-        private int m_iSICUIB301LowBatteryStartupThreshold;
+        private int m_iSICUIB301LowBatteryStartupThreshold = -1;
 
         // The fingerprint scanner object: this is now a MobileID (plus) component
         public static IdentiFiDevice m_oIdentiFIDevice;
@@ -741,38 +741,38 @@ namespace MobileID
         private string m_sIrisURL;
 
         // Holds the FR ListView Column Header's custom message.
-        private string m_sFRColumnHeader;
+        private string m_sFRColumnHeader = "FR";
         // Holds the Iris ListView Column Header's custom message.
-        private string m_sIrisColumnHeader;
+        private string m_sIrisColumnHeader = "Iris";
 
         // Holds the Verify Fingerprints switch legend when Face Verification is enabled.
-        private string m_sSwitchToFPText;
+        private string m_sSwitchToFPText = "Switch to Fingerprint";
         
         // Holds the FR Verify Image button legend when Face Verification is enabled.
-        private string m_sFRCaptureButtonText;
+        private string m_sFRCaptureButtonText = "Capture Face";
 
         // Holds the Verify Iris button legend when Iris Verification is enabled.
-        private string m_sIrisCaptureButtonText;
+        private string m_sIrisCaptureButtonText = "Capture Eye";
 
         // Holds the "switch to FR" tab header / button legend when Face Verification is enabled.
-        private string m_sSwitchToFRText;
+        private string m_sSwitchToFRText = "Switch to Face";
 
         // Holds the "switch to Iris" tab header / button legend when Iris Verification is enabled.
-        private string m_sSwitchToIrisText;
+        private string m_sSwitchToIrisText = "Switch to Iris";
 
         // Holds the FP capture button legend when Iris or Face Verification is enabled.
-        private string m_sFPCaptureButtonText;
+        private string m_sFPCaptureButtonText = "Capture FPs";
 
         
         // Enroll vars
         //============
         private bool m_bEnroll;
         // Holds the Enroll ListView Column Header's custom message.
-        private string m_sEnrollColumnHeader;
+        private string m_sEnrollColumnHeader = "Enroll";
         // Holds the "switch to Enroll" tab header / button legend when Enroll Verification is enabled.
-        private string m_sSwitchToEnrollText;
+        private string m_sSwitchToEnrollText = "Switch to Enroll";
         // Holds the Verify Enroll button legend when Enroll Verification is enabled.
-        private string m_sEnrollCaptureButtonText;
+        private string m_sEnrollCaptureButtonText = "Capture Enroll";
 
         /// <summary>
         /// Should be read together with m_iNumImageTypes.
