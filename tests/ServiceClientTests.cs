@@ -37,5 +37,25 @@ namespace Tests
             Assert.Equal(1, oFRSU.GetReasons(ref sReasons, ref iCount));
             Assert.False(string.IsNullOrEmpty(oFRSU.LastError()));
         }
+
+        [Fact]
+        public void IRSUCallWithoutServerReturnsOneAndLastError()
+        {
+            IRSU.clsIRSU oIRSU = new IRSU.clsIRSU(ClosedUrl("irsu/irsu.asmx"), 5000);
+            Assert.Equal(-1, oIRSU.RetVersion());
+            string sSubReferenceId = "";
+            Assert.Equal(1, oIRSU.SearchSub("ref", 1, ref sSubReferenceId));
+            Assert.False(string.IsNullOrEmpty(oIRSU.LastError()));
+        }
+
+        [Fact]
+        public void FIOCallWithoutServerReturnsOneAndNamedWebError()
+        {
+            FIO.clsFIO oFIO = new FIO.clsFIO(ClosedUrl("fio/fio.asmx"), 5000);
+            bool bExists = false;
+            Assert.Equal(1, oFIO.Exists(true, "MobileIDServerSettings.ini", ref bExists));
+            // The app matches this prefix when it reports an unreachable server.
+            Assert.StartsWith("Error (clsFIO.Exists): System.Net.WebException", oFIO.LastError());
+        }
     }
 }
