@@ -19,7 +19,7 @@ namespace Tests
             oListener.Stop();
             m_oServers = new clsServers(new clsOperations(new clsSettings(new[] {
                 "[Server]", "Match Score: 90", "[Users]", "officer: secret1", "[Result Types]", "Local", "State",
-                "[Review Statuses]", "0: Not reviewed", "1: Confirmed", "[Enroll Fields]", "Last Name: LNAME, TEXT, 40, Y" })));
+                "[Review Statuses]", "0: Not reviewed", "1: Confirmed", "[Enroll Fields]", "Last Name: LNAME, TEXT, 40, Y", "[File MobileIDServerSettings.ini]", "FR: ON", "Iris: ON" })));
             m_oServers.Start(iPort);
             m_sURL = "http://127.0.0.1:" + iPort + "/";
         }
@@ -124,6 +124,43 @@ namespace Tests
             Assert.Equal(0, oFRSU.ReviewStatusCommentList(sId, ref sDates, ref sUsers, ref sDispositions, ref sComments, ref iRows));
             Assert.Equal(new[] { "Confirmed" }, sDispositions);
             Assert.Equal(new[] { "same person" }, sComments);
+        }
+
+        [Fact]
+        public void IrisSearchHitsTheEnrolledIris()
+        {
+            FPS.clsFPS oFPS = new FPS.clsFPS(m_sURL + "fps/fps.asmx");
+            IRSU.clsIRSU oIRSU = new IRSU.clsIRSU(m_sURL + "irsu/irsu.asmx");
+            Assert.Equal(0, oFPS.EnrollSaveIrisWithUserName("K3", "officer", "LEFT", Image(13)));
+            string sId = "";
+            Assert.Equal(0, oIRSU.SearchDeviceMachine("officer", "M1", "D1", Image(17), Image(13), ref sId));
+
+            int iTypes = 0;
+            string[] sTypes = null, sErrors = null;
+            bool[] bPending = null, bSuccess = null;
+            int[] iHits = null;
+            Assert.Equal(0, oIRSU.SearchResultsMulti(sId, ref iTypes, ref sTypes, ref bPending, ref iHits, ref bSuccess, ref sErrors));
+            Assert.Equal(new[] { 1, 0 }, iHits);
+            byte[] oImage = null;
+            string sScore = "";
+            string[] sPrompts = null, sVals = null;
+            int iNum = 0;
+            Assert.Equal(0, oIRSU.SearchResultReturn(sId, 1, ref oImage, ref sScore, ref sPrompts, ref sVals, ref iNum));
+            Assert.Equal("100", sScore);
+        }
+
+        [Fact]
+        public void SettingsFileIsReadThroughFIO()
+        {
+            FIO.clsFIO oFIO = new FIO.clsFIO(m_sURL + "fio/fio.asmx");
+            bool bExists = true;
+            Assert.Equal(0, oFIO.Exists(true, "MobileIDServerSettings.ini.D1", ref bExists));
+            Assert.False(bExists);
+            Assert.Equal(0, oFIO.Exists(true, "MobileIDServerSettings.ini", ref bExists));
+            Assert.True(bExists);
+            byte[] oBytes = null;
+            Assert.Equal(0, oFIO.Read(true, "MobileIDServerSettings.ini", ref oBytes));
+            Assert.Equal("FR: ON\r\nIris: ON\r\n", System.Text.Encoding.UTF8.GetString(oBytes));
         }
     }
 }

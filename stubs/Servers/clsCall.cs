@@ -82,7 +82,7 @@ namespace Servers
     }
 
     /// <summary>
-    /// The settings file: "[Section]" lines open a section, the other lines are "Name: value" as
+    /// The settings file: "[Section]" lines open a section, the other lines are "Name: value" (kept as name, value, whole line) as
     /// the app's own settings files are. Empty lines and lines starting with # are skipped.
     /// </summary>
     public class clsSettings
@@ -91,7 +91,7 @@ namespace Servers
 
         public clsSettings(IEnumerable<string> oLines)
         {
-            List<string[]> oSection = Section("");
+            List<string[]> oSection = m_oSections[""] = new List<string[]>();
             foreach (string sRaw in oLines)
             {
                 string sLine = sRaw.Trim();
@@ -105,18 +105,19 @@ namespace Servers
                     continue;
                 }
                 int iColon = sLine.IndexOf(':');
-                oSection.Add(iColon < 0 ? new[] { sLine, "" } : new[] { sLine.Substring(0, iColon).Trim(), sLine.Substring(iColon + 1).Trim() });
+                oSection.Add(iColon < 0 ? new[] { sLine, "", sLine } : new[] { sLine.Substring(0, iColon).Trim(), sLine.Substring(iColon + 1).Trim(), sLine });
             }
         }
 
         /// <summary>The section's name/value pairs, empty when the file has no such section.</summary>
         public List<string[]> Section(string sName)
         {
-            if (!m_oSections.TryGetValue(sName, out List<string[]> oSection))
-            {
-                m_oSections[sName] = oSection = new List<string[]>();
-            }
-            return oSection;
+            return m_oSections.TryGetValue(sName, out List<string[]> oSection) ? oSection : new List<string[]>();
+        }
+
+        public bool Has(string sName)
+        {
+            return m_oSections.ContainsKey(sName);
         }
 
         public string Get(string sSection, string sName, string sDefault)

@@ -297,7 +297,7 @@ namespace Servers
 
         void AddHandlers()
         {
-            const string ALL = "FPS FRSU";
+            const string ALL = "FPS FRSU IRSU";
 
             H(ALL, "RetVersion", c => int.Parse(m_oSettings.Get("Server", "Version", "1")));
             H(ALL, "LogInfoForApp LogInfoForSubmission LogInfoForBiometric", Log);
@@ -307,8 +307,8 @@ namespace Servers
             H("FPS", "RetrieveUserConfiguration", c => { var s = Section("User " + c.S("UserName")); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
             H("FRSU", "GetConfiguration", c => { c.List("Tags", Section("FRSU Configuration").Select(p => p[0]), "NumberOfConfigParams"); c.Set("Vals", Section("FRSU Configuration").Select(p => p[1]).ToArray()); return null; });
             H("FRSU", "GetReasons", c => { c.List("Reasons", Section("FRSU Reasons").Select(p => p[0]), "NumberOfReasons"); return null; });
-            H("FPS", "SearchResultTypes", c => { c.List("ResultType", Section("Result Types").Select(p => p[0]), "ResultTypeNum"); return null; });
-            H("FPS", "SubResultTypesList", c => { c.List("Vals", Section("Sub Result Types").Select(p => int.Parse(p[0])), "NumberOfResultTypes"); c.Set("Descriptions", Section("Sub Result Types").Select(p => p[1]).ToArray()); return null; });
+            H("FPS IRSU", "SearchResultTypes", c => { c.List("ResultType", Section("Result Types").Select(p => p[0]), "ResultTypeNum"); return null; });
+            H("FPS IRSU", "SubResultTypesList", c => { c.List("Vals", Section("Sub Result Types").Select(p => int.Parse(p[0])), "NumberOfResultTypes"); c.Set("Descriptions", Section("Sub Result Types").Select(p => p[1]).ToArray()); return null; });
             H(ALL, "ReviewStatusList", c => { c.Set("Vals", Section("Review Statuses").Select(p => int.Parse(p[0])).ToArray()); c.Set("Descriptions", Section("Review Statuses").Select(p => p[1]).ToArray()); return null; });
             H("FPS", "EnrollRetrieveFields", c =>
             {
@@ -329,6 +329,15 @@ namespace Servers
                 return null;
             });
             H("FPS", "EnrollRetrieveImageTypes", c => { c.List("ImageTypes", Section("Enroll Image Types").Select(p => p[0]), "NumImageTypes"); return null; });
+
+            // Files (FIO): a "[File <name>]" section holds the lines of the file <name>.
+            H("FIO", "Exists", c => { c.Set("FileExists", m_oSettings.Has("File " + c.S("FileName"))); return null; });
+            H("FIO", "Read", c =>
+            {
+                string sSection = "File " + c.S("FileName");
+                c.Set("FileBytes", m_oSettings.Has(sSection) ? System.Text.Encoding.UTF8.GetBytes(string.Join("\r\n", Section(sSection).Select(p => p[2])) + "\r\n") : throw Fail("File " + c.S("FileName") + " not found."));
+                return null;
+            });
 
             // RFPs: the list comes from the settings, the choice is kept per device (and user).
             H("FPS", "SearchRFPs", c => { c.List("RFP", Section("RFPs").Select(p => p[0]), "RFPNum"); return null; });
@@ -399,8 +408,9 @@ namespace Servers
             // Searches
             H("FPS", "Search SearchWSQ SearchQueue SearchQueueWSQ SearchTwoFingerSlap", c => Submit(c, "Finger"));
             H("FRSU", "Search SearchDeviceMachine SearchReason SearchReasonDeviceMachine", c => Submit(c, "Image"));
+            H("IRSU", "SearchDeviceMachine", c => Submit(c, "Iris"));
             H("FPS", "SearchActivate", c => { clsSearch s = Search(c.S("ReferenceId")); s.m_bQueued = false; Activate(s); return null; });
-            H("FPS", "SearchSub", c =>
+            H("FPS IRSU", "SearchSub", c =>
             {
                 clsSearch p = Search(c.S("ReferenceId"));
                 string[] oType = Section("Sub Result Types").FirstOrDefault(t => t[0] == c.I("RequestType").ToString()) ?? throw Fail("Unknown request type " + c.I("RequestType") + ".");
@@ -418,7 +428,7 @@ namespace Servers
                 c.Set("RISCStatus", s.Pending ? "Pending" : s.m_oHits.Count > 0 ? "Hit" : "No Hit");
                 return null;
             });
-            H("FPS", "SearchResultsMulti", c =>
+            H("FPS IRSU", "SearchResultsMulti", c =>
             {
                 clsSearch s = Search(c.S("ReferenceId"));
                 string[] oTypes = Section("Result Types").Select(p => p[0]).ToArray();
@@ -430,7 +440,7 @@ namespace Servers
                 return null;
             });
             H(ALL, "SearchResultReturn SearchResultDataReturn SearchResultThumbnailReturn", c => HitData(c, Hit(c, "ReferenceId")));
-            H("FPS", "SearchSubResultReturn", c => HitData(c, Hit(c, "SubReferenceId")));
+            H("FPS IRSU", "SearchSubResultReturn", c => HitData(c, Hit(c, "SubReferenceId")));
             H("FRSU", "Probe ProbeThumbnail", c => { c.Set("Image", Search(c.S("ReferenceId")).m_oProbes[0]); return null; });
             H("FPS", "SearchHistory SearchHistoryAll", c =>
             {
@@ -443,7 +453,7 @@ namespace Servers
                 c.Set("SearchDT", l.Select(s => s.m_dtSubmitted.ToString("yyyy-MM-dd HH:mm:ss")).ToArray());
                 return null;
             });
-            H("FPS", "SearchTCN RetrieveTCN RetrieveTCNList", c =>
+            H("FPS IRSU", "SearchTCN RetrieveTCN RetrieveTCNList", c =>
             {
                 string sTCN = Search(c.S("ReferenceId")).m_sTCN, sLabel = m_oSettings.Get("Server", "TCN Label", "TCN");
                 c.Set("TCN", sTCN);

@@ -38,6 +38,8 @@ namespace Servers
             m_oOperations = oOperations;
             AddService("FPS", typeof(FPS.FPS.FPS));
             AddService("FRSU", typeof(FRSU.FRSU.FRSU));
+            AddService("IRSU", typeof(IRSU.IRSU));
+            AddService("FIO", typeof(FIO.FIO));
         }
 
         void AddService(string sService, Type oProxy)
@@ -180,7 +182,7 @@ namespace Servers
                 }
             }
             new clsServers(new clsOperations(oSettings)).Start(iPort);
-            Console.WriteLine("Serving fps/fps.asmx, frsu/frsu.asmx on http://127.0.0.1:" + iPort + "/ (Ctrl+C ends)");
+            Console.WriteLine("Serving fps/fps.asmx, frsu/frsu.asmx, irsu/irsu.asmx, fio/fio.asmx on http://127.0.0.1:" + iPort + "/ (Ctrl+C ends)");
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             return 0;
         }
