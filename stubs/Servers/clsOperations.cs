@@ -126,7 +126,14 @@ namespace Servers
                 {
                     return "Unknown logon request.";
                 }
-                CheckPassword(sUser ?? "", sPassword);
+                try
+                {
+                    CheckPassword(sUser ?? "", sPassword);
+                }
+                catch (Exception e)
+                {
+                    return e.Message;
+                }
                 m_oLogons[sAID] = sUser;
                 return "Logged on.";
             }
