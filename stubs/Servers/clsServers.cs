@@ -31,7 +31,7 @@ namespace Servers
         // Keyed by "path|SOAPAction", for example "/fps/fps.asmx|http://.../Search".
         Dictionary<string, clsOp> m_oOps = new Dictionary<string, clsOp>();
         HttpListener m_oListener;
-        public clsOperations m_oOperations;
+        clsOperations m_oOperations;
 
         public clsServers(clsOperations oOperations)
         {
@@ -166,7 +166,7 @@ namespace Servers
             {
                 oOut.Add(oResult);
             }
-            oOut.AddRange(oPars.Select((p, i) => p.ParameterType.IsByRef ? oVals[i] : null).Where((v, i) => oPars[i].ParameterType.IsByRef));
+            oOut.AddRange(oVals.Where((v, i) => oPars[i].ParameterType.IsByRef));
             return oOut.ToArray();
         }
 
