@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+using Com.Jalrenex.Identifi;
+using Xunit;
+
+namespace Tests
+{
+    // The bindings run against the Java runtime stand-in: calls reach a device class registered
+    // under the Java class name, and the device's callbacks come back through the n_* connectors.
+    public class JavaRuntimeTests
+    {
+        [JavaClass("com/jalrenex/identifi/scanner")]
+        public class TestScanner
+        {
+            readonly object m_oListener;
+            public TestScanner(object oListener) { m_oListener = oListener; }
+            public string GetLibraryVersion() { return "1.2"; }
+            public void GetDeviceSerialNumber() { JavaVm.CallJava(m_oListener, "onGetDeviceSerialNumber", "(Ljava/lang/String;)V", "SN-7"); }
+            public void GetWSQEncodedFpImageFromImageSavedAt(int iIndex) { JavaVm.CallJava(m_oListener, "onGetWSQEncodedFpImage", "([BI)V", new byte[] { 1, 2, 3 }, iIndex); }
+        }
+
+        class Listener : Java.Lang.Object, IScannerListener
+        {
+            public List<string> Calls = new List<string>();
+            public void OnGetDeviceSerialNumber(string p0) { Calls.Add("serial " + p0); }
+            public void OnGetWSQEncodedFpImage(byte[] p0, int p1) { Calls.Add("wsq " + p0.Length + " at " + p1); }
+            public void OnCancelFpCapture() { }
+            public void OnCancelIrisCapture() { }
+            public void OnConnection() { }
+            public void OnConnectionTimeOut() { }
+            public void OnDisconnection() { }
+            public void OnFpCaptureStatus(int p0) { }
+            public void OnGetBatteryPercentage(int p0) { }
+            public void OnGetFirmwareVersion(string p0) { }
+            public void OnGetFpPowerStatus(int p0) { }
+            public void OnGetIrisPowerStatus(int p0) { }
+            public void OnGetModelNumber(string p0) { }
+            public void OnGetNfiqScore(int p0, int p1) { }
+            public void OnGetPowerOffMode(int p0) { }
+            public void OnGetReaderDescription(string p0) { }
+            public void OnGetSegmentedFpImage_RAW(byte[] p0, int p1) { }
+            public void OnIrisCaptureStatus(int p0) { }
+            public void OnLastFrame(Android.Graphics.Bitmap p0, int p1) { }
+            public void OnLastFrameIris(Android.Graphics.Bitmap p0, Android.Graphics.Bitmap p1, int p2, int p3, int p4, int p5) { }
+            public void OnLastFrameRolledFp(Android.Graphics.Bitmap p0, int p1) { }
+            public void OnLastFrameRolledFp_RAW(byte[] p0, int p1) { }
+            public void OnLastFrame_RAW(byte[] p0, int p1) { }
+            public void OnSavedFpImagesCleared() { }
+            public void OnSetFpPowerOff() { }
+            public void OnSetFpPowerOn(int p0) { }
+            public void OnSetIrisPowerOff() { }
+            public void OnSetIrisPowerOn(int p0) { }
+            public void OnSetPowerOffMode(int p0) { }
+            public void OnStreaming(Android.Graphics.Bitmap p0) { }
+            public void OnStreamingIris(Android.Graphics.Bitmap p0, Android.Graphics.Bitmap p1) { }
+            public void OnStreamingRolledFp(Android.Graphics.Bitmap p0, int p1, int p2) { }
+        }
+
+        [Fact]
+        public void ScannerCallsReachTheDeviceAndCallbacksReachTheListener()
+        {
+            Listener oListener = new Listener();
+            Scanner oScanner = new Scanner(oListener);
+            Assert.Equal("1.2", oScanner.LibraryVersion);
+            oScanner.GetDeviceSerialNumber();
+            oScanner.GetWSQEncodedFpImageFromImageSavedAt(1);
+            Assert.Equal(new[] { "serial SN-7", "wsq 3 at 1" }, oListener.Calls);
+        }
+    }
+}
