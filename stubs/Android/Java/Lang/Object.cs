@@ -9,7 +9,7 @@ using Java.Interop;
 namespace Java.Lang {
 
 	[Register ("java/lang/Object", DoNotGenerateAcw = true)]
-	public class Object : IJavaObject, IJavaPeerable {
+	public partial class Object : IJavaObject, IJavaPeerable {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
 		IntPtr handle;
 
