@@ -1,0 +1,124 @@
+using System;
+
+namespace Com.Calnenex.Android.Sdkwrapibscan {
+
+	/// <summary>
+	/// The cached JNI ids that the IBScanCaptureActivity files use without declaring: method ids
+	/// (id_), connector delegates (cb_) and field ids (_jfieldId), each resolved on first use.
+	/// </summary>
+	public partial class IBScanCaptureActivity {
+
+		static Delegate cb_OnCheckPermission;
+		static Delegate cb__AddCaptureSeqVector_Ljava_lang_String_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageType_ILjava_lang_String_Lcom_quarobex_ibscancommon_IBCommon_FingerPosition_;
+		static Delegate cb__BeepDeviceCommunicationBreak;
+		static Delegate cb__BeepFail;
+		static Delegate cb__BeepOk;
+		static Delegate cb__BeepSuccess;
+		static Delegate cb__CalculateScaleFactors_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_II;
+		static Delegate cb__CreateBitmap_II;
+		static Delegate cb__DrawOverlay_ImageText_Landroid_graphics_Canvas_;
+		static Delegate cb__DrawOverlay_ResultSegmentImage_Landroid_graphics_Canvas_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_II;
+		static Delegate cb__DrawOverlay_RollGuideLine_Landroid_graphics_Canvas_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_II;
+		static Delegate cb__DrawOverlay_WarningOfClearPlaten_Landroid_graphics_Canvas_IIII;
+		static Delegate cb__Log_Ljava_lang_String_;
+		static Delegate cb__ReleaseDevice;
+		static Delegate cb__SavePngImage_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_Ljava_lang_String_;
+		static Delegate cb__SaveWsqImage_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_Ljava_lang_String_;
+		static Delegate cb__SetOverlayText_Ljava_lang_String_I;
+		static Delegate cb__SetStatusBarMessage_Ljava_lang_String_;
+		static Delegate cb__SetTxtNFIQScore_Ljava_lang_String_;
+		static Delegate cb__Sleep_I;
+		static Delegate cb__UpdateCaptureSequences;
+		static Delegate cb_btnCancel_Click_Landroid_view_View_;
+		static Delegate cb_btnCapture_Click_Landroid_view_View_;
+		static Delegate cb_btnOK_Click_Landroid_view_View_;
+		static Delegate cb_deviceAcquisitionCompleted_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageType_;
+		static Delegate cb_deviceCommunicationBroken_Lcom_quarobex_ibscanultimate_IBScanDevice_;
+		static Delegate cb_deviceFingerCountChanged_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_FingerCountState_;
+		static Delegate cb_deviceFingerQualityChanged_Lcom_quarobex_ibscanultimate_IBScanDevice_arrayLcom_quarobex_ibscanultimate_IBScanDevice_FingerQualityState_;
+		static Delegate cb_deviceImagePreviewAvailable_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_;
+		static Delegate cb_deviceImageResultAvailable_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageType_arrayLcom_quarobex_ibscanultimate_IBScanDevice_ImageData_;
+		static Delegate cb_getIBScan;
+		static Delegate cb_getIBScanDevice;
+		static Delegate cb_onPortrait;
+		static Delegate cb_onReversePortrait;
+		static Delegate cb_scanDeviceAttached_I;
+		static Delegate cb_scanDeviceCountChanged_I;
+		static Delegate cb_scanDeviceDetached_I;
+		static Delegate cb_scanDeviceInitProgress_II;
+		static Delegate cb_scanDeviceOpenComplete_ILcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanException_;
+		static Delegate cb_scanDevicePermissionGranted_IZ;
+		static Delegate cb_setIBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_;
+		static Delegate cb_txtInstructions_Click_Landroid_view_View_;
+		static IntPtr id_OnCheckPermission;
+		static IntPtr id__AddCaptureSeqVector_Ljava_lang_String_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageType_ILjava_lang_String_Lcom_quarobex_ibscancommon_IBCommon_FingerPosition_;
+		static IntPtr id__BeepDeviceCommunicationBreak;
+		static IntPtr id__BeepFail;
+		static IntPtr id__BeepOk;
+		static IntPtr id__BeepSuccess;
+		static IntPtr id__CalculateScaleFactors_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_II;
+		static IntPtr id__CreateBitmap_II;
+		static IntPtr id__DrawOverlay_ImageText_Landroid_graphics_Canvas_;
+		static IntPtr id__DrawOverlay_ResultSegmentImage_Landroid_graphics_Canvas_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_II;
+		static IntPtr id__DrawOverlay_RollGuideLine_Landroid_graphics_Canvas_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_II;
+		static IntPtr id__DrawOverlay_WarningOfClearPlaten_Landroid_graphics_Canvas_IIII;
+		static IntPtr id__Log_Ljava_lang_String_;
+		static IntPtr id__ReleaseDevice;
+		static IntPtr id__SavePngImage_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_Ljava_lang_String_;
+		static IntPtr id__SaveWsqImage_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_Ljava_lang_String_;
+		static IntPtr id__SetOverlayText_Ljava_lang_String_I;
+		static IntPtr id__SetStatusBarMessage_Ljava_lang_String_;
+		static IntPtr id__SetTxtNFIQScore_Ljava_lang_String_;
+		static IntPtr id__Sleep_I;
+		static IntPtr id__UpdateCaptureSequences;
+		static IntPtr id_btnCancel_Click_Landroid_view_View_;
+		static IntPtr id_btnCapture_Click_Landroid_view_View_;
+		static IntPtr id_btnOK_Click_Landroid_view_View_;
+		static IntPtr id_ctor;
+		static IntPtr id_deviceAcquisitionBegun_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageType_;
+		static IntPtr id_deviceAcquisitionCompleted_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageType_;
+		static IntPtr id_deviceCommunicationBroken_Lcom_quarobex_ibscanultimate_IBScanDevice_;
+		static IntPtr id_deviceFingerCountChanged_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_FingerCountState_;
+		static IntPtr id_deviceFingerQualityChanged_Lcom_quarobex_ibscanultimate_IBScanDevice_arrayLcom_quarobex_ibscanultimate_IBScanDevice_FingerQualityState_;
+		static IntPtr id_deviceImagePreviewAvailable_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_;
+		static IntPtr id_deviceImageResultAvailable_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageType_arrayLcom_quarobex_ibscanultimate_IBScanDevice_ImageData_;
+		static IntPtr id_deviceImageResultExtendedAvailable_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanException_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageData_Lcom_quarobex_ibscanultimate_IBScanDevice_ImageType_IarrayLcom_quarobex_ibscanultimate_IBScanDevice_ImageData_arrayLcom_quarobex_ibscanultimate_IBScanDevice_SegmentPosition_;
+		static IntPtr id_devicePlatenStateChanged_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_PlatenState_;
+		static IntPtr id_devicePressedKeyButtons_Lcom_quarobex_ibscanultimate_IBScanDevice_I;
+		static IntPtr id_deviceWarningReceived_Lcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanException_;
+		static IntPtr id_getIBScan;
+		static IntPtr id_getIBScanDevice;
+		static IntPtr id_onCreate_Landroid_os_Bundle_;
+		static IntPtr id_onPortrait;
+		static IntPtr id_onReversePortrait;
+		static IntPtr id_scanDeviceAttached_I;
+		static IntPtr id_scanDeviceCountChanged_I;
+		static IntPtr id_scanDeviceDetached_I;
+		static IntPtr id_scanDeviceInitProgress_II;
+		static IntPtr id_scanDeviceOpenComplete_ILcom_quarobex_ibscanultimate_IBScanDevice_Lcom_quarobex_ibscanultimate_IBScanException_;
+		static IntPtr id_scanDevicePermissionGranted_IZ;
+		static IntPtr id_setIBScanDevice_Lcom_quarobex_ibscanultimate_IBScanDevice_;
+		static IntPtr id_txtInstructions_Click_Landroid_view_View_;
+		static IntPtr m_SegmentPositionArray_jfieldId;
+		static IntPtr m_arrCaptureSeq_jfieldId;
+		static IntPtr m_arrUsbDevices_jfieldId;
+		static IntPtr m_bBlank_jfieldId;
+		static IntPtr m_bInitializing_jfieldId;
+		static IntPtr m_bNeedClearPlaten_jfieldId;
+		static IntPtr m_leftMargin_jfieldId;
+		static IntPtr m_minSDKVersion_jfieldId;
+		static IntPtr m_nCurrentCaptureStep_jfieldId;
+		static IntPtr m_nDeviceLockState_jfieldId;
+		static IntPtr m_nSegmentImageArrayCount_jfieldId;
+		static IntPtr m_nSelectedDevIndex_jfieldId;
+		static IntPtr m_scaleFactor_jfieldId;
+		static IntPtr m_strCustomerKey_jfieldId;
+		static IntPtr m_strImageMessage_jfieldId;
+		static IntPtr m_topMargin_jfieldId;
+		static IntPtr m_vecCaptureSeq_jfieldId;
+
+		protected internal partial class AppData {
+			static IntPtr id_ctor_Lcom_calnenex_android_sdkwrapibscan_IBScanCaptureActivity_;
+		}
+	}
+}
