@@ -296,7 +296,8 @@ namespace Android.Runtime {
 						continue;
 					// "GetXxxHandler[:Namespace.Type, assembly]": the assembly name is not needed.
 					var parts = r.Connector.Split (':');
-					var owner = parts.Length > 1 ? FindType (parts [1].Split (',') [0].Trim ()) : t;
+					var owner = parts.Length > 1 ? FindType (parts [1].Split (',') [0].Trim ())
+						: t.IsInterface ? FindType (t.GetCustomAttribute<RegisterAttribute> (false).Connector) : t;
 					var getter = owner?.GetMethod (parts [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 					if (getter == null)
 						throw new MissingMethodException (parts.Length > 1 ? parts [1] : t.FullName, parts [0]);

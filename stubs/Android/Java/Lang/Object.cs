@@ -64,7 +64,7 @@ namespace Java.Lang {
 				t = type;
 			if (t.IsInterface) {
 				var invoker = t.GetCustomAttribute<RegisterAttribute> (false)?.Connector;
-				t = t.Assembly.GetType (invoker) ?? JavaVm.FindType (invoker);
+				t = string.IsNullOrEmpty (invoker) ? null : t.Assembly.GetType (invoker) ?? JavaVm.FindType (invoker);
 			} else if (t.IsAbstract)
 				t = t.Assembly.GetType (t.FullName + "Invoker");
 			var ctor = t?.GetConstructor (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new [] { typeof (IntPtr), typeof (JniHandleOwnership) }, null);
