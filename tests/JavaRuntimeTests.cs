@@ -2,15 +2,16 @@ using System;
 using System.Collections.Generic;
 using Android.Runtime;
 using Com.Jalrenex.Identifi;
+using Com.Quarobex.Ibscanultimate;
 using Xunit;
 
 namespace Tests
 {
     // The bindings run against the Java runtime stand-in: calls reach a device class registered
-    // under the Java class name, and the device's callbacks come back through the n_* connectors.
+    // under the Java class name (JavaVm.Register), and the device's callbacks come back through
+    // the bindings' n_* connectors.
     public class JavaRuntimeTests
     {
-        [JavaClass("com/jalrenex/identifi/scanner")]
         public class TestScanner
         {
             readonly object m_oListener;
@@ -60,12 +61,47 @@ namespace Tests
         [Fact]
         public void ScannerCallsReachTheDeviceAndCallbacksReachTheListener()
         {
+            JavaVm.Register("com/jalrenex/identifi/scanner", typeof(TestScanner));
             Listener oListener = new Listener();
             Scanner oScanner = new Scanner(oListener);
             Assert.Equal("1.2", oScanner.LibraryVersion);
             oScanner.GetDeviceSerialNumber();
             oScanner.GetWSQEncodedFpImageFromImageSavedAt(1);
             Assert.Equal(new[] { "serial SN-7", "wsq 3 at 1" }, oListener.Calls);
+        }
+
+        public class TestPropertyId
+        {
+            public static readonly TestPropertyId SERIAL_NUMBER = new TestPropertyId(7);
+            readonly int m_iCode;
+            TestPropertyId(int iCode) { m_iCode = iCode; }
+            public int toCode() { return m_iCode; }
+            public static TestPropertyId fromCode(int iCode) { return iCode == SERIAL_NUMBER.m_iCode ? SERIAL_NUMBER : null; }
+        }
+
+        [Fact]
+        public void EnumConstantRoundTripsThroughItsCode()
+        {
+            JavaVm.Register("com/quarobex/ibscanultimate/IBScanDevice$PropertyId", typeof(TestPropertyId));
+            IBScanDevice.PropertyId oSerial = IBScanDevice.PropertyId.SerialNumber;
+            Assert.Equal(7, oSerial.ToCode());
+            Assert.Same(oSerial, IBScanDevice.PropertyId.FromCode(7));
+            Assert.Null(IBScanDevice.PropertyId.FromCode(8));
+        }
+
+        public class TestIBScan
+        {
+            public static TestIBScan getInstance(object oContext) { return new TestIBScan(); }
+            public void openDeviceAsync(int iIndex) { throw new IBScanException("no device at " + iIndex); }
+        }
+
+        [Fact]
+        public void DeviceExceptionReachesTheCallerAsItself()
+        {
+            JavaVm.Register("com/quarobex/ibscanultimate/IBScan", typeof(TestIBScan));
+            IBScan oScan = IBScan.GetInstance(new Android.App.Activity());
+            IBScanException oError = Assert.Throws<IBScanException>(() => oScan.OpenDeviceAsync(2));
+            Assert.Equal("no device at 2", oError.Message);
         }
     }
 }
