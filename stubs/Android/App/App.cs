@@ -211,7 +211,7 @@ namespace Android.App {
 
 		public void SetTitle (int resId) => Title = Resources.App.GetString (resId);
 		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) => DisplayHomeAsUpEnabled = showHomeAsUp;
-		public Tab NewTab () => new Tab ();
+		public Tab NewTab () => new Tab (this);
 		/// <summary>As on Android, the first tab added is selected at once.</summary>
 		public void AddTab (Tab tab)
 		{
@@ -227,6 +227,9 @@ namespace Android.App {
 		}
 
 		public sealed class Tab : Java.Lang.Object {
+			readonly ActionBar bar;
+			internal Tab (ActionBar bar) { this.bar = bar; }
+			public void Select () => bar.SelectTab (this);
 			public string Text { get; private set; }
 			public Java.Lang.Object Tag { get; private set; }
 			public int IconId { get; private set; }

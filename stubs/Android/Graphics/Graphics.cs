@@ -18,6 +18,7 @@ namespace Android.Graphics {
 		readonly int argb;
 		public Color (int argb) { this.argb = argb; }
 		public int ToArgb () => argb;
+		public static implicit operator int (Color c) => c.argb;
 		public byte A => (byte) (argb >> 24);
 		public byte R => (byte) (argb >> 16);
 		public byte G => (byte) (argb >> 8);

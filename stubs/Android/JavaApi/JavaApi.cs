@@ -81,7 +81,8 @@ namespace Java.Util {
 		readonly string text;
 		string [] tokens;
 		int next;
-		public Scanner (Java.IO.File source) { text = System.IO.File.ReadAllText (source.AbsolutePath); UseDelimiter (null); }
+		public Scanner (Java.IO.File source) : this (System.IO.File.ReadAllText (source.AbsolutePath)) { }
+		public Scanner (string source) { text = source; UseDelimiter (null); }
 		public Scanner UseDelimiter (string pattern)
 		{
 			tokens = pattern == null
@@ -116,6 +117,7 @@ namespace Java.Interop {
 	/// <summary>Names a method that layouts reach through android:onClick.</summary>
 	[AttributeUsage (AttributeTargets.Method)]
 	public sealed class ExportAttribute : Attribute {
+		public ExportAttribute () { }
 		public ExportAttribute (string name) { Name = name; }
 		public string Name { get; }
 	}

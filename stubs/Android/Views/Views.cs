@@ -57,7 +57,7 @@ namespace Android.Views {
 		public void ClearFlags (WindowManagerFlags flags) => Flags &= ~flags;
 	}
 
-	public class View : Java.Lang.Object {
+	public partial class View : Java.Lang.Object {
 		public interface IOnTouchListener { bool OnTouch (View v, MotionEvent e); }
 
 		public sealed class TouchEventArgs : EventArgs {
@@ -127,7 +127,7 @@ namespace Android.Views {
 			if (OnClickMethod == null) return false;
 			var m = Context.GetType ().GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
 				.Where (x => x.GetParameters ().Length == 1)
-				.FirstOrDefault (x => x.GetCustomAttribute<Java.Interop.ExportAttribute> ()?.Name == OnClickMethod)
+				.FirstOrDefault (x => x.GetCustomAttribute<Java.Interop.ExportAttribute> () is Java.Interop.ExportAttribute a && (a.Name ?? x.Name) == OnClickMethod)
 				?? Context.GetType ().GetMethod (OnClickMethod, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
 				?? throw new InvalidOperationException ("Could not find method " + OnClickMethod + "(View) in " + Context.GetType ().Name + " for android:onClick");
 			try {
