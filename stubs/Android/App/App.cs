@@ -52,6 +52,7 @@ namespace Android.App {
 		bool resumed;
 		ActionBar actionBar;
 		Window window;
+		IMenu menu;
 
 		public Intent Intent { get; set; }
 		public bool IsFinishing { get; private set; }
@@ -96,16 +97,26 @@ namespace Android.App {
 			Looper.MainLooper.Post (() => OnRequestPermissionsResult (requestCode, permissions, permissions.Select (p => Permission.Granted).ToArray ()));
 		}
 
-		/// <summary>The host's "open the options menu": the menu as the activity creates and prepares it.</summary>
+		/// <summary>The host opens the options menu: created once (again after InvalidateOptionsMenu), prepared each time.</summary>
 		public IMenu OpenOptionsMenu ()
 		{
-			var menu = new Menu ();
-			if (!OnCreateOptionsMenu (menu)) return null;
-			OnPrepareOptionsMenu (menu);
-			return menu;
+			if (menu == null) {
+				var m = new Menu ();
+				if (!OnCreateOptionsMenu (m)) return null;
+				menu = m;
+			}
+			return OnPrepareOptionsMenu (menu) ? menu : null;
 		}
 
-		public void InvalidateOptionsMenu () { }   // the menu is built anew each time it opens
+		public void InvalidateOptionsMenu () => menu = null;
+
+		/// <summary>The host picks an item of the options menu, or the action bar's up arrow (Android.Resource.Id.Home).</summary>
+		public bool SelectOptionsItem (int itemId)
+		{
+			OnUserInteraction ();
+			var item = itemId == Android.Resource.Id.Home ? new MenuItem { ItemId = itemId } : (menu ?? OpenOptionsMenu ())?.FindItem (itemId);
+			return item != null && OnOptionsItemSelected (item);
+		}
 
 		public void SetResult (Result resultCode) => SetResult (resultCode, null);
 		public void SetResult (Result resultCode, Intent data)

@@ -105,6 +105,7 @@ namespace Android.Content {
 		public IList<Java.Lang.Integer> GetIntegerArrayListExtra (string name) => Get (name) as IList<Java.Lang.Integer>;
 		public IList<string> GetStringArrayListExtra (string name) => Get (name) as IList<string>;
 		public object GetSerializableExtra (string name) => Get (name);
+		public Java.Lang.Object GetParcelableExtra (string name) => Get (name) as Java.Lang.Object;
 
 		/// <summary>The copy a receiving activity gets (extras travel as a parcel: arrays and lists are copied).</summary>
 		internal Intent Parcel ()

@@ -1,7 +1,7 @@
 // Stands in for part of the Android framework: android.net (Uri, ConnectivityManager with its
 // network requests and callbacks, Wi-Fi network specifiers, SSL errors) and android.webkit
-// (WebView keeps the URL it loads; no page is rendered). The machine's own network is the
-// device's: it is always reported available.
+// (WebView keeps the URL it loads; no page is rendered). The machine's own network stands for
+// the device's; a requested network joins at once.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -38,7 +38,13 @@ namespace Android.Net {
 		}
 	}
 
+	public sealed class NetworkInfo : Java.Lang.Object {
+		/// <summary>The machine's own network state stands for the device's.</summary>
+		public bool IsConnected => System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable ();
+	}
+
 	public sealed class ConnectivityManager : Java.Lang.Object {
+		public NetworkInfo ActiveNetworkInfo => new NetworkInfo ();
 		readonly List<NetworkCallback> callbacks = new List<NetworkCallback> ();
 		/// <summary>The network the process is bound to (null: the default).</summary>
 		public Network BoundNetwork { get; private set; }
