@@ -139,6 +139,7 @@ namespace Android.App {
 			Looper.MainLooper.Post (() => {
 				var a = (Activity) Activator.CreateInstance (copy.Component);
 				a.Intent = copy;
+				a.ActionBar.Title = copy.Component.GetCustomAttributes (typeof (ActivityAttribute), true).OfType<ActivityAttribute> ().FirstOrDefault ()?.Label;
 				a.caller = caller;
 				a.requestCode = requestCode;
 				var below = Top;

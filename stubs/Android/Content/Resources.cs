@@ -35,10 +35,12 @@ namespace Android.Content.Res {
 		public static Resources System => App;
 		public Configuration Configuration { get; } = new Configuration ();
 
-		public string GetString (int id) => ResourceTable.Value ("string", ResourceTable.Name ("String", id)) ?? throw NotFound (id);
-		public int GetInteger (int id) => id == Android.Resource.Integer.ConfigShortAnimTime ? 200
-			: int.Parse (ResourceTable.Value ("integer", ResourceTable.Name ("Integer", id)) ?? throw NotFound (id));
-		public Android.Graphics.Color GetColor (int id) => Android.Graphics.Color.ParseColor (ResourceTable.Value ("color", ResourceTable.Name ("Color", id)) ?? throw NotFound (id));
+		/// <summary>An id the app's Resource class lacks is an error; a value missing from the files reads as empty.</summary>
+		static string Value (string type, string kind, int id) => ResourceTable.Value (type, ResourceTable.Name (kind, id) ?? throw NotFound (id));
+
+		public string GetString (int id) => Value ("string", "String", id) ?? "";
+		public int GetInteger (int id) => id == Android.Resource.Integer.ConfigShortAnimTime ? 200 : int.TryParse (Value ("integer", "Integer", id), out var n) ? n : 0;
+		public Android.Graphics.Color GetColor (int id) => Value ("color", "Color", id) is string c ? Android.Graphics.Color.ParseColor (c) : new Android.Graphics.Color (0);
 
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id)
 		{
