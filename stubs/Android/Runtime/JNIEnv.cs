@@ -98,54 +98,36 @@ namespace Android.Runtime {
 		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] args) { return Call (jobject, jmethod, args).j; }
 		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* args) { return Call (jobject, jmethod, args).j; }
 		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] args) { return Call (jobject, jmethod, args).j; }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* args) { return CallStatic (jclass, jmethod, args).j; }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] args) { return CallStatic (jclass, jmethod, args).j; }
 		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* args) { return Call (jobject, jmethod, args).b; }
 		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, params JValue[] args) { return Call (jobject, jmethod, args).b; }
 		public static unsafe sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* args) { return Call (jobject, jmethod, args).b; }
 		public static unsafe sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] args) { return Call (jobject, jmethod, args).b; }
-		public static unsafe sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, JValue* args) { return CallStatic (jclass, jmethod, args).b; }
-		public static unsafe sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, params JValue[] args) { return CallStatic (jclass, jmethod, args).b; }
 		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* args) { return Call (jobject, jmethod, args).f; }
 		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] args) { return Call (jobject, jmethod, args).f; }
 		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* args) { return Call (jobject, jmethod, args).f; }
 		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] args) { return Call (jobject, jmethod, args).f; }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* args) { return CallStatic (jclass, jmethod, args).f; }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] args) { return CallStatic (jclass, jmethod, args).f; }
 		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, JValue* args) { return Call (jobject, jmethod, args).s; }
 		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, params JValue[] args) { return Call (jobject, jmethod, args).s; }
 		public static unsafe short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* args) { return Call (jobject, jmethod, args).s; }
 		public static unsafe short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] args) { return Call (jobject, jmethod, args).s; }
-		public static unsafe short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, JValue* args) { return CallStatic (jclass, jmethod, args).s; }
-		public static unsafe short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, params JValue[] args) { return CallStatic (jclass, jmethod, args).s; }
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return JavaVm.GetField (jobject, jfieldID).l; }
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return JavaVm.GetField (jclass, jfieldID).l; }
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr value) { JavaVm.SetField (jobject, jfieldID, new JValue (value)); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr value) { JavaVm.SetField (jclass, jfieldID, new JValue (value)); }
 		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) { return JavaVm.GetField (jobject, jfieldID).z != 0; }
 		public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) { return JavaVm.GetField (jclass, jfieldID).z != 0; }
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool value) { JavaVm.SetField (jobject, jfieldID, new JValue (value)); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, bool value) { JavaVm.SetField (jclass, jfieldID, new JValue (value)); }
 		public static sbyte GetByteField (IntPtr jobject, IntPtr jfieldID) { return JavaVm.GetField (jobject, jfieldID).b; }
-		public static sbyte GetStaticByteField (IntPtr jclass, IntPtr jfieldID) { return JavaVm.GetField (jclass, jfieldID).b; }
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, sbyte value) { JavaVm.SetField (jobject, jfieldID, new JValue (value)); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, sbyte value) { JavaVm.SetField (jclass, jfieldID, new JValue (value)); }
 		public static short GetShortField (IntPtr jobject, IntPtr jfieldID) { return JavaVm.GetField (jobject, jfieldID).s; }
-		public static short GetStaticShortField (IntPtr jclass, IntPtr jfieldID) { return JavaVm.GetField (jclass, jfieldID).s; }
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, short value) { JavaVm.SetField (jobject, jfieldID, new JValue (value)); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, short value) { JavaVm.SetField (jclass, jfieldID, new JValue (value)); }
 		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) { return JavaVm.GetField (jobject, jfieldID).i; }
 		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) { return JavaVm.GetField (jclass, jfieldID).i; }
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, int value) { JavaVm.SetField (jobject, jfieldID, new JValue (value)); }
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int value) { JavaVm.SetField (jclass, jfieldID, new JValue (value)); }
 		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) { return JavaVm.GetField (jobject, jfieldID).j; }
-		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) { return JavaVm.GetField (jclass, jfieldID).j; }
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, long value) { JavaVm.SetField (jobject, jfieldID, new JValue (value)); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, long value) { JavaVm.SetField (jclass, jfieldID, new JValue (value)); }
 		public static double GetDoubleField (IntPtr jobject, IntPtr jfieldID) { return JavaVm.GetField (jobject, jfieldID).d; }
-		public static double GetStaticDoubleField (IntPtr jclass, IntPtr jfieldID) { return JavaVm.GetField (jclass, jfieldID).d; }
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, double value) { JavaVm.SetField (jobject, jfieldID, new JValue (value)); }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, double value) { JavaVm.SetField (jclass, jfieldID, new JValue (value)); }
 
 		// ---- object creation ---------------------------------------------------------------
 
