@@ -59,7 +59,7 @@ namespace Android.Runtime {
 		static void Scan ()
 		{
 			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ()) {
-				if (!scanned.Add (asm) || asm.IsDynamic)
+				if (!scanned.Add (asm) || asm.IsDynamic || asm != typeof (JavaVm).Assembly && !asm.GetReferencedAssemblies ().Any (a => a.Name == "Mono.Android"))
 					continue;
 				Type[] types;
 				try { types = asm.GetTypes (); } catch (ReflectionTypeLoadException e) { types = e.Types.Where (t => t != null).ToArray (); }
@@ -68,7 +68,7 @@ namespace Android.Runtime {
 					if (d != null && !devices.ContainsKey (d.Name))
 						devices [d.Name] = t;
 					var r = t.GetCustomAttribute<RegisterAttribute> (false);
-					if (r != null && !peers.ContainsKey (r.Name))
+					if (r != null && (!peers.ContainsKey (r.Name) || t.IsInterface))
 						peers [r.Name] = t;
 				}
 			}
@@ -92,6 +92,8 @@ namespace Android.Runtime {
 
 		internal static Type FindType (string fullName)
 		{
+			if (string.IsNullOrEmpty (fullName))
+				return null;
 			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ()) {
 				var t = asm.GetType (fullName);
 				if (t != null)
@@ -286,14 +288,21 @@ namespace Android.Runtime {
 			throw new MissingMethodException (cls, name + sig);
 		}
 
-		/// <summary>A call from Java into a managed object: through the connector of its [Register] method.</summary>
+		/// <summary>
+		/// A call from Java into a managed object: through the connector of its [Register] method,
+		/// when managed code implements it. A bound Java class's own method has its body in Java,
+		/// which here means a device stand-in; without one the call fails instead of looping.
+		/// </summary>
 		static unsafe JValue CallManaged (IJavaObject peer, IntPtr self, string name, string sig, JValue* args)
 		{
-			foreach (var t in Hierarchy (peer.GetType ()))
+			var type = peer.GetType ();
+			foreach (var t in Hierarchy (type))
 				foreach (var m in t.GetMethods (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
 					var r = m.GetCustomAttribute<RegisterAttribute> (false);
 					if (r == null || r.Name != name || r.Signature != sig || string.IsNullOrEmpty (r.Connector))
 						continue;
+					if (IsBound (Implementation (type, t, m).DeclaringType))
+						throw new MissingMethodException (ClassName (self), name + sig + " (no device stand-in registered)");
 					// "GetXxxHandler[:Namespace.Type, assembly]": the assembly name is not needed.
 					var parts = r.Connector.Split (':');
 					var owner = parts.Length > 1 ? FindType (parts [1].Split (',') [0].Trim ())
@@ -314,8 +323,26 @@ namespace Android.Runtime {
 			// Java's own Object methods, for a managed object that does not override them
 			if (name == "toString" || name == "equals" || name == "hashCode")
 				return BuiltIn (peer, name, sig, args);
-			throw new MissingMethodException (peer.GetType ().FullName, name + sig);
+			throw new MissingMethodException (type.FullName, name + sig);
 		}
+
+		/// <summary>The method that runs for m (declared in t) on an object of the given type.</summary>
+		static MethodInfo Implementation (Type type, Type t, MethodInfo m)
+		{
+			if (t.IsInterface) {
+				var map = type.GetInterfaceMap (t);
+				return map.TargetMethods [Array.IndexOf (map.InterfaceMethods, m)];
+			}
+			var definition = m.GetBaseDefinition ();
+			for (var b = type; b != t; b = b.BaseType)
+				foreach (var o in b.GetMethods (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+					if (o.GetBaseDefinition () == definition)
+						return o;
+			return m;
+		}
+
+		/// <summary>A binding of an existing Java class (its methods have Java bodies).</summary>
+		static bool IsBound (Type type) => type.GetCustomAttribute<RegisterAttribute> (false)?.DoNotGenerateAcw == true;
 
 		static IEnumerable<Type> Hierarchy (Type type)
 		{
