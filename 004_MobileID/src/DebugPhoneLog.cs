@@ -1,0 +1,9 @@
+namespace MobileID
+{
+    /// <summary>
+    /// An entry of the debug phone log (MainActivity.m_oDebugPhoneLogs).
+    /// </summary>
+    class DebugPhoneLog
+    {
+    }
+}
