@@ -317,7 +317,7 @@ namespace MobileID
         }
 
         /// <summary>
-        /// Diagnostic toasts shown only on the developers' test phones.
+        /// Diagnostic toasts shown only on the developers' test phones (told by the device name).
         /// </summary>
         public static void makeToastWally(Activity oActivity, string sMessage, ToastLength eLength = ToastLength.Short)
         {
@@ -342,7 +342,7 @@ namespace MobileID
 
         private static bool isTestPhone(string sName)
         {
-            return Build.Model != null && Build.Model.IndexOf(sName, StringComparison.OrdinalIgnoreCase) >= 0;
+            return Environment.MachineName.IndexOf(sName, StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         public static void doBeepSound(Context oContext)
@@ -561,34 +561,29 @@ namespace MobileID
         }
 
         /// <summary>
-        /// Decodes an image subsampled by a power of two until it fits the given size.
+        /// Loads an image and scales it down, keeping its proportions, when it is larger than
+        /// the given size.
         /// </summary>
         public static Bitmap LoadAndResizeBitmap(string sFileName, int iWidth, int iHeight)
         {
-            BitmapFactory.Options oOptions = new BitmapFactory.Options { InJustDecodeBounds = true };
-            BitmapFactory.DecodeFile(sFileName, oOptions);
-            oOptions.InSampleSize = getSampleSize(oOptions, iWidth, iHeight);
-            oOptions.InJustDecodeBounds = false;
-            return BitmapFactory.DecodeFile(sFileName, oOptions);
+            return resizeBitmap(BitmapFactory.DecodeFile(sFileName), iWidth, iHeight);
         }
 
         public static Bitmap LoadAndResizeBitmap(byte[] oImage, int iWidth, int iHeight)
         {
-            BitmapFactory.Options oOptions = new BitmapFactory.Options { InJustDecodeBounds = true };
-            BitmapFactory.DecodeByteArray(oImage, 0, oImage.Length, oOptions);
-            oOptions.InSampleSize = getSampleSize(oOptions, iWidth, iHeight);
-            oOptions.InJustDecodeBounds = false;
-            return BitmapFactory.DecodeByteArray(oImage, 0, oImage.Length, oOptions);
+            return resizeBitmap(BitmapFactory.DecodeByteArray(oImage, 0, oImage.Length), iWidth, iHeight);
         }
 
-        private static int getSampleSize(BitmapFactory.Options oOptions, int iWidth, int iHeight)
+        private static Bitmap resizeBitmap(Bitmap oBitmap, int iWidth, int iHeight)
         {
-            int iSampleSize = 1;
-            while (iWidth > 0 && iHeight > 0 && (oOptions.OutWidth / iSampleSize > iWidth || oOptions.OutHeight / iSampleSize > iHeight))
+            if (oBitmap == null || iWidth <= 0 || iHeight <= 0 || (oBitmap.Width <= iWidth && oBitmap.Height <= iHeight))
             {
-                iSampleSize *= 2;
+                return oBitmap;
             }
-            return iSampleSize;
+            float fScale = Math.Min((float)iWidth / oBitmap.Width, (float)iHeight / oBitmap.Height);
+            Matrix oMatrix = new Matrix();
+            oMatrix.PreScale(fScale, fScale);
+            return Bitmap.CreateBitmap(oBitmap, 0, 0, oBitmap.Width, oBitmap.Height, oMatrix, true);
         }
         #endregion
 
