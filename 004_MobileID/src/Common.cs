@@ -357,7 +357,11 @@ namespace MobileID
 
         public static void doVibrate(Context oContext, int iMilliseconds)
         {
-            ((Vibrator)oContext.GetSystemService(Context.VibratorService)).Vibrate(iMilliseconds);
+            Vibrator oVibrator = oContext.GetSystemService(Context.VibratorService) as Vibrator;
+            if (oVibrator != null)
+            {
+                oVibrator.Vibrate(iMilliseconds);
+            }
         }
         #endregion
 
@@ -370,7 +374,8 @@ namespace MobileID
 
         public static bool IsWifiEnabled()
         {
-            return ((WifiManager)Application.Context.GetSystemService(Context.WifiService)).IsWifiEnabled;
+            WifiManager oWifiManager = Application.Context.GetSystemService(Context.WifiService) as WifiManager;
+            return oWifiManager != null && oWifiManager.IsWifiEnabled;
         }
 
         public static bool IsUrlValid(string sURL)
@@ -477,7 +482,8 @@ namespace MobileID
         {
             try
             {
-                return ((TelephonyManager)oContext.GetSystemService(Context.TelephonyService)).DeviceId ?? "";
+                TelephonyManager oTelephonyManager = oContext.GetSystemService(Context.TelephonyService) as TelephonyManager;
+                return (oTelephonyManager == null ? null : oTelephonyManager.DeviceId) ?? "";
             }
             catch (Exception)
             {
