@@ -86,6 +86,8 @@ namespace Android.Runtime {
 		public static JavaList FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
 		{
 			var list = JavaVm.ValueOf (handle) as IList;
+			if (transfer != JniHandleOwnership.DoNotTransfer)
+				JavaVm.Release (handle, true);
 			return list == null ? null : new JavaList (list);
 		}
 

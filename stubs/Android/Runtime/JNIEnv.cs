@@ -29,10 +29,11 @@ namespace Android.Runtime {
 		public static bool IsInstanceOf (IntPtr obj, IntPtr clazz) { return JavaVm.IsInstanceOf (obj, clazz); }
 		public static string GetClassNameFromInstance (IntPtr jobject) { return JavaVm.ClassName (jobject)?.Replace ('/', '.'); }
 
-		// One handle per object and no collector on the Java side: references need no counting.
+		// Objects keep one handle for their life; strings and arrays get one per use (a local
+		// reference), which DeleteLocalRef or a transferring read releases.
 		public static IntPtr NewGlobalRef (IntPtr jobject) { return jobject; }
 		public static void DeleteGlobalRef (IntPtr jobject) { }
-		public static void DeleteLocalRef (IntPtr jobject) { }
+		public static void DeleteLocalRef (IntPtr jobject) { JavaVm.Release (jobject, true); }
 
 		public static IntPtr ToLocalJniHandle (IJavaObject value) { return value == null ? IntPtr.Zero : value.Handle; }
 
@@ -153,7 +154,13 @@ namespace Android.Runtime {
 		// ---- strings and arrays ------------------------------------------------------------
 
 		public static IntPtr NewString (string text) { return text == null ? IntPtr.Zero : JavaVm.New ("java/lang/String", text, null); }
-		public static string GetString (IntPtr value, JniHandleOwnership transfer) { return (string) JavaVm.ValueOf (value); }
+		public static string GetString (IntPtr value, JniHandleOwnership transfer)
+		{
+			var s = (string) JavaVm.ValueOf (value);
+			if (transfer != JniHandleOwnership.DoNotTransfer)
+				JavaVm.Release (value, true);
+			return s;
+		}
 
 		public static IntPtr NewArray (byte[] array) { return array == null ? IntPtr.Zero : JavaVm.HandleOf (array.Clone ()); }
 		public static IntPtr NewArray<T> (T[] array) { return array == null ? IntPtr.Zero : JavaVm.HandleOf (array.Clone ()); }
@@ -167,6 +174,8 @@ namespace Android.Runtime {
 			var copy = Array.CreateInstance (element_type, source.Length);
 			for (int i = 0; i < source.Length; i++)
 				copy.SetValue (Element (source.GetValue (i), element_type), i);
+			if (transfer != JniHandleOwnership.DoNotTransfer)
+				JavaVm.Release (array_ptr, true);
 			return copy;
 		}
 

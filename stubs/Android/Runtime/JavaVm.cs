@@ -43,6 +43,7 @@ namespace Android.Runtime {
 		static readonly Dictionary<string, IntPtr> classes = new Dictionary<string, IntPtr> ();
 		static readonly Dictionary<string, JavaEnumConstant> constants = new Dictionary<string, JavaEnumConstant> ();
 		static readonly List<MemberId> ids = new List<MemberId> ();
+		static readonly Dictionary<string, IntPtr> idIndex = new Dictionary<string, IntPtr> ();
 		static readonly Dictionary<string, Type> devices = new Dictionary<string, Type> ();
 		static readonly Dictionary<string, Type> peers = new Dictionary<string, Type> ();
 		static readonly HashSet<Assembly> scanned = new HashSet<Assembly> ();
@@ -109,9 +110,27 @@ namespace Android.Runtime {
 			lock (sync) {
 				var h = new IntPtr (last += 8);
 				objects [h] = new JObject { ClassName = className, Value = value, Peer = peer };
-				if (value != null && !(value is string))
+				if (value != null && !Temporary (value))
 					handles.Add (value, h);
 				return h;
+			}
+		}
+
+		/// <summary>
+		/// Strings, arrays and lists get a handle of their own each time they are passed (like JNI
+		/// local references), which its owner releases; other objects keep one handle.
+		/// </summary>
+		static bool Temporary (object value) => value is string || value is Array || value is IList;
+
+		/// <summary>Forgets a handle: DeleteLocalRef of a string or array, or Dispose of its peer.</summary>
+		internal static void Release (IntPtr handle, bool temporaryOnly, IJavaObject peer = null)
+		{
+			lock (sync) {
+				if (handle == IntPtr.Zero || !objects.TryGetValue (handle, out var o) || temporaryOnly && !Temporary (o.Value) || peer != null && o.Peer != peer)
+					return;
+				objects.Remove (handle);
+				if (o.Value != null && !Temporary (o.Value))
+					handles.Remove (o.Value);
 			}
 		}
 
@@ -150,7 +169,7 @@ namespace Android.Runtime {
 			if (value is IJavaObject j)
 				return j.Handle;
 			lock (sync) {
-				if (!(value is string) && handles.TryGetValue (value, out var h))
+				if (!Temporary (value) && handles.TryGetValue (value, out var h))
 					return (IntPtr) h;
 				return New (ClassOf (value), value, null);
 			}
@@ -209,9 +228,14 @@ namespace Android.Runtime {
 
 		internal static IntPtr Id (IntPtr cls, string name, string sig, bool isStatic)
 		{
+			var c = ClassNameOfClass (cls);
+			var key = c + "|" + name + "|" + sig + "|" + isStatic;
 			lock (sync) {
-				ids.Add (new MemberId { Class = ClassNameOfClass (cls), Name = name, Sig = sig, Static = isStatic });
-				return new IntPtr (ids.Count);
+				if (!idIndex.TryGetValue (key, out var id)) {
+					ids.Add (new MemberId { Class = c, Name = name, Sig = sig, Static = isStatic });
+					idIndex [key] = id = new IntPtr (ids.Count);
+				}
+				return id;
 			}
 		}
 
@@ -252,7 +276,7 @@ namespace Android.Runtime {
 			var o = Get (self) ?? throw new NullReferenceException ("Java method " + name + " called on a null reference");
 			if (o.Value == null && o.Peer != null)
 				return CallManaged (o.Peer, self, name, sig, args);
-			var d = o.Value;
+			var d = o.Value ?? throw new MissingMethodException (o.ClassName, name + sig + " (no device stand-in registered)");
 			if (d is string || d is JavaEnumConstant || d is JClass || d is Array || d is IList)
 				return BuiltIn (d, name, sig, args);
 			return CallDevice (d.GetType (), d, o.ClassName, name, sig, args);
@@ -426,9 +450,18 @@ namespace Android.Runtime {
 			var values = new JValue [ps.Count];
 			for (int i = 0; i < ps.Count; i++)
 				values [i] = Encode (ps [i], args [i]);
-			fixed (JValue* p = values) {
-				var r = Invoke (HandleOf (target), name, sig, p, false);
-				return Decode (sig.Substring (sig.IndexOf (')') + 1), r, typeof (object));
+			var ret = default (JValue);
+			try {
+				fixed (JValue* p = values)
+					ret = Invoke (HandleOf (target), name, sig, p, false);
+				return Decode (sig.Substring (sig.IndexOf (')') + 1), ret, typeof (object));
+			} finally {
+				// the call's local references end with it
+				for (int i = 0; i < ps.Count; i++)
+					if (ps [i][0] == 'L' || ps [i][0] == '[')
+						Release (values [i].l, true);
+				if (sig.EndsWith (";") || sig [sig.IndexOf (')') + 1] == '[')
+					Release (ret.l, true);
 			}
 		}
 

@@ -79,7 +79,12 @@ namespace Java.Lang {
 			GC.SuppressFinalize (this);
 		}
 
-		protected virtual void Dispose (bool disposing) { }
+		/// <summary>Releases the Java object's handle when this is its peer; Handle is zero afterwards.</summary>
+		protected virtual void Dispose (bool disposing)
+		{
+			JavaVm.Release (handle, false, this);
+			handle = IntPtr.Zero;
+		}
 
 		/// <summary>Java equality: the same Java object, or equal Java-side values.</summary>
 		public override bool Equals (object obj)
