@@ -9,7 +9,9 @@ namespace Tests
 {
     // The bindings run against the Java runtime stand-in: calls reach a device class registered
     // under the Java class name (JavaVm.Register), and the device's callbacks come back through
-    // the bindings' n_* connectors.
+    // the bindings' n_* connectors. The registry is process-wide, so tests that register device
+    // classes share one collection (run one after another).
+    [Collection("Java VM")]
     public class JavaRuntimeTests
     {
         public class TestScanner

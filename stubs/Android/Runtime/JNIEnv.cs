@@ -163,7 +163,18 @@ namespace Android.Runtime {
 		}
 
 		public static IntPtr NewArray (byte[] array) { return array == null ? IntPtr.Zero : JavaVm.HandleOf (array.Clone ()); }
-		public static IntPtr NewArray<T> (T[] array) { return array == null ? IntPtr.Zero : JavaVm.HandleOf (array.Clone ()); }
+
+		/// <summary>A Java copy of a managed array; wrapper elements become the Java objects they wrap.</summary>
+		public static IntPtr NewArray<T> (T[] array)
+		{
+			if (array == null)
+				return IntPtr.Zero;
+			if (!typeof (IJavaObject).IsAssignableFrom (typeof (T)))
+				return JavaVm.HandleOf (array.Clone ());
+			return JavaVm.HandleOf (array.Select (e => JavaValue (e)).ToArray ());
+		}
+
+		static object JavaValue (object element) => element is IJavaObject j ? JavaVm.ValueOf (j.Handle) : element;
 
 		/// <summary>A managed copy of a Java array; Java object elements come back as their managed wrappers.</summary>
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
@@ -197,7 +208,7 @@ namespace Android.Runtime {
 		{
 			var target = (Array) JavaVm.ValueOf (dest);
 			for (int i = 0; i < src.Length; i++)
-				target.SetValue (target.GetType ().GetElementType ().IsInstanceOfType (src [i]) ? src [i] : JavaVm.ValueOf (JavaVm.HandleOf (src [i])), i);
+				target.SetValue (JavaValue (src [i]), i);
 		}
 	}
 }
