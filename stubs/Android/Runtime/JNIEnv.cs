@@ -29,10 +29,11 @@ namespace Android.Runtime {
 		public static bool IsInstanceOf (IntPtr obj, IntPtr clazz) { return JavaVm.IsInstanceOf (obj, clazz); }
 		public static string GetClassNameFromInstance (IntPtr jobject) { return JavaVm.ClassName (jobject)?.Replace ('/', '.'); }
 
-		// One handle per object and no collector on the Java side: references need no counting.
+		// Objects keep one handle for their life; strings and arrays get one per use (a local
+		// reference), which DeleteLocalRef or a transferring read releases.
 		public static IntPtr NewGlobalRef (IntPtr jobject) { return jobject; }
 		public static void DeleteGlobalRef (IntPtr jobject) { }
-		public static void DeleteLocalRef (IntPtr jobject) { }
+		public static void DeleteLocalRef (IntPtr jobject) { JavaVm.Release (jobject, true); }
 
 		public static IntPtr ToLocalJniHandle (IJavaObject value) { return value == null ? IntPtr.Zero : value.Handle; }
 
@@ -153,10 +154,27 @@ namespace Android.Runtime {
 		// ---- strings and arrays ------------------------------------------------------------
 
 		public static IntPtr NewString (string text) { return text == null ? IntPtr.Zero : JavaVm.New ("java/lang/String", text, null); }
-		public static string GetString (IntPtr value, JniHandleOwnership transfer) { return (string) JavaVm.ValueOf (value); }
+		public static string GetString (IntPtr value, JniHandleOwnership transfer)
+		{
+			var s = (string) JavaVm.ValueOf (value);
+			if (transfer != JniHandleOwnership.DoNotTransfer)
+				JavaVm.Release (value, true);
+			return s;
+		}
 
 		public static IntPtr NewArray (byte[] array) { return array == null ? IntPtr.Zero : JavaVm.HandleOf (array.Clone ()); }
-		public static IntPtr NewArray<T> (T[] array) { return array == null ? IntPtr.Zero : JavaVm.HandleOf (array.Clone ()); }
+
+		/// <summary>A Java copy of a managed array; wrapper elements become the Java objects they wrap.</summary>
+		public static IntPtr NewArray<T> (T[] array)
+		{
+			if (array == null)
+				return IntPtr.Zero;
+			if (!typeof (IJavaObject).IsAssignableFrom (typeof (T)))
+				return JavaVm.HandleOf (array.Clone ());
+			return JavaVm.HandleOf (array.Select (e => JavaValue (e)).ToArray ());
+		}
+
+		static object JavaValue (object element) => element is IJavaObject j ? JavaVm.ValueOf (j.Handle) : element;
 
 		/// <summary>A managed copy of a Java array; Java object elements come back as their managed wrappers.</summary>
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
@@ -167,6 +185,8 @@ namespace Android.Runtime {
 			var copy = Array.CreateInstance (element_type, source.Length);
 			for (int i = 0; i < source.Length; i++)
 				copy.SetValue (Element (source.GetValue (i), element_type), i);
+			if (transfer != JniHandleOwnership.DoNotTransfer)
+				JavaVm.Release (array_ptr, true);
 			return copy;
 		}
 
@@ -188,7 +208,7 @@ namespace Android.Runtime {
 		{
 			var target = (Array) JavaVm.ValueOf (dest);
 			for (int i = 0; i < src.Length; i++)
-				target.SetValue (target.GetType ().GetElementType ().IsInstanceOfType (src [i]) ? src [i] : JavaVm.ValueOf (JavaVm.HandleOf (src [i])), i);
+				target.SetValue (JavaValue (src [i]), i);
 		}
 	}
 }
