@@ -22,7 +22,7 @@ namespace Host {
 
 	static class Program {
 		const string Help = "commands: screen | tap ID | type ID TEXT | done ID | select ID N|TEXT | row [ID] N|TEXT | tab N|TEXT | "
-			+ "menu [ITEM] | dialog positive|negative|neutral|TEXT | back | finger FILE | iris FILE | board on|off | photo FILE | wait SECONDS | quit";
+			+ "menu [ITEM] | dialog positive|negative|neutral|TEXT | back | finger FILE | iris FILE | board on|off | usb on|off | photo FILE | wait SECONDS | quit";
 
 		/// <summary>A command the screen does not allow (no such view, nothing to answer...): the app goes on.</summary>
 		sealed class Refused : Exception { public Refused (string message) : base (message) { } }
@@ -160,7 +160,8 @@ namespace Host {
 			case "back": Back (); break;
 			case "finger": Device ("FingerImageFile", Existing (rest), "MOBILEID_FINGER_IMAGE"); break;
 			case "iris": Device ("IrisImageFile", Existing (rest), "MOBILEID_IRIS_IMAGE"); break;
-			case "board": Device ("BoardPresent", rest == "on", null); break;
+			case "board": Device ("BoardPresent", rest == "on", "MOBILEID_BOARD"); break;
+			case "usb": Device ("UsbScannerPresent", rest == "on", "MOBILEID_USB_SCANNER"); break;
 			case "photo": Photo (Existing (rest)); break;
 			case "wait": {
 				if (!double.TryParse (rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var s)) throw new Refused ("wait SECONDS");
@@ -205,16 +206,12 @@ namespace Host {
 
 		static string Existing (string file) => File.Exists (file) ? Path.GetFullPath (file) : throw new Refused ("no file " + file);
 
-		/// <summary>Sets a setting of the device stand-ins (Devices.DeviceSettings), and its environment variable if it has one.</summary>
+		/// <summary>Sets a setting of the device stand-ins (Devices.DeviceSettings when loaded) and its environment variable.</summary>
 		static void Device (string name, object value, string variable)
 		{
-			if (variable != null) Environment.SetEnvironmentVariable (variable, (string) value);
+			Environment.SetEnvironmentVariable (variable, value is bool b ? (b ? "1" : "0") : (string) value);
 			var t = AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType ("Devices.DeviceSettings", false)).FirstOrDefault (x => x != null);
-			var p = t?.GetProperty (name, BindingFlags.Public | BindingFlags.Static);
-			var f = t?.GetField (name, BindingFlags.Public | BindingFlags.Static);
-			if (p != null) p.SetValue (null, value);
-			else if (f != null) f.SetValue (null, value);
-			else if (variable == null) throw new Refused ("the device stand-ins have no setting " + name);
+			t?.GetProperty (name, BindingFlags.Public | BindingFlags.Static)?.SetValue (null, value);
 		}
 
 		/// <summary>The camera app takes the photo: the file goes where the request's EXTRA_OUTPUT names, then the result goes back.</summary>
