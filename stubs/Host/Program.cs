@@ -200,7 +200,7 @@ namespace Host {
 			lock (Intent.External) ext = Intent.External.LastOrDefault ();
 			var d = Dialog.Showing.LastOrDefault ();
 			if (ext != null) Activity.CompleteExternal (ext, Result.Canceled, null);
-			else if (d != null) { if (d.Cancelable) d.Cancel (); }
+			else if (d != null) { if (d.Cancelable) d.Cancel (); else throw new Refused ("the dialog does not cancel"); }
 			else Activity.Top.OnBackPressed ();
 		}
 
