@@ -26,9 +26,6 @@ using Android.Support.V4.Content;
 using Android.Support.V4.App;
 using System.Net.NetworkInformation;
 
-#if SICUIB301
-using Com.Simagine.Ibscan;
-#endif
 using Java.Lang.Ref;
 
 using FPS;

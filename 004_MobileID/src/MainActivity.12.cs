@@ -23,17 +23,11 @@ using Android.Telephony;
 using Android.Graphics;
 using Android.Bluetooth;
 
-using AndroidHTTP;
 
 using FPS;
 using FIO;
 using FRSU;
 using IRSU;
-using DDK;
-using SicuiSDK;
-using ScanBridge;
-using MobileDemo;
-using json;
 
 
 namespace MobileID

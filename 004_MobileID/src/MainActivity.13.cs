@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using SmartCheckSDK;
 using System.Text;
 
 using Android.App;

@@ -7,15 +7,12 @@ using Android.Graphics;
 using Android.Views;
 using Android.Graphics.Drawables;
 using Newtonsoft.Json;
-using FAP20SDKWrap;
 using Android.Content;
 using Android;
 using Android.Runtime;
 using Android.Telephony;
-using BarcodeLibraryWrapper;
 using Android.Net;
 using System.Net.NetworkInformation;
-using iBScanUltimateWrap;
 using static Android.Renderscripts.Sampler;
 using JavaMessageDigest = Java.Security.MessageDigest;
 using Camera = Android.Hardware.Camera;
@@ -23,7 +20,6 @@ using Android.Hardware;
 using Android.Util;
 using Java.Net;
 using System.Reflection;
-using FAPI20_wrapper;
 using ID_FIO = FIO;
 using ID_IRSU = IRSU;
 using ID_MU = MU;
@@ -32,10 +28,7 @@ using Android.Content.Res;
 using Java.Nio.Channels;
 using Org.Apache.Http;
 using static Android.Graphics.ColorSpace;
-using static FAPI20_wrapper.FAPI20;
 using static Java.Util.Jar.Attributes;
-using Hjg.Pngcs.Zlib;
-using static ID_FIO.FIO;
 
 namespace MobileID
 {

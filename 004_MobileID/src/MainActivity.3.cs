@@ -12,9 +12,6 @@ using System.Threading;
 
 using System.Collections.Generic;
 
-using OperationResult = com.cogent.Services.SDKService.OperationResult;
-using FPSIndex = com.cogent.Services.SDKService.sdk.support.fips.FPS_Index;
-using XMLHandler = com.cogent.Services.SDKService.XmlHelper;
 
 using Android.Content.PM;
 using Android.Media;
@@ -24,11 +21,8 @@ using Android.Util;
 
 using Android.Hardware.Usb;
 
-using MobileID_Common;       // code generated from imported jar files
 
-using Milevel.GaldeDor.ASPlugin;
 
-using Milevel.GaldeDor.SICUIB301;
 
 using Newtonsoft.Json;
 
@@ -37,7 +31,6 @@ using Android.Support.V4.App;
 using Android.Support.V4.View;
 using System.Collections;
 using Android.Webkit;
-using MobileID.WelnoNex;
 
 namespace MobileID
 {

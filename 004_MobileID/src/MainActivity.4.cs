@@ -17,10 +17,6 @@ using FPS;
 using FRSU;
 using FIO;
 using System.Reflection;
-using SensorManager;
-using IBScanUltimateApi;
-using SDKWrap;
-using pl.com.safesoft.identifi;
 using System.Timers;
 
 namespace MobileID

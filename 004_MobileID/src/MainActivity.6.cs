@@ -37,18 +37,7 @@ using System.Xml.Schema;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 
-using SQLite;
-using SylaNexInc.BiometricStandards;
-using SylaNexInc.ibScanWrapper;
-using SylaNexInc.ibScanUltimateWrapper;
-using SylaNexInc.SDKWrapDDK2000;
-using SylaNexInc.SDKWrapIBK2;
-using SylaNexInc.Identify;
-using RestSharp;
-using RestSharp.Utils;
-using SylaNexInc.BiometricStandards.SupportFunctions;
 using Xamarin.Essentials;
-using RestSharp.Serialization.Json;
 
 namespace MobileID
 {

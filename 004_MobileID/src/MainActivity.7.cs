@@ -12,36 +12,18 @@ using Android.Support.V4.App;
 
 using Newtonsoft.Json;
 
-using SecuGen.FDxSDKPro.Windows;
 
-using Neurotec.Biometrics;
-using Neurotec.Licensing;
-using Neurotec.IO;
-using Neurotec.Lang;
-using Neurotec.Devices;
 
-using SensorScanCmdLib;
 
-using ELRARO.Samples;
-using ELRARO.RSU;
-using ELRARO.Samples.IrisAccess;
-using ELRARO.FPU;
 
-using Com.Imagingsolution.Icubesdk;
-using Binding.IDKitSDK;
 
 using MU;
-using Binding.Identifi;
 
-using EvolutionSubmitData;
-using EvolutionSubmitData.Types;
 
 using Java.IO;
 using Java.Util;
 using Java.Net;
 
-using Microsoft.AppCenter.Analytics;
-using Microsoft.AppCenter.Crashes;
 using Android.Support.V7.App;
 
 namespace MobileID

@@ -27,12 +27,8 @@ using Android.Security.Keystore;
 using Java.Security;
 using Javax.Crypto;
 using System.Threading;
-using Fingerprint;
 using Android.Nfc;
 using Android.Security;
-using static MobileID.MobileID.AuthenticationFlowMessageData.Types;
-using static MobileID.MobileID.DebugSessionData.Types;
-using static Fingerprint.MobileIDCapture;
 
 namespace MobileID {
 	public partial class MainActivity : ListActivity, IDismissCallbacks {

@@ -20,25 +20,8 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Newtonsoft.Json;
-using MobileID.FPS;
-using MobileID.IMS;
-using MobileID.FIO;
-using MobileID.FRUI;
-using MobileID.FRSU;
-using MobileID.IMAGES;
-using MobileID.IUI;
-using MobileID.IRSU;
 using Android.Hardware.Usb;
-using com.quarobex.ibscanultimate;
-using com.quarobex.ibscanultimate.Ibsapi;
-using com.quarobex.ibscanultimate.Ibscancommon;
-using Evolution;
 using Newtonsoft.Json.Linq;
-using iibmatcherandroid;
-using DebugPhone;
-using MobileID.FACE;
-using MobileID.FACEWORKFLOW;
-using MobileID.EXTENDEDPROPERTIES;
 
 namespace MobileID
 {
@@ -601,7 +584,7 @@ namespace MobileID
         /// One data source per modality. Each pairs with the list above it and is never shared
         /// between tabs.
         /// </summary>
-        private TransactionDataSrc m_oDataSrcFP = new TransactionDataSrc();
+        private TransactionDataSrc m_oDataSrcFP;
 
         // The layout adapter for the FR search queue and matches retained
         private List<TransactionFR> m_oTransactionsFR = new List<TransactionFR>();
@@ -609,7 +592,7 @@ namespace MobileID
         /// Stays null until it is created, like the fingerprint adapter.
         /// </summary>
         private TransactionFRAdapter m_oAdapterFR = null;
-        private TransactionFRDataSrc m_oDataSrcFR = new TransactionFRDataSrc();
+        private TransactionFRDataSrc m_oDataSrcFR;
 
         // The layout adapter for the Iris search queue and matches retained
         private List<TransactionIris> m_oTransactionsIris = new List<TransactionIris>();
@@ -617,7 +600,7 @@ namespace MobileID
         /// Stays null until it is created, like the fingerprint adapter.
         /// </summary>
         private TransactionIrisAdapter m_oAdapterIris = null;
-        private TransactionIrisDataSrc m_oDataSrcIris = new TransactionIrisDataSrc();
+        private TransactionIrisDataSrc m_oDataSrcIris;
 
         // The layout adapter for the Enroll search queue and matches retained
         private List<TransactionEnroll> m_oTransactionsEnroll = new List<TransactionEnroll>();
@@ -625,7 +608,7 @@ namespace MobileID
         /// Stays null until it is created, like the fingerprint adapter.
         /// </summary>
         private TransactionEnrollAdapter m_oAdapterEnroll = null;
-        private TransactionEnrollDataSrc m_oDataSrcEnroll = new TransactionEnrollDataSrc();
+        private TransactionEnrollDataSrc m_oDataSrcEnroll;
 
         // The layout adapter for the fingerprint search queue / matches / dispositions to send to server... app can queue them if offline?
         private List<Disposition> m_oDispositionsToSend = new List<Disposition>();
@@ -633,7 +616,7 @@ namespace MobileID
         /// Dispositions to send are kept in their own list and data source, apart from the
         /// per-modality transaction lists.
         /// </summary>
-        private DispositionDataSrc m_oDataSrcDispositionsToSend = new DispositionDataSrc();
+        private DispositionDataSrc m_oDataSrcDispositionsToSend;
 
         // Last error message retained in the main activity for write log of device config.
         private string m_sLastError = "";
