@@ -454,7 +454,7 @@ namespace MobileID
 							{
 								Common.logMsg("Login: go to enrollinstr");
 
-								int iRet = m_oActivity.doDeviceTypeInitAndPowerOn("EnrollUserFP", true);
+								int iRet = m_oActivity.doDeviceTypeInitAndPowerOn("EnrollUserFP", true, false);
 								if (iRet != 0)
 								{
 									Common.makeAlert(m_oActivity, Common.getAppName(m_oActivity), m_oActivity.m_sLastError);
