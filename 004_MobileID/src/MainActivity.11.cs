@@ -26,9 +26,6 @@ using Android.Support.V4.Content;
 using Android.Support.V4.App;
 using System.Net.NetworkInformation;
 
-#if SICUIB301
-using Com.Simagine.Ibscan;
-#endif
 using Java.Lang.Ref;
 
 using FPS;
@@ -457,7 +454,7 @@ namespace MobileID
 							{
 								Common.logMsg("Login: go to enrollinstr");
 
-								int iRet = m_oActivity.doDeviceTypeInitAndPowerOn("EnrollUserFP", true);
+								int iRet = m_oActivity.doDeviceTypeInitAndPowerOn("EnrollUserFP", true, false);
 								if (iRet != 0)
 								{
 									Common.makeAlert(m_oActivity, Common.getAppName(m_oActivity), m_oActivity.m_sLastError);
