@@ -16,9 +16,17 @@ namespace MobileID
         {
             m_sCode = value;
         }
+        public string getCode()
+        {
+            return m_sCode;
+        }
         public void setDescription(string value)
         {
             m_sDescription = value;
+        }
+        public string getDescription()
+        {
+            return m_sDescription;
         }
     }
 }

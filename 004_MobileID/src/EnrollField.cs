@@ -35,6 +35,10 @@ namespace MobileID
         {
             m_sPrompt = value;
         }
+        public string getPrompt()
+        {
+            return m_sPrompt;
+        }
         public void setFieldTypeCode(string value)
         {
             m_sFieldTypeCode = value;
@@ -43,13 +47,25 @@ namespace MobileID
         {
             m_iMaxLen = value;
         }
+        public int getMaxLen()
+        {
+            return m_iMaxLen;
+        }
         public void setRequired(bool value)
         {
             m_bRequired = value;
         }
+        public bool getRequired()
+        {
+            return m_bRequired;
+        }
         public void addCode(EnrollCode oCode)
         {
             m_oCodes.Add(oCode);
+        }
+        public List<EnrollCode> getCodes()
+        {
+            return m_oCodes;
         }
     }
 }
