@@ -30,7 +30,7 @@ namespace MobileID
             m_oAppPreferences = new AppPreferences(this);
 
             Common.setText(this, Resource.Id.txtPhoneMachineName, "Machine: " + m_oAppPreferences.getMachine());
-            Common.setText(this, Resource.Id.txtAndroidInfo, "Android: " + Build.Model + " (API " + ((int)Build.VERSION.SdkInt).ToString() + ")");
+            Common.setText(this, Resource.Id.txtAndroidInfo, "Android API level: " + ((int)Build.VERSION.SdkInt).ToString());
             Common.setText(this, Resource.Id.txtPhoneSerialNumber, "Phone id: " + Common.getTelephonyDeviceId(this));
             Common.setText(this, Resource.Id.txtScannerSerialNumber, "Scanner serial number: " + m_oAppPreferences.getDeviceId());
             Common.setText(this, Resource.Id.txtScannerSDK, "Device type: " + m_oAppPreferences.getDeviceType() + ", scanner SDK: " + m_oAppPreferences.getScannerSDK());
