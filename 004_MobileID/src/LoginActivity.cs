@@ -202,8 +202,8 @@ namespace MobileID
 
         /// <summary>
         /// Asks the server which fingers the user has enrolled (when a user finger is required),
-        /// checks the password, and gets the user's RFP. Returns 0 on success, 1 with
-        /// m_sLastError set otherwise.
+        /// checks the password, and gets the user's last RFP on this device. Returns 0 on
+        /// success, 1 with m_sLastError set otherwise.
         /// </summary>
         private int doLogon(bool bCheckPassword)
         {
@@ -247,10 +247,10 @@ namespace MobileID
                     }
                 }
 
+                // A user with no RFP saved for this device yet picks one on the main screen.
                 if (m_bRFP && Common.g_oFPS.RFPGetDU(m_sDeviceId, m_sUsername, ref m_sRFP) != 0)
                 {
-                    m_sLastError = Common.g_oFPS.LastError();
-                    return 1;
+                    m_sRFP = string.Empty;
                 }
             }
             catch (Exception e)
