@@ -23,9 +23,11 @@ namespace Tests
             public void GetWSQEncodedFpImageFromImageSavedAt(int iIndex) { JavaVm.CallJava(m_oListener, "onGetWSQEncodedFpImage", "([BI)V", new byte[] { 1, 2, 3 }, iIndex); }
         }
 
-        class Listener : Java.Lang.Object, IScannerListener
+        // Also the IdentiFI listener of DeviceTests: Frames collects the last frames and raw images.
+        internal class Listener : Java.Lang.Object, IScannerListener
         {
             public List<string> Calls = new List<string>();
+            public System.Collections.Concurrent.BlockingCollection<object> Frames = new System.Collections.Concurrent.BlockingCollection<object>();
             public void OnGetDeviceSerialNumber(string p0) { Calls.Add("serial " + p0); }
             public void OnGetWSQEncodedFpImage(byte[] p0, int p1) { Calls.Add("wsq " + p0.Length + " at " + p1); }
             public void OnCancelFpCapture() { }
@@ -42,9 +44,9 @@ namespace Tests
             public void OnGetNfiqScore(int p0, int p1) { }
             public void OnGetPowerOffMode(int p0) { }
             public void OnGetReaderDescription(string p0) { }
-            public void OnGetSegmentedFpImage_RAW(byte[] p0, int p1) { }
+            public void OnGetSegmentedFpImage_RAW(byte[] p0, int p1) { Frames.Add(p0); }
             public void OnIrisCaptureStatus(int p0) { }
-            public void OnLastFrame(Android.Graphics.Bitmap p0, int p1) { }
+            public void OnLastFrame(Android.Graphics.Bitmap p0, int p1) { Frames.Add(p0); }
             public void OnLastFrameIris(Android.Graphics.Bitmap p0, Android.Graphics.Bitmap p1, int p2, int p3, int p4, int p5) { }
             public void OnLastFrameRolledFp(Android.Graphics.Bitmap p0, int p1) { }
             public void OnLastFrameRolledFp_RAW(byte[] p0, int p1) { }

@@ -65,7 +65,7 @@ namespace Devices {
 				UsbManager.Attach (device);
 			else
 				UsbManager.Detach (device);
-			IBScan.UsbChanged (device, on);
+			IBScanner.UsbChanged (device, on);
 		}
 	}
 }

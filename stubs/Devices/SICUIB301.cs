@@ -11,7 +11,7 @@ namespace SICUIB301 {
 		string lastError = string.Empty;
 
 		/// <summary>Common creates the board at start: the devices the settings name are plugged in from then on.</summary>
-		public SICUIB301 () { DeviceSettings.BatteryPercent += 0; }
+		public SICUIB301 () { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor (typeof (DeviceSettings).TypeHandle); }
 
 		public string LibraryVersion { get; private set; } = string.Empty;
 		public string FirmwareVersion { get; private set; } = string.Empty;

@@ -12,16 +12,16 @@ using Com.Quarobex.Ibscanultimate;
 namespace Devices {
 
 	[JavaClass ("com/quarobex/ibscanultimate/IBScan")]
-	public sealed class IBScan {
-		static IBScan instance;
+	public sealed class IBScanner {
+		static IBScanner instance;
 		readonly DeviceThread thread = new DeviceThread ("IBScan");
 		object listener;
 		IBDevice open;
 
-		public static IBScan getInstance (object context)
+		public static IBScanner getInstance (object context)
 		{
-			lock (typeof (IBScan))
-				return instance = instance ?? new IBScan ();
+			lock (typeof (IBScanner))
+				return instance = instance ?? new IBScanner ();
 		}
 
 		public static bool isScanDevice (UsbDevice device) => device.VendorId == Usb.IBVendorId;
