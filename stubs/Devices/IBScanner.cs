@@ -47,7 +47,7 @@ namespace Devices {
 				IBDevice device = null;
 				IBScanException error = null;
 				try {
-					device = open = new IBDevice (Scanner (index));
+					device = open = new IBDevice (Scanner (index), thread);
 				} catch (IBScanException e) {
 					error = e;
 				}
@@ -96,12 +96,13 @@ namespace Devices {
 	public sealed class IBDevice {
 		const int FingerWidth = 400, FingerHeight = 500;
 		internal readonly UsbDevice Usb;
-		readonly DeviceThread thread = new DeviceThread ("IBScanDevice");
+		readonly DeviceThread thread;
 		object listener;
 		bool opened = true, broken;
 		Capture capture;
 
-		internal IBDevice (UsbDevice usb) { Usb = usb; }
+		/// <summary>An open scanner raises its callbacks on the SDK's thread.</summary>
+		internal IBDevice (UsbDevice usb, DeviceThread thread) { Usb = usb; this.thread = thread; }
 
 		public void setScanDeviceListener (object listener) { this.listener = listener; }
 
