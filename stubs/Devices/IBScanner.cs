@@ -117,11 +117,12 @@ namespace Devices {
 			if (isCaptureActive ())
 				throw new IBScanException ("Capture already active");
 			int fingers = imageType.ToString () == "FLAT_TWO_FINGERS" ? 2 : 1;
+			IBImageData shown = null;   // one Java object per image the sensor sees
 			capture = new Capture (thread, () => Grey.Load (DeviceSettings.FingerImageFile, FingerWidth * fingers, FingerHeight), Grey.Blank (FingerWidth * fingers, FingerHeight),
 				frame => {
 					if (listener == null)
 						return false;
-					JavaVm.CallJava (listener, "deviceImagePreviewAvailable", "(Lcom/quarobex/ibscanultimate/IBScanDevice;Lcom/quarobex/ibscanultimate/IBScanDevice$ImageData;)V", this, new IBImageData (frame));
+					JavaVm.CallJava (listener, "deviceImagePreviewAvailable", "(Lcom/quarobex/ibscanultimate/IBScanDevice;Lcom/quarobex/ibscanultimate/IBScanDevice$ImageData;)V", this, shown = shown?.Image == frame ? shown : new IBImageData (frame));
 					return true;
 				},
 				image => {
@@ -180,6 +181,6 @@ namespace Devices {
 		public Android.Graphics.Bitmap toBitmap () => Image.ToBitmap ();
 
 		/// <summary>Scaled to the given size; null for an empty size (a view not laid out yet).</summary>
-		public Android.Graphics.Bitmap toBitmapScaled (int maxWidth, int maxHeight) => maxWidth <= 0 || maxHeight <= 0 ? null : Image.Scale (maxWidth, maxHeight).ToBitmap ();
+		public Android.Graphics.Bitmap toBitmapScaled (int maxWidth, int maxHeight) => maxWidth <= 0 || maxHeight <= 0 ? null : Image.Preview (maxWidth, maxHeight);
 	}
 }

@@ -97,7 +97,7 @@ namespace Devices {
 				throw new InvalidOperationException ("IdentiFI iris camera is powered off");
 			Start (new Capture (thread, () => Grey.Load (DeviceSettings.IrisImageFile, IrisWidth, IrisHeight), Grey.Blank (IrisWidth, IrisHeight),
 				frame => {
-					var bitmap = frame.ToBitmap ();
+					var bitmap = frame.Preview (frame.Width, frame.Height);
 					JavaVm.CallJava (listener, "onStreamingIris", "(Landroid/graphics/Bitmap;Landroid/graphics/Bitmap;)V", bitmap, bitmap);
 					return true;
 				},
@@ -115,7 +115,7 @@ namespace Devices {
 			Check ();
 			Start (new Capture (thread, () => Grey.Load (DeviceSettings.FingerImageFile, FingerWidth * fingers, FingerHeight), Grey.Blank (FingerWidth * fingers, FingerHeight),
 				frame => {
-					JavaVm.CallJava (listener, "onStreaming", "(Landroid/graphics/Bitmap;)V", frame.ToBitmap ());
+					JavaVm.CallJava (listener, "onStreaming", "(Landroid/graphics/Bitmap;)V", frame.Preview (frame.Width, frame.Height));
 					return true;
 				},
 				image => {

@@ -14,6 +14,7 @@ namespace Devices {
 	sealed class Grey {
 		public readonly int Width, Height;
 		public readonly byte[] Pixels;
+		Android.Graphics.Bitmap preview;
 
 		public Grey (int width, int height, byte[] pixels) { Width = width; Height = height; Pixels = pixels; }
 
@@ -60,6 +61,8 @@ namespace Devices {
 		/// <summary>Scaled to width x height (nearest pixel).</summary>
 		public Grey Scale (int width, int height)
 		{
+			if (width == Width && height == Height)
+				return this;
 			var scaled = new byte [width * height];
 			for (int y = 0; y < height; y++)
 				for (int x = 0; x < width; x++)
@@ -85,6 +88,18 @@ namespace Devices {
 			}
 			var bitmap = Android.Graphics.Bitmap.CreateBitmap (Width, Height, Android.Graphics.Bitmap.Config.Argb8888);
 			bitmap.CopyPixelsFromBuffer (Java.Nio.ByteBuffer.Wrap (rgba));
+			return bitmap;
+		}
+
+		/// <summary>
+		/// The bitmap of this image at the given size, made once: live frames show the same pixels
+		/// again and again (every Java bitmap stays in the Java VM stand-in's table).
+		/// </summary>
+		public Android.Graphics.Bitmap Preview (int width, int height)
+		{
+			var bitmap = preview;
+			if (bitmap == null || bitmap.Width != width || bitmap.Height != height)
+				preview = bitmap = Scale (width, height).ToBitmap ();
 			return bitmap;
 		}
 

@@ -74,3 +74,7 @@ namespace SICUIB301 {
 		}
 	}
 }
+
+// The board library's own namespace, which MainActivity.3.cs imports without using any of its
+// types: one internal marker makes it exist.
+namespace Milevel.GaldeDor.SICUIB301 { static class Imported { } }
