@@ -61,6 +61,7 @@ namespace Tests
             Assert.Equal(600000, bRaw.Length);
             Assert.Equal(Grey(5, 749), bRaw[5]);
             Assert.Equal(Grey(5, 0), bRaw[749 * 800 + 5]);
+            File.Delete(DeviceSettings.FingerImageFile);
         }
 
         class IBListener : Java.Lang.Object, IBScanListener, IBScanDeviceListener
@@ -112,6 +113,7 @@ namespace Tests
             Assert.Equal(Grey(123, 456), oImage.ToBitmap().Image.GetPixel(123, 456).R);
             Assert.False(oDevice.IsCaptureActive);
             oDevice.Close();
+            File.Delete(DeviceSettings.FingerImageFile);
         }
 
         [Fact]
