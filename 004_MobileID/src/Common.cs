@@ -453,7 +453,7 @@ namespace MobileID
         /// </summary>
         public static bool isOldWebServiceErrorMessage(string sMessage)
         {
-            return !string.IsNullOrEmpty(sMessage) && (sMessage.Contains("did not recognize the value of HTTP Header SOAPAction") || sMessage.Contains("No operation"));
+            return !string.IsNullOrEmpty(sMessage) && sMessage.Contains("did not recognize the value of HTTP Header SOAPAction");
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System;
+
 namespace MobileID
 {
     /// <summary>
@@ -5,5 +7,13 @@ namespace MobileID
     /// </summary>
     class DebugPhoneLog
     {
+        public DateTime LogDT = DateTime.MinValue;
+        public string LogMsg = "";
+
+        public DebugPhoneLog(DateTime dLogDT, string sLogMsg)
+        {
+            this.LogDT = dLogDT;
+            this.LogMsg = sLogMsg ?? "";
+        }
     }
 }

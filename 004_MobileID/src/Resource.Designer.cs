@@ -10,12 +10,10 @@ namespace MobileID {
 		}
 		
 		public static void UpdateIdValues() {
-			global::EvolutionSubmitData.Resource.String.ApplicationName = global::MobileID.Resource.String.ApplicationName;
-			global::EvolutionSubmitData.Resource.String.Hello = global::MobileID.Resource.String.Hello;
 			global::FIO.Resource.String.ApplicationName = global::MobileID.Resource.String.ApplicationName;
 			global::FIO.Resource.String.Hello = global::MobileID.Resource.String.Hello;
-			global::FPS.Resource.String.ApplicationName = global::MobileID.Resource.String.ApplicationName;
-			global::FPS.Resource.String.Hello = global::MobileID.Resource.String.Hello;
+			global::VELDATIX.Resource.String.ApplicationName = global::MobileID.Resource.String.ApplicationName;
+			global::VELDATIX.Resource.String.Hello = global::MobileID.Resource.String.Hello;
 			global::MU.Resource.Id.btnCancel = global::MobileID.Resource.Id.btnCancel;
 			global::MU.Resource.Id.btnUpdate = global::MobileID.Resource.Id.btnUpdate;
 			global::MU.Resource.Id.infoLayout = global::MobileID.Resource.Id.infoLayout;

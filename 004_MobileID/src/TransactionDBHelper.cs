@@ -106,7 +106,6 @@ namespace MobileID
                                          "TEXT",
                                          "TEXT",
                                          "TEXT",
-                                         "TEXT",
                                          "TEXT"
                                      };
 

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Util;
 
-using FPLibraryNET;
 
 using Java.Lang;
 

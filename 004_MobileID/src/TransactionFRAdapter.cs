@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Graphics;
-using AndroidEvolutionSubmitData;
 
 namespace MobileID
 {

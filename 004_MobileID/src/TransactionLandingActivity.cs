@@ -940,11 +940,11 @@ namespace MobileID
                 await Task.Delay(250);
                 if ((m_oTransactionContainer.Type == TransactionContainer.TransactionType.FP) &&
                        Common.g_oFPS.ReviewStatusCommentList(m_oTransactionContainer.getSearchKey(),
-                                                             out m_sDispositionDateTimes,
-                                                             out m_sDispositionUserNames,
-                                                             out m_sDispositionDispositions,
-                                                             out m_sDispositionComments,
-                                                             out m_iDispotisionNumRows) != 0)
+                                                             ref m_sDispositionDateTimes,
+                                                             ref m_sDispositionUserNames,
+                                                             ref m_sDispositionDispositions,
+                                                             ref m_sDispositionComments,
+                                                             ref m_iDispotisionNumRows) != 0)
                 {
                     {
                         m_sLastError = Common.g_oFPS.LastError();
@@ -953,11 +953,11 @@ namespace MobileID
                 }
                 if ((m_oTransactionContainer.Type == TransactionContainer.TransactionType.FR) &&
                        Common.g_oFRSU.ReviewStatusCommentList(m_oTransactionContainer.getSearchKey(),
-                                                             out m_sDispositionDateTimes,
-                                                             out m_sDispositionUserNames,
-                                                             out m_sDispositionDispositions,
-                                                             out m_sDispositionComments,
-                                                             out m_iDispotisionNumRows) != 0)
+                                                             ref m_sDispositionDateTimes,
+                                                             ref m_sDispositionUserNames,
+                                                             ref m_sDispositionDispositions,
+                                                             ref m_sDispositionComments,
+                                                             ref m_iDispotisionNumRows) != 0)
                 {
                     {
                         m_sLastError = Common.g_oFRSU.LastError();
@@ -966,11 +966,11 @@ namespace MobileID
                 }
                 if ((m_oTransactionContainer.Type == TransactionContainer.TransactionType.Iris) &&
                        Common.g_oIRSU.ReviewStatusCommentList(m_oTransactionContainer.getSearchKey(),
-                                                             out m_sDispositionDateTimes,
-                                                             out m_sDispositionUserNames,
-                                                             out m_sDispositionDispositions,
-                                                             out m_sDispositionComments,
-                                                             out m_iDispotisionNumRows) != 0)
+                                                             ref m_sDispositionDateTimes,
+                                                             ref m_sDispositionUserNames,
+                                                             ref m_sDispositionDispositions,
+                                                             ref m_sDispositionComments,
+                                                             ref m_iDispotisionNumRows) != 0)
                 {
                     {
                         m_sLastError = Common.g_oIRSU.LastError();
@@ -2595,10 +2595,10 @@ namespace MobileID
                             {
                                 iLocalRetVal = Common.g_oFPS.SearchSubResultReturn(m_oActivity.m_oTransactionContainer.getSubResultTypesSearchKeys()[l_iHitResultType],
                                                                                    l_iHitId,
-                                                                                   out oLocalImage,
-                                                                                   out sLocalDataPrompts,
-                                                                                   out sLocalDataVals,
-                                                                                   out iLocalNumDataItems);
+                                                                                   ref oLocalImage,
+                                                                                   ref sLocalDataPrompts,
+                                                                                   ref sLocalDataVals,
+                                                                                   ref iLocalNumDataItems);
                                 if (iLocalRetVal != 0)
                                 {
                                     m_oActivity.m_sLastError = "Additional Search Result Data Return Error: " + Common.g_oFPS.LastError();
@@ -2615,10 +2615,10 @@ namespace MobileID
                             {
                                 iLocalRetVal = Common.g_oIRSU.SearchSubResultReturn(m_oActivity.m_oTransactionContainer.getSubResultTypesSearchKeys()[l_iHitResultType],
                                                                                    l_iHitId,
-                                                                                   out oLocalImage,
-                                                                                   out sLocalDataPrompts,
-                                                                                   out sLocalDataVals,
-                                                                                   out iLocalNumDataItems);
+                                                                                   ref oLocalImage,
+                                                                                   ref sLocalDataPrompts,
+                                                                                   ref sLocalDataVals,
+                                                                                   ref iLocalNumDataItems);
                                 if (iLocalRetVal != 0)
                                 {
                                     m_oActivity.m_sLastError = "Additional Search Result Data Return Error: " + Common.g_oIRSU.LastError();
@@ -2681,12 +2681,12 @@ namespace MobileID
                             if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.FP)
                             {
                                 iLocalRetVal = Common.g_oFPS.SearchResultsMulti(m_oActivity.m_oTransactionContainer.getSearchKey(),
-                                                                        out iUnknownStart,
-                                                                        out sRecIdList,
-                                                                        out bSearchComplete,
-                                                                        out iNumHits,
-                                                                        out bSearchOK,
-                                                                        out sErrorInfo);
+                                                                        ref iUnknownStart,
+                                                                        ref sRecIdList,
+                                                                        ref bSearchComplete,
+                                                                        ref iNumHits,
+                                                                        ref bSearchOK,
+                                                                        ref sErrorInfo);
                                 if (iLocalRetVal != 0)
                                 {
                                     m_oActivity.m_sLastError = "Search Results Error: " + Common.g_oFPS.LastError();
@@ -2700,8 +2700,8 @@ namespace MobileID
                                 //FR single search return
                                 sDebug = "i2";
                                 iLocalRetVal = Common.g_oFRSU.SearchResults(m_oActivity.m_oTransactionContainer.getSearchKey(),
-                                                                        out bSearchComplete[0],
-                                                                        out iNumHits[0]);
+                                                                        ref bSearchComplete[0],
+                                                                        ref iNumHits[0]);
                                 if (iLocalRetVal != 0)
                                 {
                                     m_oActivity.m_sLastError = "Search Results Error: " + Common.g_oFRSU.LastError();
@@ -2711,12 +2711,12 @@ namespace MobileID
                             if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.Iris)
                             {
                                 iLocalRetVal = Common.g_oIRSU.SearchResultsMulti(m_oActivity.m_oTransactionContainer.getSearchKey(),
-                                                                        out iUnknownStart,
-                                                                        out sRecIdList,
-                                                                        out bSearchComplete,
-                                                                        out iNumHits,
-                                                                        out bSearchOK,
-                                                                        out sErrorInfo);
+                                                                        ref iUnknownStart,
+                                                                        ref sRecIdList,
+                                                                        ref bSearchComplete,
+                                                                        ref iNumHits,
+                                                                        ref bSearchOK,
+                                                                        ref sErrorInfo);
                                 if (iLocalRetVal != 0)
                                 {
                                     m_oActivity.m_sLastError = "Search Results Error: " + Common.g_oIRSU.LastError();
@@ -2801,9 +2801,9 @@ namespace MobileID
                                 {
                                     iLocalRetVal = Common.g_oFPS.SearchResultDataReturn(m_oActivity.m_oTransactionContainer.getSearchKey(),
                                                                                 l_iHitId,
-                                                                                out sLocalDataPrompts,
-                                                                                out sLocalDataVals,
-                                                                                out iLocalNumDataItems);
+                                                                                ref sLocalDataPrompts,
+                                                                                ref sLocalDataVals,
+                                                                                ref iLocalNumDataItems);
                                     if (iLocalRetVal != 0)
                                     {
                                         m_oActivity.m_sLastError = "Search Result Data Return Error (" + l_iHitId.ToString() + "): " + Common.g_oFPS.LastError();
@@ -2816,11 +2816,11 @@ namespace MobileID
                                     sDebug = "m2";
                                     iLocalRetVal = Common.g_oFRSU.SearchResultReturn(m_oActivity.m_oTransactionContainer.getSearchKey(),
                                                                                 l_iHitId,
-                                                                                out oLocalImage,
-                                                                                out sMosaicDBImageType,
-                                                                                out sLocalDataPrompts,
-                                                                                out sLocalDataVals,
-                                                                                out iLocalNumDataItems);
+                                                                                ref oLocalImage,
+                                                                                ref sMosaicDBImageType,
+                                                                                ref sLocalDataPrompts,
+                                                                                ref sLocalDataVals,
+                                                                                ref iLocalNumDataItems);
                                     if (iLocalRetVal != 0)
                                     {
                                         m_oActivity.m_sLastError = "Search Result Return Error (" + l_iHitId.ToString() + "): " + Common.g_oFRSU.LastError();
@@ -2835,11 +2835,11 @@ namespace MobileID
                                 {
                                     iLocalRetVal = Common.g_oIRSU.SearchResultReturn(m_oActivity.m_oTransactionContainer.getSearchKey(),
                                                                                 l_iHitId,
-                                                                                out oLocalImage,
-                                                                                out sMosaicDBImageType,
-                                                                                out sLocalDataPrompts,
-                                                                                out sLocalDataVals,
-                                                                                out iLocalNumDataItems);
+                                                                                ref oLocalImage,
+                                                                                ref sMosaicDBImageType,
+                                                                                ref sLocalDataPrompts,
+                                                                                ref sLocalDataVals,
+                                                                                ref iLocalNumDataItems);
                                     if (iLocalRetVal != 0)
                                     {
                                         m_oActivity.m_sLastError = "Search Result Return Error (" + l_iHitId.ToString() + "): " + Common.g_oIRSU.LastError();
@@ -2856,7 +2856,7 @@ namespace MobileID
                                 {
                                     if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.FP)
                                     {
-                                        iLocalRetVal = Common.g_oFPS.SearchResultThumbnailReturn(m_oActivity.m_oTransactionContainer.getSearchKey(), l_iHitId, out oLocalImage);
+                                        iLocalRetVal = Common.g_oFPS.SearchResultThumbnailReturn(m_oActivity.m_oTransactionContainer.getSearchKey(), l_iHitId, ref oLocalImage);
                                         if (iLocalRetVal != 0)
                                         {
                                             m_oActivity.m_sLastError = "Search Result Image Return Error: " + Common.g_oFPS.LastError();
@@ -2880,12 +2880,12 @@ namespace MobileID
                                     if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.FP)
                                     {
                                         iLocalRetVal = Common.g_oFPS.SearchResultsMulti(m_oActivity.m_oTransactionContainer.getSearchKey(),
-                                                                                out iUnknownStart,
-                                                                                out sRecIdList,
-                                                                                out bSearchComplete,
-                                                                                out iUnknownHits,
-                                                                                out bSearchOK,
-                                                                                out sErrorInfo);
+                                                                                ref iUnknownStart,
+                                                                                ref sRecIdList,
+                                                                                ref bSearchComplete,
+                                                                                ref iUnknownHits,
+                                                                                ref bSearchOK,
+                                                                                ref sErrorInfo);
                                         if (iLocalRetVal != 0)
                                         {
                                             m_oActivity.m_sLastError = "Search Results Error: " + Common.g_oFPS.LastError();
@@ -2897,8 +2897,8 @@ namespace MobileID
                                         //FR single search return
                                         sDebug = "i2";
                                         iLocalRetVal = Common.g_oFRSU.SearchResults(m_oActivity.m_oTransactionContainer.getSearchKey(),
-                                                                                out bSearchComplete[0],
-                                                                                out iUnknownHits[0]);
+                                                                                ref bSearchComplete[0],
+                                                                                ref iUnknownHits[0]);
                                         if (iLocalRetVal != 0)
                                         {
                                             m_oActivity.m_sLastError = "Search Results Error: " + Common.g_oFRSU.LastError();
@@ -2908,12 +2908,12 @@ namespace MobileID
                                     if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.Iris)
                                     {
                                         iLocalRetVal = Common.g_oIRSU.SearchResultsMulti(m_oActivity.m_oTransactionContainer.getSearchKey(),
-                                                                                out iUnknownStart,
-                                                                                out sRecIdList,
-                                                                                out bSearchComplete,
-                                                                                out iUnknownHits,
-                                                                                out bSearchOK,
-                                                                                out sErrorInfo);
+                                                                                ref iUnknownStart,
+                                                                                ref sRecIdList,
+                                                                                ref bSearchComplete,
+                                                                                ref iUnknownHits,
+                                                                                ref bSearchOK,
+                                                                                ref sErrorInfo);
                                         if (iLocalRetVal != 0)
                                         {
                                             m_oActivity.m_sLastError = "Search Results Error: " + Common.g_oIRSU.LastError();
@@ -3127,7 +3127,7 @@ namespace MobileID
                 {
                     if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.FP)
                     {
-                        if (Common.g_oFPS.SearchSubResults(oTransaction.getSubResultTypesSearchKeys()[iNumSubResultType], out bPending, out iNumHits) != 0)
+                        if (Common.g_oFPS.SearchSubResults(oTransaction.getSubResultTypesSearchKeys()[iNumSubResultType], ref bPending, ref iNumHits) != 0)
                         {
                             //see if the lower-level functions have already determined that the errors are network errors
                             if (Common.isNetworkErrorMessage(Common.g_oFPS.LastError()))
@@ -3152,7 +3152,7 @@ namespace MobileID
                     }
                     if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.Iris)
                     {
-                        if (Common.g_oIRSU.SearchSubResults(oTransaction.getSubResultTypesSearchKeys()[iNumSubResultType], out bPending, out iNumHits) != 0)
+                        if (Common.g_oIRSU.SearchSubResults(oTransaction.getSubResultTypesSearchKeys()[iNumSubResultType], ref bPending, ref iNumHits) != 0)
                         {
                             //see if the lower-level functions have already determined that the errors are network errors
                             if (Common.isNetworkErrorMessage(Common.g_oIRSU.LastError()))
@@ -3231,7 +3231,7 @@ namespace MobileID
                     {
                         iRetVal = Common.g_oFPS.SearchSub(oTransaction.getSearchKey(),
                                                        (int)oTransaction.getSubResultTypesVals()[iNumSubResultType],
-                                                       out sSearchKey);
+                                                       ref sSearchKey);
                         if (iRetVal != 0)
                         {
                             m_oActivity.m_sLastError = "Additional Search Error: " + Common.g_oFPS.LastError();
@@ -3248,7 +3248,7 @@ namespace MobileID
                     {
                         iRetVal = Common.g_oIRSU.SearchSub(oTransaction.getSearchKey(),
                                                        (int)oTransaction.getSubResultTypesVals()[iNumSubResultType],
-                                                       out sSearchKey);
+                                                       ref sSearchKey);
                         if (iRetVal != 0)
                         {
                             m_oActivity.m_sLastError = "Additional Search Error: " + Common.g_oIRSU.LastError();

@@ -18,7 +18,6 @@ namespace Android.Support.Design.Widget { static class Imported { } }
 namespace Android.Support.V4.App { static class Imported { } }
 namespace Android.Support.V4.View { static class Imported { } }
 namespace Android.Support.V7.App { static class Imported { } }
-namespace Android.Telephony { static class Imported { } }
 namespace Android.Text { static class Imported { } }
 namespace Android.Text.Method { static class Imported { } }
 namespace Android.Text.Style { static class Imported { } }

@@ -19,6 +19,9 @@ namespace Android.Content {
 		public const string InputMethodService = "input_method";
 		public const string LayoutInflaterService = "layout_inflater";
 		public const string UsbService = "usb";
+		public const string VibratorService = "vibrator";
+		public const string WifiService = "wifi";
+		public const string TelephonyService = "phone";
 
 		static readonly HashSet<string> granted = new HashSet<string> ();
 		static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object> ();
@@ -52,7 +55,10 @@ namespace Android.Content {
 				if (!services.TryGetValue (name, out var s))
 					services [name] = s = name == ConnectivityService ? new Android.Net.ConnectivityManager ()
 						: name == UsbService ? new Android.Hardware.Usb.UsbManager ()
-						: name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager () : (Java.Lang.Object) null;
+						: name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager ()
+						: name == VibratorService ? new Vibrator ()
+						: name == WifiService ? new Android.Net.Wifi.WifiManager ()
+						: name == TelephonyService ? new Android.Telephony.TelephonyManager () : (Java.Lang.Object) null;
 				return s;
 			}
 		}

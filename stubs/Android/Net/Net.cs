@@ -4,6 +4,7 @@
 // the device's; a requested network joins at once.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 
@@ -68,6 +69,12 @@ namespace Android.Net {
 }
 
 namespace Android.Net.Wifi {
+
+	public sealed class WifiManager : Java.Lang.Object {
+		/// <summary>The radio is on when the machine has a network interface up besides loopback.</summary>
+		public bool IsWifiEnabled => System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces ()
+			.Any (n => n.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up && n.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback);
+	}
 
 	public sealed class WifiNetworkSpecifier : NetworkSpecifier {
 		public string Ssid { get; private set; }

@@ -215,7 +215,9 @@ namespace Android.Views {
 		int ItemId { get; }
 		string Title { get; }
 		bool IsChecked { get; }
+		bool IsVisible { get; }
 		IMenuItem SetChecked (bool check);
+		IMenuItem SetVisible (bool visible);
 	}
 
 	public interface IMenu {
@@ -227,7 +229,9 @@ namespace Android.Views {
 		public int ItemId { get; set; }
 		public string Title { get; set; }
 		public bool IsChecked { get; set; }
+		public bool IsVisible { get; set; } = true;
 		public IMenuItem SetChecked (bool check) { IsChecked = check; return this; }
+		public IMenuItem SetVisible (bool visible) { IsVisible = visible; return this; }
 	}
 
 	sealed class Menu : Java.Lang.Object, IMenu {
