@@ -7,15 +7,31 @@ using Xunit;
 
 namespace Tests
 {
+    // One temporary data folder (MOBILEID_DATA) for the tests of the "App data" collection.
+    public sealed class AppDataFolder : IDisposable
+    {
+        readonly string m_sFolder = Path.Combine(Path.GetTempPath(), "MobileIDTests-" + Guid.NewGuid().ToString("N"));
+
+        public AppDataFolder()
+        {
+            Environment.SetEnvironmentVariable("MOBILEID_DATA", m_sFolder);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("MOBILEID_DATA", null);
+            try { Directory.Delete(m_sFolder, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("App data")]
+    public class AppDataCollection : ICollectionFixture<AppDataFolder> { }
+
     // The app's SQLite data sources and preferences through the stand-in's real SQLite, in a
     // temporary data folder (MOBILEID_DATA). Tests sharing the folder run in one collection.
     [Collection("App data")]
     public class DataTests
     {
-        static DataTests()
-        {
-            Environment.SetEnvironmentVariable("MOBILEID_DATA", Path.Combine(Path.GetTempPath(), "MobileIDTests-" + Guid.NewGuid().ToString("N")));
-        }
 
         // A record goes through a data source as MainActivity's TransactionInsert/Update and the
         // list deletes use it: the fields read back match, then the update, then it is gone.
