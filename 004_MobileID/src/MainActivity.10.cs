@@ -276,14 +276,13 @@ namespace MobileID
 							DebugPhoneLogMsg ("Returned: Get sn from fp scanner");
 							Common.doGC ();
 							// The scanner serial number becomes the device id used in later log
-							// records and requests.
-							m_sDeviceSerialNumber = data.GetStringExtra ("DeviceId");
+							// records and requests. The IB screen sends it only when it differs from the stored one.
+							m_sDeviceSerialNumber = data.GetStringExtra ("DeviceId") ?? m_oAppPreferences.getDeviceId ();
 							m_oAppPreferences.putDeviceId (m_sDeviceSerialNumber);
 							sValue = data.GetStringExtra ("ScannerSDK");
 							// A ScannerSDK value of three characters or fewer is ignored and the
-							// stored one is kept. sValue is not null-checked, so a missing extra
-							// throws and ends in the catch block.
-							if (sValue.Length > 3)
+							// stored one is kept, as when the extra is missing (the IB screen stores it itself).
+							if (sValue != null && sValue.Length > 3)
 							{
 								m_oAppPreferences.putScannerSDK (sValue);
 							}
