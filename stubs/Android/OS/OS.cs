@@ -224,8 +224,6 @@ namespace Android.OS {
 	public enum BuildVersionCodes { Q = 29 }
 
 	public static class Build {
-		/// <summary>The machine stands for the device.</summary>
-		public static string Model => Environment.MachineName;
 		public static class VERSION {
 			/// <summary>The platform level the stand-in plays (Android 10).</summary>
 			public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
