@@ -128,7 +128,8 @@ namespace Servers
                 {
                     if (!m_oOps.TryGetValue(sPath + "|" + sAction, out clsOp oOp))
                     {
-                        throw new InvalidOperationException("No operation " + sAction + " at " + sPath);
+                        // An ASMX service answers an operation it does not have with this fault text.
+                        throw new InvalidOperationException("Server did not recognize the value of HTTP Header SOAPAction: " + sAction + ".");
                     }
                     oOp.m_oOut.Serialize(oWriter, Invoke(oOp, oRequest.InputStream));
                 }
