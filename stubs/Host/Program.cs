@@ -267,12 +267,12 @@ namespace Host {
 			return s.ToString ();
 		}
 
-		/// <summary>Each view with an id or a text, and each list: id name, kind, text, state; list rows below their list.</summary>
+		/// <summary>Each list and each other view (not layouts or spaces) with an id or a text: id name, kind, text, state; list rows below their list.</summary>
 		static void Views (StringBuilder s, View root, string indent)
 		{
 			foreach (var v in root?.Tree () ?? new View [0]) {
 				var t = v as TextView;
-				if (v.IdName == null && string.IsNullOrEmpty (t?.Text) && !(v is AdapterView)) continue;
+				if (!(v is AdapterView) && (v is ViewGroup || v is Space || v.IdName == null && string.IsNullOrEmpty (t?.Text))) continue;
 				s.Append (indent + (v.IdName ?? "-") + " " + v.GetType ().Name);
 				if (t != null) s.Append (" " + Q (t.Text) + (string.IsNullOrEmpty (t.Hint) ? "" : " hint " + Q (t.Hint)) + (t.Error != null ? " error " + Q (t.Error) : ""));
 				if (v is CheckBox c) s.Append (c.Checked ? " checked" : " unchecked");
