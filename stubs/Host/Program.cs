@@ -21,7 +21,7 @@ using Android.Widget;
 namespace Host {
 
 	static class Program {
-		const string Help = "commands: screen | tap ID | type ID TEXT | done ID | select ID N|TEXT | row [ID] N|TEXT | tab N|TEXT | "
+		const string Help = "commands: screen | tap ID|TEXT | type ID TEXT | done ID | select ID N|TEXT | row [ID] N|TEXT | tab N|TEXT | "
 			+ "menu [ITEM] | dialog positive|negative|neutral|TEXT | back | finger FILE | iris FILE | board on|off | usb on|off | photo FILE | wait SECONDS | quit";
 
 		/// <summary>A command the screen does not allow (no such view, nothing to answer...): the app goes on.</summary>
@@ -129,7 +129,7 @@ namespace Host {
 			if (w [0] != "screen") menu = null;
 			switch (w [0]) {
 			case "screen": break;
-			case "tap": ViewOf<View> (a1).Tap (); break;
+			case "tap": ViewOf<View> (rest).Tap (); break;
 			case "type": ViewOf<TextView> (a1).Text = a2 ?? ""; break;
 			case "done": ViewOf<TextView> (a1).OnEditorAction (ImeAction.Done); break;
 			case "select": { var v = ViewOf<Spinner> (a1); v.SetSelection (Index (v, a2)); break; }
@@ -178,7 +178,7 @@ namespace Host {
 
 		static T ViewOf<T> (string name) where T : View
 		{
-			var all = Roots ().SelectMany (r => r.Tree ()).Where (x => x.IdName == name).ToList ();
+			var all = Roots ().SelectMany (r => r.Tree ()).Where (x => x.IdName == name || x.IdName == null && x is TextView t && Same (t.Text, name)).ToList ();
 			var v = all.FirstOrDefault (Shown) ?? all.FirstOrDefault () ?? throw new Refused ("no view " + name + " on the screen");
 			if (!Shown (v)) throw new Refused (name + " is hidden");
 			return v as T ?? throw new Refused (name + " is a " + v.GetType ().Name + ", not a " + typeof (T).Name);
