@@ -230,8 +230,8 @@ namespace Servers
             c.List("DataPrompts", oHit.m_oRecord.m_oData.Select(d => oPrompts.TryGetValue(d[0], out string p) ? p : d[0]), "NumDataItems");
             c.Set("DataVals", oHit.m_oRecord.m_oData.Select(d => d[1]).ToArray());
             c.Set("Score", oHit.m_iScore.ToString());
-            // The record's photo when it has one, else its best image of the searched kind.
-            c.Set("Image", oHit.m_oRecord.m_oImages.Where(i => i.Key.StartsWith("Image ")).Select(i => i.Value).FirstOrDefault() ?? oHit.m_oRecord.m_oImages.First().Value);
+            // The record's photo when it has one, else its first image; FPS sends none then (a WSQ finger is no picture).
+            c.Set("Image", oHit.m_oRecord.m_oImages.Where(i => i.Key.StartsWith("Image ")).Select(i => i.Value).FirstOrDefault() ?? (c.m_sService == "FPS" ? new byte[0] : oHit.m_oRecord.m_oImages.First().Value));
             return null;
         }
 
