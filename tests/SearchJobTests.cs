@@ -75,7 +75,8 @@ namespace Tests
             using (AppSession oSession = new AppSession())
             {
                 string sFinger = Enrolled(oSession, "Local", "Warrants");
-                string sOut = oSession.Run(NEWUI_HIT + "tab 0\ntap Warrants\ndialog positive\nwait 5\ntap Warrants", "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", sFinger);
+                string sOut = oSession.Run(NEWUI_HIT + "tab 0\ntap #0\ndialog positive\nwait 5\ntap #0", "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", sFinger);
+                Assert.Contains("#0 Button \"Warrants\"", sOut);
                 Assert.Contains("dialog \"Warrants\" \"Search submitted\"", sOut);
                 Assert.Contains("tabs 0 \"Transaction\" | 1 \"Local\" | 2* \"Warrants\"", sOut);
                 Assert.Contains("TextView \"Last Name Doe\"", sOut);
