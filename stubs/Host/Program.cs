@@ -148,7 +148,7 @@ namespace Host {
 				var m = top.OpenOptionsMenu () ?? throw new Refused ("no options menu");
 				if (rest == "") menu = m;
 				else top.SelectOptionsItem (rest == "up" ? Android.Resource.Id.Home
-					: (m.Items.FirstOrDefault (i => Name (i.ItemId) == rest || Same (i.Title, rest)) ?? throw new Refused ("no menu item " + rest)).ItemId);
+					: (m.Items.FirstOrDefault (i => i.IsVisible && Name (i.ItemId) == rest || i.IsVisible && Same (i.Title, rest)) ?? throw new Refused ("no menu item " + rest)).ItemId);
 				break;
 			}
 			case "dialog": {
@@ -251,7 +251,7 @@ namespace Host {
 			s.AppendLine ("title " + Q (bar.Title) + (bar.Subtitle != null ? " " + Q (bar.Subtitle) : ""));
 			if (bar.Tabs.Count > 0) s.AppendLine ("tabs " + string.Join (" | ", bar.Tabs.Select ((t, i) => i + (t == bar.SelectedTab ? "* " : " ") + Q (t.Text))));
 			Views (s, top.ContentView, "  ");
-			foreach (var i in menu?.Items ?? new IMenuItem [0]) s.AppendLine ("menu " + Name (i.ItemId) + " " + Q (i.Title) + (i.IsChecked ? " checked" : ""));
+			foreach (var i in (menu?.Items ?? new IMenuItem [0]).Where (i => i.IsVisible)) s.AppendLine ("menu " + Name (i.ItemId) + " " + Q (i.Title) + (i.IsChecked ? " checked" : ""));
 			foreach (var d in Dialog.Showing) {
 				var a = d as AlertDialog;
 				s.AppendLine ("dialog " + Q (d.Title) + " " + Q (a?.Message) + (d.Cancelable ? "" : " not-cancelable"));

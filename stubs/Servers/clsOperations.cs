@@ -57,7 +57,7 @@ namespace Servers
         Dictionary<string, string> m_oRFPs = new Dictionary<string, string>();
         Dictionary<string, string> m_oLogons = new Dictionary<string, string>(); // AID -> user, null while pending
         Dictionary<int, bool> m_oMessages = new Dictionary<int, bool>();
-        List<string> m_oLog = new List<string>();
+        public List<string> m_oLog = new List<string>();
         int m_iNext = 1000;
         string m_sFolder;
 
