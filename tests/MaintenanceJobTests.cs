@@ -32,10 +32,11 @@ namespace Tests
             return oSession;
         }
 
+        // The purge is logged to the server (with "Log Info" on) once per removed transaction.
         [Fact]
         public void RetentionOfTenTransactionsPurgesTheOldest()
         {
-            using (AppSession oSession = G2())
+            using (AppSession oSession = G2("FPS Configuration|Log Info: ON"))
             {
                 string sFaces = string.Concat(Enumerable.Repeat(Face(oSession.Image("face", 5, 640, 480)), 11));
                 string sOut = oSession.Run(Login + sFaces + "wait 1\nmenu mnuOptionsRetention\nselect spinRetention 10 Transactions\ntap btnOK\nwait 2\nmenu mnuOptionsRetention",
@@ -44,6 +45,7 @@ namespace Tests
                 Assert.Contains("row 9 ", After(sOut, "wait 2"));
                 Assert.DoesNotContain("row 10 ", After(sOut, "wait 2"));
                 Assert.Contains("spinRetention Spinner selected 7 of", After(sOut, "menu mnuOptionsRetention"));
+                Assert.Single(oSession.Operations.m_oLog, s => s.Contains("\tDelete Retention Count\t"));
             }
         }
 
