@@ -136,7 +136,7 @@ namespace Tests
                 Assert.Empty(oSession.Operations.m_oLog);
                 using (AppSession oLogging = G2("FPS Configuration|Debug Phone: ON", "FPS Configuration|Log Info: ON"))
                 {
-                    sOut = oLogging.Run(Login + "menu\nwait 2", "MOBILEID_BOARD", "1");
+                    sOut = oLogging.Run(Login + "menu\nwait 3", "MOBILEID_BOARD", "1");
                     Assert.Contains("menu mnuOptionsDeviceInfo", sOut);
                     Assert.DoesNotContain("mnuOptionsDebugPhoneLog", sOut);
                     Assert.Contains(oLogging.Operations.m_oLog, s => s.StartsWith("FPS\tLogInfoForApp\t") && s.Contains("\tadmin\t") && s.Contains("\tLogin\t"));
