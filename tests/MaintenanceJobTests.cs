@@ -80,16 +80,18 @@ namespace Tests
             }
         }
 
+        // With "Admin User Options" the device info can be submitted: it reaches the server's log.
         [Fact]
         public void BoardAndDeviceInfoShowTheBoardAndScanner()
         {
-            using (AppSession oSession = G2())
+            using (AppSession oSession = G2("FPS Configuration|Admin User Options: ON", "FPS Configuration|Log Info: ON"))
             {
-                string sOut = oSession.Run(Login + "menu mnuOptionsBoardInfo\ndialog positive\nmenu mnuOptionsDeviceInfo\nback\nboard off\nmenu mnuOptionsBoardInfo",
+                string sOut = oSession.Run(Login + "menu mnuOptionsBoardInfo\ndialog positive\nmenu mnuOptionsDeviceInfo\ntap btnSubmitData\nback\nboard off\nmenu mnuOptionsBoardInfo\nwait 2",
                     "MOBILEID_BOARD", "1");
                 Assert.Contains("Model Number: SICUIB301\\nSerial Number: G2000001\\n\\nBattery: 100% (4200 mV)", sOut);
                 Assert.Contains("txtScannerSerialNumber TextView \"Scanner serial number: IB000002\"", After(sOut, "menu mnuOptionsDeviceInfo"));
                 Assert.Contains("SICUIB board is not present in list of Usb devices", After(sOut, "menu mnuOptionsBoardInfo"));
+                Assert.Contains(oSession.Operations.m_oLog, s => s.Contains("\tDevice Info\t") && s.Contains("Scanner serial number: IB000002"));
             }
         }
 
