@@ -36,10 +36,14 @@ namespace Servers
         public clsServers(clsOperations oOperations)
         {
             m_oOperations = oOperations;
-            AddService("FPS", typeof(FPS.FPS.FPS));
-            AddService("FRSU", typeof(FRSU.FRSU.FRSU));
-            AddService("IRSU", typeof(IRSU.IRSU));
-            AddService("FIO", typeof(FIO.FIO));
+            // Mono's serializer generation is not safe when servers start side by side in one process.
+            lock (typeof(clsServers))
+            {
+                AddService("FPS", typeof(FPS.FPS.FPS));
+                AddService("FRSU", typeof(FRSU.FRSU.FRSU));
+                AddService("IRSU", typeof(IRSU.IRSU));
+                AddService("FIO", typeof(FIO.FIO));
+            }
         }
 
         void AddService(string sService, Type oProxy)
