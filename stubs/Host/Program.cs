@@ -21,7 +21,7 @@ using Android.Widget;
 namespace Host {
 
 	static class Program {
-		const string Help = "commands: screen | tap ID | type ID TEXT | done ID | select ID N|TEXT | row [ID] N|TEXT | tab N|TEXT | "
+		const string Help = "commands (ID: a view's id name, or #N for the Nth one without an id that takes input): screen | tap ID | type ID TEXT | done ID | select ID N|TEXT | row [ID] N|TEXT | tab N|TEXT | "
 			+ "menu [ITEM] | dialog positive|negative|neutral|TEXT | back | finger FILE | iris FILE | board on|off | usb on|off | photo FILE | wait SECONDS | quit";
 
 		/// <summary>A command the screen does not allow (no such view, nothing to answer...): the app goes on.</summary>
@@ -178,11 +178,14 @@ namespace Host {
 
 		static T ViewOf<T> (string name) where T : View
 		{
-			var all = Roots ().SelectMany (r => r.Tree ()).Where (x => x.IdName == name).ToList ();
+			var all = Roots ().SelectMany (r => name.StartsWith ("#") ? Unnamed (r).Where ((x, n) => "#" + n == name) : r.Tree ().Where (x => x.IdName == name)).ToList ();
 			var v = all.FirstOrDefault (Shown) ?? all.FirstOrDefault () ?? throw new Refused ("no view " + name + " on the screen");
 			if (!Shown (v)) throw new Refused (name + " is hidden");
 			return v as T ?? throw new Refused (name + " is a " + v.GetType ().Name + ", not a " + typeof (T).Name);
 		}
+
+		/// <summary>The views without an id that take input (fields and buttons the app adds itself): "#N" on the screen.</summary>
+		static List<View> Unnamed (View root) => root.Tree ().Where (v => v.IdName == null && (v is EditText || v is Button)).ToList ();
 
 		/// <summary>A row by number or by its text.</summary>
 		static int Index (AdapterView v, string arg)
@@ -270,10 +273,11 @@ namespace Host {
 		/// <summary>Each list and each other view (not layouts or spaces) with an id or a text: id name, kind, text, state; list rows below their list.</summary>
 		static void Views (StringBuilder s, View root, string indent)
 		{
+			var unnamed = root == null ? new List<View> () : Unnamed (root);
 			foreach (var v in root?.Tree () ?? new View [0]) {
 				var t = v as TextView;
-				if (!(v is AdapterView) && (v is ViewGroup || v is Space || v.IdName == null && string.IsNullOrEmpty (t?.Text))) continue;
-				s.Append (indent + (v.IdName ?? "-") + " " + v.GetType ().Name);
+				if (!(v is AdapterView) && (v is ViewGroup || v is Space || v.IdName == null && string.IsNullOrEmpty (t?.Text) && !unnamed.Contains (v))) continue;
+				s.Append (indent + (v.IdName ?? (unnamed.Contains (v) ? "#" + unnamed.IndexOf (v) : "-")) + " " + v.GetType ().Name);
 				if (t != null) s.Append (" " + Q (t.Text) + (string.IsNullOrEmpty (t.Hint) ? "" : " hint " + Q (t.Hint)) + (t.Error != null ? " error " + Q (t.Error) : ""));
 				if (v is CheckBox c) s.Append (c.Checked ? " checked" : " unchecked");
 				if (v is ImageView i) s.Append (i.Bitmap != null ? " bitmap " + i.Bitmap.Width + "x" + i.Bitmap.Height : i.Drawable != null ? " drawable " + i.Drawable.Name : "");

@@ -195,7 +195,7 @@ namespace Servers
 
         /// <summary>
         /// The records whose images of the kind resemble a probe at least "Match Score", ordered by
-        /// result type and then score. A record's result type is its "Result Type" data value, else
+        /// result type and then score. A record's result type is its "Result Type" data value (when not empty), else
         /// the first result type. A search looks in the result types, a sub-search in its own type.
         /// </summary>
         List<clsHit> Match(List<byte[]> oProbes, string sKind, string sSubType)
@@ -203,7 +203,7 @@ namespace Servers
             string[] oTypes = Section("Result Types").Select(p => p[0]).ToArray();
             int iMin = int.Parse(m_oSettings.Get("Server", "Match Score", "90"));
             return (from r in m_oRecords.Values
-                    let t = r.m_oData.Where(d => d[0] == "Result Type").Select(d => d[1]).FirstOrDefault() ?? oTypes.FirstOrDefault() ?? ""
+                    let t = r.m_oData.Where(d => d[0] == "Result Type" && d[1] != "").Select(d => d[1]).FirstOrDefault() ?? oTypes.FirstOrDefault() ?? ""
                     where sSubType == null ? oTypes.Length == 0 || oTypes.Contains(t) : t == sSubType
                     let s = r.m_oImages.Where(i => i.Key.StartsWith(sKind + " ")).SelectMany(i => oProbes.Select(p => Similarity(p, i.Value))).DefaultIfEmpty(0).Max()
                     where s >= iMin

@@ -1,0 +1,54 @@
+using Xunit;
+
+namespace Tests
+{
+    // Jobs 10, 11, 16: face search, iris search, mobile enrolment.
+    public class FaceIrisEnrollJobTests
+    {
+        const string LOGIN = "wait 3\ntype txtUsername admin\ntype txtPassword admin\ntap btnSignIn\nwait 4\n";
+
+        [Fact]
+        public void MobileEnrolmentSavesARecordThatAFaceSearchHits()
+        {
+            using (AppSession oSession = new AppSession())
+            {
+                string sFace = oSession.Image("face", 7), sFinger = oSession.Image("finger", 3);
+                oSession.FirstRun("G2");
+                string sOut = oSession.Run(LOGIN + "tab 2\ntap btnCaptureOneEnroll\ntap btnOK\n"
+                    + "type #0 Smith\ntype #1 John\ntap #3\nselect spinCode Female\ntap btnOK\ntap chkFace\ntap chkFP\ntap btnOK\n"
+                    + "photo " + sFace + "\nwait 3\nfinger " + sFinger + "\nwait 6\n"
+                    + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nphoto " + sFace + "\nwait 3", "MOBILEID_BOARD", "1");
+                Assert.Contains("\"Last Name is required.\"", sOut);
+                Assert.Contains("row 0 \"Complete\"", sOut);
+                Assert.Contains("row 0 \" ! Candidates | Smith, John\"", sOut);
+            }
+        }
+
+        [Fact]
+        public void FaceSearchHitOpensInTheTransactionLanding()
+        {
+            using (AppSession oSession = new AppSession())
+            {
+                oSession.Setting("FPS Configuration", "New UI: ON");
+                string sFace = oSession.Image("face", 7);
+                oSession.FirstRun("G2");
+                string sOut = oSession.Run(LOGIN + "tab 2\ntap imgbtnCaptureOneEnroll\ntype #0 Smith\ntype #1 John\ntap chkFace\ntap btnOK\nphoto " + sFace + "\nwait 3\n"
+                    + "tab 1\ntap imgbtnCaptureOneFR\nselect spinFRReason Missing person\ntap btnOK\nphoto " + sFace + "\nwait 3\nrow 0\nwait 2", "MOBILEID_BOARD", "1");
+                Assert.Contains("row 0 \"FR | CANDIDATE\"", sOut);
+                Assert.Contains("== MainActivity > TransactionLandingActivity", sOut);
+                Assert.Contains("textViewName TextView \"Smith, John\"", sOut);
+            }
+        }
+
+        [Fact]
+        public void FaceSearchWithoutAMatchShowsNoCandidates()
+        {
+            using (AppSession oSession = new AppSession())
+            {
+                oSession.FirstRun("G2");
+                string sOut = oSession.Run(LOGIN + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 3", "MOBILEID_BOARD", "1");
+                Assert.Contains("row 0 \"No Candidates\"", sOut);
+            }
+        }
+    }
+}
