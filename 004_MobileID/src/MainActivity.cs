@@ -374,17 +374,17 @@ namespace MobileID
         private DateTime m_dLastEmptyRFPMessage;
 
         // Will not be a public member value... will rather pull from preferences as needed (I do not want to have to refactor too much code)...
-        private string[] m_sResultTypesColored;
+        private string[] m_sResultTypesColored = new string[0];
         /// <summary>
         /// Prompts kept parallel to m_sResultTypesColored.
         /// </summary>
-        private string[] m_sResultTypesColoredPrompts;
+        private string[] m_sResultTypesColoredPrompts = new string[0];
         // These values will be hit values previously sent from the server
-        private string[] m_sResultTypesColoredHitValues;
+        private string[] m_sResultTypesColoredHitValues = new string[0];
         // These values will be no hit values previously sent from the server
-        private string[] m_sResultTypesColoredNoHitValues;
+        private string[] m_sResultTypesColoredNoHitValues = new string[0];
         // These values will be possible hit values previously sent from the server
-        private string[] m_sResultTypesColoredPossibleHitValues;
+        private string[] m_sResultTypesColoredPossibleHitValues = new string[0];
 
         // Under certain scenarios, we want to order the transactions the device uploads and searches by the IMEI stored with the Order
         // By default this is off

@@ -965,6 +965,10 @@ namespace MobileID
                 intent.PutExtra("Captured", m_bOK.ToString());
                 intent.PutExtra("InitHappened", m_bInitHappened.ToString());
                 intent.PutExtra("InitErrorHappened", m_bInitErrorHappened.ToString());
+                intent.PutExtra("IOErrorHappened", false.ToString());
+                intent.PutExtra("ScannerSDK", m_oAppPreferences.getScannerSDK());
+                intent.PutExtra("CaptureOverride", false.ToString());
+                intent.PutExtra("Capture2Override", false.ToString());
 
                 // In two-single-finger mode m_iFinger now holds the second finger, so it is
                 // returned as Finger2.
