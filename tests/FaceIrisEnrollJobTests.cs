@@ -34,9 +34,10 @@ namespace Tests
                 oSession.FirstRun("G2");
                 string sOut = oSession.Run(LOGIN + "tab 2\ntap imgbtnCaptureOneEnroll\ntype #0 Smith\ntype #1 John\ntap chkFace\ntap btnOK\nphoto " + sFace + "\nwait 3\n"
                     + "tab 1\ntap imgbtnCaptureOneFR\nselect spinFRReason Missing person\ntap btnOK\nphoto " + sFace + "\nwait 3\nrow 0\nwait 2", "MOBILEID_BOARD", "1");
-                Assert.Contains("row 0 \"FR | CANDIDATE\"", sOut);
+                Assert.Contains("row 0 \"FR | 1 CANDIDATE\"", sOut);
                 Assert.Contains("== MainActivity > TransactionLandingActivity", sOut);
-                Assert.Contains("textViewName TextView \"Smith, John\"", sOut);
+                Assert.Contains("textViewLineNumber TextView \"FR Candidate\"", sOut);
+                Assert.Contains("- TextView \"Smith\"", sOut);
             }
         }
 

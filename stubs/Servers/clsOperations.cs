@@ -310,7 +310,8 @@ namespace Servers
             H(ALL, "LogInfoForApp LogInfoForSubmission LogInfoForBiometric", Log);
 
             // Configuration
-            H("FPS", "RetrieveConfiguration", c => { c.Set("Parameters", Section("FPS Configuration").Select(p => p[0]).ToArray()); c.Set("Values", Section("FPS Configuration").Select(p => p[1]).ToArray()); return null; });
+            // A name given twice is sent once, with its first value (the settings' own rule).
+            H("FPS", "RetrieveConfiguration", c => { var s = Section("FPS Configuration").GroupBy(p => p[0], StringComparer.OrdinalIgnoreCase).Select(g => g.First()).ToList(); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
             H("FPS", "RetrieveUserConfiguration", c => { var s = Section("User " + c.S("UserName")); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
             H("FRSU", "GetConfiguration", c => { c.List("Tags", Section("FRSU Configuration").Select(p => p[0]), "NumberOfConfigParams"); c.Set("Vals", Section("FRSU Configuration").Select(p => p[1]).ToArray()); return null; });
             H("FRSU", "GetReasons", c => { c.List("Reasons", Section("FRSU Reasons").Select(p => p[0]), "NumberOfReasons"); return null; });
