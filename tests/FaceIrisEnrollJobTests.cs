@@ -51,5 +51,22 @@ namespace Tests
                 Assert.Contains("row 0 \"No Candidates\"", sOut);
             }
         }
+
+        [Fact]
+        public void IrisSearchMissesThenHitsTheEnrolledEyes()
+        {
+            using (AppSession oSession = new AppSession())
+            {
+                oSession.Setting("FPS Configuration", "Iris: ON").Setting("FPS Configuration", "Iris URL: " + oSession.URL.Replace("fps/fps.asmx", "irsu/irsu.asmx"))
+                    .Setting("FPS Configuration", "IdentiFI Network Name: IdentiFI").Setting("FPS Configuration", "IdentiFI Network Password: secret");
+                oSession.FirstRun("IdentiFI-45");
+                string sOut = oSession.Run(LOGIN + "iris " + oSession.Image("eye", 5, 640, 480) + "\ntab Switch to Iris\ntap btnCaptureOneIris\nwait 6\n"
+                    + "tab Switch to Enroll\ntap btnCaptureOneEnroll\ntype #0 Doe\ntype #1 Jane\ntap chkIris\ntap btnOK\nwait 6\n"
+                    + "tab Switch to Iris\ntap btnCaptureOneIris\nwait 6\nrow 0\nwait 3");
+                Assert.Contains("row 0 \"No Hit | No Hit\"", sOut);
+                Assert.Contains("row 0 \"Hit | No Hit | Doe, Jane\"", sOut);
+                Assert.Contains("txtName TextView \"Doe, Jane\"", sOut);
+            }
+        }
     }
 }
