@@ -53,7 +53,7 @@ namespace Tests
         }
 
         [Fact]
-        public void IrisSearchMissesThenHitsTheEnrolledEyes()
+        public void IrisSearchMissesThenWithAnAssociationHitsTheEnrolledEyes()
         {
             using (AppSession oSession = new AppSession())
             {
@@ -62,8 +62,10 @@ namespace Tests
                 oSession.FirstRun("IdentiFI-45");
                 string sOut = oSession.Run(LOGIN + "iris " + oSession.Image("eye", 5, 640, 480) + "\ntab Switch to Iris\ntap btnCaptureOneIris\nwait 6\n"
                     + "tab Switch to Enroll\ntap btnCaptureOneEnroll\ntype #0 Doe\ntype #1 Jane\ntap chkIris\ntap btnOK\nwait 6\n"
-                    + "tab Switch to Iris\ntap btnCaptureOneIris\nwait 6\nrow 0\nwait 3");
+                    + "tab Switch to Iris\nmenu Capture association\ntap btnCaptureOneIris\ntap btnOK\ndialog positive\n"
+                    + "type txtMoniker Bob\ntap chkCapturePhoto\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 6\nrow 0\nwait 3");
                 Assert.Contains("row 0 \"No Hit | No Hit\"", sOut);
+                Assert.Contains("\"The name given is required.\"", sOut);
                 Assert.Contains("row 0 \"Hit | No Hit | Doe, Jane\"", sOut);
                 Assert.Contains("txtName TextView \"Doe, Jane\"", sOut);
             }
