@@ -42,12 +42,15 @@ namespace Tests
         }
 
         [Fact]
-        public void FaceSearchWithoutAMatchShowsNoCandidates()
+        public void FaceSearchWithAFreeTextReasonAndNoMatchShowsNoCandidates()
         {
             using (AppSession oSession = new AppSession())
             {
+                oSession.Setting("FRSU Configuration", "REASONFREETEXT: ON");
                 oSession.FirstRun("G2");
-                string sOut = oSession.Run(LOGIN + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 3", "MOBILEID_BOARD", "1");
+                string sOut = oSession.Run(LOGIN + "tab 1\ntap btnCaptureOneFR\nselect spinFRReason Other\ntap btnOK\ndialog positive\n"
+                    + "type txtOther Found at the station\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 3", "MOBILEID_BOARD", "1");
+                Assert.Contains("\"More info required.\"", sOut);
                 Assert.Contains("row 0 \"No Candidates\"", sOut);
             }
         }

@@ -179,6 +179,12 @@ namespace Servers
             return m_oSettings.Section(sName);
         }
 
+        /// <summary>A configuration section with each name once, at its first value (the settings' own rule).</summary>
+        List<string[]> Config(string sName)
+        {
+            return Section(sName).GroupBy(p => p[0], StringComparer.OrdinalIgnoreCase).Select(g => g.First()).ToList();
+        }
+
         /// <summary>
         /// How alike two images are, 0-100: the share of equal bytes at equal offsets, over the
         /// longer of the two.
@@ -310,10 +316,9 @@ namespace Servers
             H(ALL, "LogInfoForApp LogInfoForSubmission LogInfoForBiometric", Log);
 
             // Configuration
-            // A name given twice is sent once, with its first value (the settings' own rule).
-            H("FPS", "RetrieveConfiguration", c => { var s = Section("FPS Configuration").GroupBy(p => p[0], StringComparer.OrdinalIgnoreCase).Select(g => g.First()).ToList(); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
-            H("FPS", "RetrieveUserConfiguration", c => { var s = Section("User " + c.S("UserName")); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
-            H("FRSU", "GetConfiguration", c => { c.List("Tags", Section("FRSU Configuration").Select(p => p[0]), "NumberOfConfigParams"); c.Set("Vals", Section("FRSU Configuration").Select(p => p[1]).ToArray()); return null; });
+            H("FPS", "RetrieveConfiguration", c => { var s = Config("FPS Configuration"); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
+            H("FPS", "RetrieveUserConfiguration", c => { var s = Config("User " + c.S("UserName")); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
+            H("FRSU", "GetConfiguration", c => { var s = Config("FRSU Configuration"); c.List("Tags", s.Select(p => p[0]), "NumberOfConfigParams"); c.Set("Vals", s.Select(p => p[1]).ToArray()); return null; });
             H("FRSU", "GetReasons", c => { c.List("Reasons", Section("FRSU Reasons").Select(p => p[0]), "NumberOfReasons"); return null; });
             H("FPS IRSU", "SearchResultTypes", c => { c.List("ResultType", Section("Result Types").Select(p => p[0]), "ResultTypeNum"); return null; });
             H("FPS IRSU", "SubResultTypesList", c => { c.List("Vals", Section("Sub Result Types").Select(p => int.Parse(p[0])), "NumberOfResultTypes"); c.Set("Descriptions", Section("Sub Result Types").Select(p => p[1]).ToArray()); return null; });
