@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Tests
@@ -12,8 +14,8 @@ namespace Tests
         {
             using (AppSession oSession = new AppSession())
             {
-                string sFace = oSession.Image("face", 7), sFinger = oSession.Image("finger", 3);
-                oSession.FirstRun("G2");
+                string sFace = oSession.Image("face", 7), sFinger = oSession.Image("finger", 3), sRecords = Path.Combine(oSession.Data, "records");
+                oSession.Setting("Server", "Data Folder: " + sRecords).FirstRun("G2");
                 string sOut = oSession.Run(LOGIN + "tab 2\ntap btnCaptureOneEnroll\ntap btnOK\n"
                     + "type #0 Smith\ntype #1 John\ntap #3\nselect spinCode Female\ntap btnOK\ntap chkFace\ntap chkFP\ntap btnOK\n"
                     + "photo " + sFace + "\nwait 3\nfinger " + sFinger + "\nwait 6\n"
@@ -21,6 +23,9 @@ namespace Tests
                 Assert.Contains("\"Last Name is required.\"", sOut);
                 Assert.Contains("row 0 \"Complete\"", sOut);
                 Assert.Contains("row 0 \" ! Candidates | Smith, John\"", sOut);
+                string sRecord = Directory.GetDirectories(sRecords).Single();
+                Assert.Equal(new[] { "LNAME: Smith", "FNAME: John", "DOB: ", "SEX: F", "Result Type: " }, File.ReadAllLines(Path.Combine(sRecord, "data.txt")));
+                Assert.Equal(new[] { "Finger RI.bin", "Image FaceFront.bin" }, Directory.GetFiles(sRecord, "*.bin").Select(Path.GetFileName).OrderBy(f => f));
             }
         }
 
