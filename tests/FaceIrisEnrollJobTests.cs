@@ -47,16 +47,17 @@ namespace Tests
         }
 
         [Fact]
-        public void FaceSearchWithAFreeTextReasonAndNoMatchShowsNoCandidates()
+        public void FaceSearchWithAFreeTextReasonWaitsThenShowsNoCandidates()
         {
             using (AppSession oSession = new AppSession())
             {
-                oSession.Setting("FRSU Configuration", "REASONFREETEXT: ON");
-                oSession.FirstRun("G2");
-                string sOut = oSession.Run(LOGIN + "tab 1\ntap btnCaptureOneFR\nselect spinFRReason Other\ntap btnOK\ndialog positive\n"
-                    + "type txtOther Found at the station\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 3", "MOBILEID_BOARD", "1");
+                oSession.Setting("FRSU Configuration", "REASONFREETEXT: ON").Setting("Server", "Search Seconds: 4").FirstRun("G2");
+                string sOut = oSession.Run(LOGIN + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nback\ntap btnCaptureOneFR\nselect spinFRReason Other\ntap btnOK\ndialog positive\n"
+                    + "type txtOther Found at the station\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 2\nwait 8", "MOBILEID_BOARD", "1");
                 Assert.Contains("\"More info required.\"", sOut);
-                Assert.Contains("row 0 \"No Candidates\"", sOut);
+                Assert.Contains("row 0 \"Waiting for Response\"", sOut);
+                Assert.Contains("row 0 \"No Candidates\"", sOut.Substring(sOut.LastIndexOf("> wait 8")));
+                Assert.DoesNotContain("row 1 ", sOut); // the cancelled photo left no row
             }
         }
 
