@@ -33,13 +33,19 @@ namespace Servers
         HttpListener m_oListener;
         clsOperations m_oOperations;
 
+        // Mono builds the serializers' code in a shared temporary assembly: one server at a time.
+        static readonly object s_oBuilding = new object();
+
         public clsServers(clsOperations oOperations)
         {
             m_oOperations = oOperations;
-            AddService("FPS", typeof(FPS.FPS.FPS));
-            AddService("FRSU", typeof(FRSU.FRSU.FRSU));
-            AddService("IRSU", typeof(IRSU.IRSU));
-            AddService("FIO", typeof(FIO.FIO));
+            lock (s_oBuilding)
+            {
+                AddService("FPS", typeof(FPS.FPS.FPS));
+                AddService("FRSU", typeof(FRSU.FRSU.FRSU));
+                AddService("IRSU", typeof(IRSU.IRSU));
+                AddService("FIO", typeof(FIO.FIO));
+            }
         }
 
         void AddService(string sService, Type oProxy)
