@@ -67,16 +67,20 @@ namespace Tests
             using (AppSession oSession = new AppSession())
             {
                 oSession.Setting("FPS Configuration", "Iris: ON").Setting("FPS Configuration", "Iris URL: " + oSession.URL.Replace("fps/fps.asmx", "irsu/irsu.asmx"))
-                    .Setting("FPS Configuration", "IdentiFI Network Name: IdentiFI").Setting("FPS Configuration", "IdentiFI Network Password: secret");
+                    .Setting("FPS Configuration", "IdentiFI Network Name: IdentiFI").Setting("FPS Configuration", "IdentiFI Network Password: secret")
+                    .Setting("FPS Configuration", "Mobile Enroll Fingers: RI,LI").Setting("Server", "Data Folder: " + Path.Combine(oSession.Data, "records"));
                 oSession.FirstRun("IdentiFI-45");
                 string sOut = oSession.Run(LOGIN + "iris " + oSession.Image("eye", 5, 640, 480) + "\ntab Switch to Iris\ntap btnCaptureOneIris\nwait 6\n"
-                    + "tab Switch to Enroll\ntap btnCaptureOneEnroll\ntype #0 Doe\ntype #1 Jane\ntap chkIris\ntap btnOK\nwait 6\n"
+                    + "tab Switch to Enroll\ntap btnCaptureOneEnroll\ntype #0 Doe\ntype #1 Jane\ntap chkFP\ntap chkIris\ntap btnOK\nfinger " + oSession.Image("finger", 3) + "\nwait 15\n"
                     + "tab Switch to Iris\nmenu Capture association\ntap btnCaptureOneIris\ntap btnOK\ndialog positive\n"
                     + "type txtMoniker Bob\ntap chkCapturePhoto\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 6\nrow 0\nwait 3");
                 Assert.Contains("row 0 \"No Hit | No Hit\"", sOut);
                 Assert.Contains("\"The name given is required.\"", sOut);
                 Assert.Contains("row 0 \"Hit | No Hit | Doe, Jane\"", sOut);
                 Assert.Contains("txtName TextView \"Doe, Jane\"", sOut);
+                // Between the fingers the IdentiFI-45 pauses; then both eyes are taken and saved.
+                Assert.Contains("toast \"Pause for ID45 scanner connectivity\"", sOut);
+                Assert.Equal(new[] { "Finger LI.bin", "Finger RI.bin", "Iris LEFT.bin", "Iris RIGHT.bin" }, Directory.GetFiles(Directory.GetDirectories(Path.Combine(oSession.Data, "records")).Single(), "*.bin").Select(Path.GetFileName).OrderBy(f => f));
             }
         }
     }
