@@ -33,11 +33,13 @@ namespace Servers
         HttpListener m_oListener;
         clsOperations m_oOperations;
 
+        // Mono builds the serializers' code in a shared temporary assembly: one server at a time.
+        static readonly object s_oBuilding = new object();
+
         public clsServers(clsOperations oOperations)
         {
             m_oOperations = oOperations;
-            // Mono's serializer generation is not safe when servers start side by side in one process.
-            lock (typeof(clsServers))
+            lock (s_oBuilding)
             {
                 AddService("FPS", typeof(FPS.FPS.FPS));
                 AddService("FRSU", typeof(FRSU.FRSU.FRSU));
