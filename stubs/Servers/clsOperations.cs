@@ -58,6 +58,7 @@ namespace Servers
         Dictionary<string, string> m_oLogons = new Dictionary<string, string>(); // AID -> user, null while pending
         Dictionary<int, bool> m_oMessages = new Dictionary<int, bool>();
         public List<string> m_oLog = new List<string>();
+        HashSet<string> m_oChanged = new HashSet<string>(StringComparer.OrdinalIgnoreCase); // users who changed their password
         int m_iNext = 1000;
         string m_sFolder;
 
@@ -316,7 +317,7 @@ namespace Servers
             H(ALL, "LogInfoForApp LogInfoForSubmission LogInfoForBiometric", Log);
 
             // Configuration
-            H("FPS", "RetrieveConfiguration", c => { var s = Config("FPS Configuration"); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
+            H("FPS", "RetrieveConfiguration", c => { var s = Config("FPS Configuration"); if (s.Count == 0) throw Fail("No configuration."); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
             H("FPS", "RetrieveUserConfiguration", c => { var s = Config("User " + c.S("UserName")); c.Set("Parameters", s.Select(p => p[0]).ToArray()); c.Set("Values", s.Select(p => p[1]).ToArray()); return null; });
             H("FRSU", "GetConfiguration", c => { var s = Config("FRSU Configuration"); c.List("Tags", s.Select(p => p[0]), "NumberOfConfigParams"); c.Set("Vals", s.Select(p => p[1]).ToArray()); return null; });
             H("FRSU", "GetReasons", c => { c.List("Reasons", Section("FRSU Reasons").Select(p => p[0]), "NumberOfReasons"); return null; });
@@ -370,8 +371,9 @@ namespace Servers
             });
 
             // Users
-            H("FPS", "UserLogon", c => { CheckPassword(c.S("UserName"), c.S("Password")); return null; });
-            H("FPS", "ChangePassword", c => { CheckPassword(c.S("UserName"), c.S("Password")).m_sPassword = c.S("NewPassword"); return null; });
+            // A user listed in [Expired Passwords] must change the password before logging on.
+            H("FPS", "UserLogon", c => { CheckPassword(c.S("UserName"), c.S("Password")); return Section("Expired Passwords").Any(p => p[0].Equals(c.S("UserName"), StringComparison.OrdinalIgnoreCase)) && !m_oChanged.Contains(c.S("UserName")) ? throw Fail("Password expired.") : null; });
+            H("FPS", "ChangePassword", c => { CheckPassword(c.S("UserName"), c.S("Password")).m_sPassword = c.S("NewPassword"); m_oChanged.Add(c.S("UserName")); return null; });
             H("FPS", "LogonAsync", c => { string s = NewId(); m_oLogons[s] = null; c.Set("AID", s); return null; });
             H("FPS", "LogonCheckAsync", c =>
             {

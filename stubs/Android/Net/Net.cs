@@ -1,6 +1,6 @@
 // Stands in for part of the Android framework: android.net (Uri, ConnectivityManager with its
 // network requests and callbacks, Wi-Fi network specifiers, SSL errors) and android.webkit
-// (WebView keeps the URL it loads; no page is rendered). The machine's own network stands for
+// (WebView fetches the page of the URL it loads and keeps its text; nothing is rendered). The machine's own network stands for
 // the device's; a requested network joins at once.
 using System;
 using System.Collections.Generic;
@@ -132,7 +132,18 @@ namespace Android.Webkit {
 		public string Url => history.Count == 0 ? null : history.Peek ();
 
 		public void SetWebViewClient (WebViewClient client) => Client = client;
-		public void LoadUrl (string url) => history.Push (url);
+		/// <summary>The text of the page shown, or the error of fetching it.</summary>
+		public string Page { get; private set; }
+		public void LoadUrl (string url)
+		{
+			history.Push (url);
+			try {
+				using (var client = new System.Net.WebClient ())
+					Page = client.DownloadString (url);
+			} catch (System.Net.WebException e) {
+				Page = e.Message;
+			}
+		}
 		public bool CanGoBack () => history.Count > 1;
 		public void GoBack () { if (CanGoBack ()) history.Pop (); }
 	}
