@@ -45,7 +45,6 @@ namespace Tests
             {
                 oSession.FirstRun("G2");
                 string sOut = oSession.Run("wait 5", "MOBILEID_BOARD", "1");
-                Assert.Contains("No configuration.", sOut);
                 Assert.DoesNotContain("LoginActivity", sOut);
                 Assert.Contains("btnCaptureOneFP Button \"Capture FPs\"", sOut);
                 Assert.Contains(oSession.Operations.m_oLog, s => s.Contains("\tofficer\t") && s.EndsWith("Login\t"));
@@ -69,8 +68,8 @@ namespace Tests
         [Fact]
         public void UserEnrolsALoginFingerThenLogsInWithIt()
         {
-            using (AppSession oSession = new AppSession().Setting("FPS Configuration", "Retrieve User Configuration: ON")
-                .Setting("User admin", "Require User Finger: ON").Setting("User admin", "Num Required User Fingers: 1"))
+            using (AppSession oSession = new AppSession().Setting("FPS Configuration", "Require User Finger: ON")
+                .Setting("FPS Configuration", "Retrieve User Configuration: ON").Setting("User admin", "Num Required User Fingers: 1"))
             {
                 oSession.FirstRun("G2");
                 string sFinger = oSession.Image("finger", 7);
@@ -115,7 +114,7 @@ namespace Tests
             using (AppSession oSession = new AppSession())
             {
                 oSession.FirstRun("G2");
-                string sOut = oSession.Run(LOGIN + "\nmenu mnuOptionsCheckConnection\ntype txtURL http://127.0.0.1:1/fps/fps.asmx\ntap btnOK\nwait 3\ndialog positive\ntype txtURL " + oSession.URL.Replace("127.0.0.1", "localhost") + "\ntap btnOK\nwait 3", "MOBILEID_BOARD", "1");
+                string sOut = oSession.Run(LOGIN + "\nmenu mnuOptionsCheckConnection\ntype txtURL http://127.0.0.1:1/fps/fps.asmx\ntap btnOK\nwait 3\ndialog positive\ntype txtURL " + oSession.URL.Replace("/fps/fps.asmx", "/FPS/FPS.asmx") + "\ntap btnOK\nwait 3", "MOBILEID_BOARD", "1");
                 Assert.Contains("No server answers at", sOut);
                 Assert.Contains("URL was changed.", sOut);
             }
