@@ -109,14 +109,15 @@ namespace Tests
         }
 
         [Fact]
-        public void CheckConnectionKeepsOnlyAURLThatAnswers()
+        public void ChangeURLKeepsOnlyAURLThatAnswersThenChangeDeviceType()
         {
             using (AppSession oSession = new AppSession())
             {
                 oSession.FirstRun("G2");
-                string sOut = oSession.Run(LOGIN + "\nmenu mnuOptionsCheckConnection\ntype txtURL http://127.0.0.1:1/fps/fps.asmx\ntap btnOK\nwait 3\ndialog positive\ntype txtURL " + oSession.URL.Replace("/fps/fps.asmx", "/FPS/FPS.asmx") + "\ntap btnOK\nwait 3", "MOBILEID_BOARD", "1");
+                string sOut = oSession.Run(LOGIN + "\nmenu mnuOptionsCheckConnection\ntype txtURL http://127.0.0.1:1/fps/fps.asmx\ntap btnOK\nwait 3\ndialog positive\ntype txtURL " + oSession.URL.Replace("/fps/fps.asmx", "/FPS/FPS.asmx") + "\ntap btnOK\nwait 3\ndialog positive\nmenu mnuOptionsChangeDeviceType\nselect spinDeviceType IB\ntap btnOK\nwait 3", "MOBILEID_BOARD", "1");
                 Assert.Contains("No server answers at", sOut);
                 Assert.Contains("URL was changed.", sOut);
+                Assert.Contains("Device Type was changed.", sOut);
             }
         }
     }

@@ -12,11 +12,15 @@ namespace MobileID
     /// <summary>
     /// Shows the server URL, lets the user change it and checks that an FPS service answers there
     /// before handing it back. The caller compares it with its own URL and acts only on a change.
+    /// Given a DeviceType, the screen changes the scanner type instead: the URL is only shown and
+    /// checked, and the chosen type goes back with it.
     /// </summary>
     [Activity(Label = "CheckURLActivity", ParentActivity = typeof(MainActivity), Theme = "@style/AppTheme", ScreenOrientation = ScreenOrientation.FullUser, ConfigurationChanges = (ConfigChanges.Orientation | ConfigChanges.ScreenSize))]
     public class CheckURLActivity : Activity
     {
         private EditText m_txtURL;
+        private Spinner m_spinDeviceType;
+        private string m_sDeviceType;
         private bool m_bChecking;
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -31,6 +35,13 @@ namespace MobileID
             m_txtURL = FindViewById<EditText>(Resource.Id.txtURL);
             m_txtURL.EditorAction += HandleEditorAction;
             Common.setText(this, m_txtURL, Intent.GetStringExtra("URL"));
+
+            m_sDeviceType = Intent.GetStringExtra("DeviceType");
+            m_spinDeviceType = FindViewById<Spinner>(Resource.Id.spinDeviceType);
+            m_spinDeviceType.Adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, Constants.m_sDeviceTypes);
+            m_spinDeviceType.SetSelection(Math.Max(0, Array.IndexOf(Constants.m_sDeviceTypes, m_sDeviceType)));
+            Common.setVisible(this, m_spinDeviceType, m_sDeviceType != null);
+            Common.setEnabled(this, m_txtURL, m_sDeviceType == null);
         }
 
         private void HandleEditorAction(object sender, TextView.EditorActionEventArgs e)
@@ -94,6 +105,7 @@ namespace MobileID
                     Common.makeToast(this, "Connection OK (server version " + iVersion.ToString() + ")");
                     Intent oIntent = new Intent();
                     oIntent.PutExtra("URL", sURL);
+                    oIntent.PutExtra("DeviceType", m_spinDeviceType.SelectedItem.ToString());
                     SetResult(Result.Ok, oIntent);
                     Finish();
                 });

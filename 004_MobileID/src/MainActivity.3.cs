@@ -431,6 +431,12 @@ namespace MobileID
                     myIntentCC.PutExtra("URL", m_sURL);
                     StartActivityForResult(myIntentCC, 8);
                     return true;
+                case Resource.Id.mnuOptionsChangeDeviceType:
+                    Intent myIntentDT = new Intent(this, typeof(CheckURLActivity));
+                    myIntentDT.PutExtra("URL", m_sURL);
+                    myIntentDT.PutExtra("DeviceType", m_oAppPreferences.getDeviceType());
+                    StartActivityForResult(myIntentDT, Common.ACTIVITYCHANGEDEVICETYPE);
+                    return true;
                 case Resource.Id.mnuOptionsCaptureAssoc:
                     // Toggles the stored preference and then reads it back, so the menu check mark
                     // shows the stored value.

@@ -766,6 +766,7 @@ namespace MobileID {
 			public const int menuFPCaptureVibrate = 2131493258;
 			public const int mnuOptionsBoardInfo = 2131493259;
 			public const int mnuOptionsCaptureAssoc = 2131493260;
+			public const int mnuOptionsChangeDeviceType = 2131493390;
 			public const int mnuOptionsChangePassword = 2131493261;
 			public const int mnuOptionsCheckConnection = 2131493262;
 			public const int mnuOptionsClearTransactions = 2131493263;
