@@ -68,7 +68,7 @@ namespace Tests
         [Fact]
         public void UserEnrolsALoginFingerThenLogsInWithIt()
         {
-            using (AppSession oSession = new AppSession().Setting("FPS Configuration", "Require User Finger: ON")
+            using (AppSession oSession = new AppSession().Setting("FPS Configuration", "Require User Finger: ON").Setting("FPS Configuration", "Allow User Finger Enroll: ON")
                 .Setting("FPS Configuration", "Retrieve User Configuration: ON").Setting("User admin", "Num Required User Fingers: 1"))
             {
                 oSession.FirstRun("G2");
@@ -86,6 +86,18 @@ namespace Tests
                 sOut = oSession.Run(LOGIN + "\nwait 4", "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", oSession.Image("other", 31));
                 Assert.Contains("dialog \"Login\"", sOut);
                 Assert.DoesNotContain(MAIN, sOut);
+            }
+        }
+
+        [Fact]
+        public void AUserWithoutALoginFingerIsRefusedWhenEnrolmentIsNotAllowed()
+        {
+            using (AppSession oSession = new AppSession().Setting("FPS Configuration", "Require User Finger: ON"))
+            {
+                oSession.FirstRun("G2");
+                string sOut = oSession.Run(LOGIN, "MOBILEID_BOARD", "1");
+                Assert.Contains("dialog \"Login Error\" \"No login finger is enrolled for admin", sOut);
+                Assert.DoesNotContain("EnrollInstructionsActivity", sOut);
             }
         }
 

@@ -23,6 +23,7 @@ namespace MobileID
         private AppPreferences m_oAppPreferences;
         private string m_sDeviceId = "";
         private bool m_bRequireUserFinger;
+        private bool m_bAllowUserFingerEnroll;
         private bool m_bRememberLastUsername;
         private bool m_bNoPassword;
         private bool m_bPasswordForEnrollOnly;
@@ -56,6 +57,7 @@ namespace MobileID
             m_oAppPreferences = new AppPreferences(this);
             m_sDeviceId = Intent.GetStringExtra("DeviceId");
             m_bRequireUserFinger = Intent.GetBooleanExtra("RequireUserFinger", false);
+            m_bAllowUserFingerEnroll = Intent.GetBooleanExtra("AllowUserFingerEnroll", false);
             m_bRememberLastUsername = Intent.GetBooleanExtra("RememberLastUsername", false);
             m_bNoPassword = Intent.GetBooleanExtra("NoPassword", false);
             m_bPasswordForEnrollOnly = Intent.GetBooleanExtra("PasswordForEnrollOnly", false);
@@ -245,6 +247,13 @@ namespace MobileID
                             return 1;
                         }
                     }
+                }
+
+                // A user with no login finger can only go on by enrolling one here.
+                if (m_bRequireUserFinger && m_sUserEnrolledFingers.Length == 0 && !m_bAllowUserFingerEnroll)
+                {
+                    m_sLastError = "No login finger is enrolled for " + m_sUsername + ", and finger enrollment is not allowed on this device.";
+                    return 1;
                 }
 
                 // A user with no RFP saved for this device yet picks one on the main screen.
