@@ -10,7 +10,7 @@ namespace Tests
         const string LOGIN = "wait 3\ntype txtUsername admin\ntype txtPassword admin\ntap btnSignIn\nwait 4\n";
 
         [Fact]
-        public void MobileEnrolmentSavesARecordThatAFaceSearchHits()
+        public void MobileEnrolmentSavesARecordThatFaceAndFingerSearchesHit()
         {
             using (AppSession oSession = new AppSession())
             {
@@ -19,10 +19,11 @@ namespace Tests
                 string sOut = oSession.Run(LOGIN + "tab 2\ntap btnCaptureOneEnroll\ntap btnOK\n"
                     + "type #0 Smith\ntype #1 John\ntap #3\nselect spinCode Female\ntap btnOK\ntap chkFace\ntap chkFP\ntap btnOK\n"
                     + "photo " + sFace + "\nwait 3\nfinger " + sFinger + "\nwait 6\n"
-                    + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nphoto " + sFace + "\nwait 3", "MOBILEID_BOARD", "1");
+                    + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nphoto " + sFace + "\nwait 3\ntab 0\ntap btnCaptureOneFP\nwait 6", "MOBILEID_BOARD", "1");
                 Assert.Contains("\"Last Name is required.\"", sOut);
                 Assert.Contains("row 0 \"Complete\"", sOut);
                 Assert.Contains("row 0 \" ! Candidates | Smith, John\"", sOut);
+                Assert.Contains("row 0 \"Hit | No Hit | Smith, John\"", sOut);
                 string sRecord = Directory.GetDirectories(sRecords).Single();
                 Assert.Equal(new[] { "LNAME: Smith", "FNAME: John", "DOB: ", "SEX: F", "Result Type: " }, File.ReadAllLines(Path.Combine(sRecord, "data.txt")));
                 Assert.Equal(new[] { "Finger RI.bin", "Image FaceFront.bin" }, Directory.GetFiles(sRecord, "*.bin").Select(Path.GetFileName).OrderBy(f => f));

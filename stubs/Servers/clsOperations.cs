@@ -187,16 +187,60 @@ namespace Servers
 
         /// <summary>
         /// How alike two images are, 0-100: the share of equal bytes at equal offsets, over the
-        /// longer of the two.
+        /// longer of the two. Images that both decode (a picture file, or the device stand-ins'
+        /// packed WSQ: width, height, grey pixels) are compared by their grey pixels instead, a
+        /// pixel counting as equal within 8 levels (a JPEG's loss).
         /// </summary>
         static int Similarity(byte[] a, byte[] b)
         {
+            byte[] oGreyA = Grey(a), oGreyB = Grey(b);
+            int iTolerance = 0;
+            if (oGreyA != null && oGreyB != null)
+            {
+                a = oGreyA;
+                b = oGreyB;
+                iTolerance = 8;
+            }
             int iSame = 0;
             for (int i = 0; i < Math.Min(a.Length, b.Length); i++)
             {
-                iSame += a[i] == b[i] ? 1 : 0;
+                iSame += Math.Abs(a[i] - b[i]) <= iTolerance ? 1 : 0;
             }
             return (int)(100L * iSame / Math.Max(1, Math.Max(a.Length, b.Length)));
+        }
+
+        /// <summary>
+        /// Width, height and the 8-bit grey pixels of an image, or null when it is no image.
+        /// </summary>
+        static byte[] Grey(byte[] oImage)
+        {
+            if (oImage.Length > 8 && BitConverter.ToInt32(oImage, 0) * (long)BitConverter.ToInt32(oImage, 4) == oImage.Length - 8)
+            {
+                return oImage;
+            }
+            try
+            {
+                using (System.Drawing.Bitmap oBitmap = new System.Drawing.Bitmap(new MemoryStream(oImage)))
+                {
+                    MemoryStream oGrey = new MemoryStream();
+                    BinaryWriter oWriter = new BinaryWriter(oGrey);
+                    oWriter.Write(oBitmap.Width);
+                    oWriter.Write(oBitmap.Height);
+                    for (int y = 0; y < oBitmap.Height; y++)
+                    {
+                        for (int x = 0; x < oBitmap.Width; x++)
+                        {
+                            System.Drawing.Color oColor = oBitmap.GetPixel(x, y);
+                            oWriter.Write((byte)((oColor.R * 299 + oColor.G * 587 + oColor.B * 114) / 1000));
+                        }
+                    }
+                    return oGrey.ToArray();
+                }
+            }
+            catch (Exception e) when (e is ArgumentException || e is OutOfMemoryException)
+            {
+                return null;
+            }
         }
 
         /// <summary>
