@@ -18,6 +18,8 @@ namespace Tests
     public class AppSession : IDisposable
     {
         public static readonly string Root = FindRoot();
+        /// <summary>The shipped user signs in once the login screen has come up.</summary>
+        public const string Login = "wait 3\ntype txtUsername admin\ntype txtPassword admin\ntap btnSignIn\nwait 4\n";
         public readonly string Data = Path.Combine(Path.GetTempPath(), "mobileid-test-" + Guid.NewGuid().ToString("N"));
         public string URL;
         public clsOperations Operations;

@@ -7,8 +7,6 @@ namespace Tests
     // Jobs 10, 11, 16: face search, iris search, mobile enrolment.
     public class FaceIrisEnrollJobTests
     {
-        const string LOGIN = "wait 3\ntype txtUsername admin\ntype txtPassword admin\ntap btnSignIn\nwait 4\n";
-
         [Fact]
         public void MobileEnrolmentSavesARecordThatFaceAndFingerSearchesHit()
         {
@@ -16,7 +14,7 @@ namespace Tests
             {
                 string sFace = oSession.Image("face", 7), sFinger = oSession.Image("finger", 3), sRecords = Path.Combine(oSession.Data, "records");
                 oSession.Setting("Server", "Data Folder: " + sRecords).FirstRun("G2");
-                string sOut = oSession.Run(LOGIN + "tab 2\ntap btnCaptureOneEnroll\ntap btnOK\n"
+                string sOut = oSession.Run(AppSession.Login + "tab 2\ntap btnCaptureOneEnroll\ntap btnOK\n"
                     + "type #0 Smith\ntype #1 John\ntap #3\nselect spinCode Female\ntap btnOK\ntap chkFace\ntap chkFP\ntap btnOK\n"
                     + "photo " + sFace + "\nwait 3\nfinger " + sFinger + "\nwait 6\n"
                     + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nphoto " + sFace + "\nwait 3\ntab 0\ntap btnCaptureOneFP\nwait 6", "MOBILEID_BOARD", "1");
@@ -38,7 +36,7 @@ namespace Tests
                 oSession.Setting("FPS Configuration", "New UI: ON");
                 string sFace = oSession.Image("face", 7);
                 oSession.FirstRun("G2");
-                string sOut = oSession.Run(LOGIN + "tab 2\ntap imgbtnCaptureOneEnroll\ntype #0 Smith\ntype #1 John\ntap chkFace\ntap btnOK\nphoto " + sFace + "\nwait 3\n"
+                string sOut = oSession.Run(AppSession.Login + "tab 2\ntap imgbtnCaptureOneEnroll\ntype #0 Smith\ntype #1 John\ntap chkFace\ntap btnOK\nphoto " + sFace + "\nwait 3\n"
                     + "tab 1\ntap imgbtnCaptureOneFR\nselect spinFRReason Missing person\ntap btnOK\nphoto " + sFace + "\nwait 3\nrow 0\nwait 2", "MOBILEID_BOARD", "1");
                 Assert.Contains("row 0 \"FR | 1 CANDIDATE\"", sOut);
                 Assert.Contains("== MainActivity > TransactionLandingActivity", sOut);
@@ -53,7 +51,7 @@ namespace Tests
             using (AppSession oSession = new AppSession())
             {
                 oSession.Setting("FRSU Configuration", "REASONFREETEXT: ON").Setting("Server", "Search Seconds: 4").FirstRun("G2");
-                string sOut = oSession.Run(LOGIN + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nback\ntap btnCaptureOneFR\nselect spinFRReason Other\ntap btnOK\ndialog positive\n"
+                string sOut = oSession.Run(AppSession.Login + "tab 1\ntap btnCaptureOneFR\ntap btnOK\nback\ntap btnCaptureOneFR\nselect spinFRReason Other\ntap btnOK\ndialog positive\n"
                     + "type txtOther Found at the station\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 2\nwait 8", "MOBILEID_BOARD", "1");
                 Assert.Contains("\"More info required.\"", sOut);
                 Assert.Contains("row 0 \"Waiting for Response\"", sOut);
@@ -71,7 +69,7 @@ namespace Tests
                     .Setting("FPS Configuration", "IdentiFI Network Name: IdentiFI").Setting("FPS Configuration", "IdentiFI Network Password: secret")
                     .Setting("FPS Configuration", "Mobile Enroll Fingers: RI,LI").Setting("Server", "Data Folder: " + Path.Combine(oSession.Data, "records"));
                 oSession.FirstRun("IdentiFI-45");
-                string sOut = oSession.Run(LOGIN + "iris " + oSession.Image("eye", 5, 640, 480) + "\ntab Switch to Iris\ntap btnCaptureOneIris\nwait 6\n"
+                string sOut = oSession.Run(AppSession.Login + "iris " + oSession.Image("eye", 5, 640, 480) + "\ntab Switch to Iris\ntap btnCaptureOneIris\nwait 6\n"
                     + "tab Switch to Enroll\ntap btnCaptureOneEnroll\ntype #0 Doe\ntype #1 Jane\ntap chkFP\ntap chkIris\ntap btnOK\nfinger " + oSession.Image("finger", 3) + "\nwait 15\n"
                     + "tab Switch to Iris\nmenu Capture association\ntap btnCaptureOneIris\ntap btnOK\ndialog positive\n"
                     + "type txtMoniker Bob\ntap chkCapturePhoto\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 6\nrow 0\nwait 3");

@@ -8,8 +8,6 @@ namespace Tests
     // the list is filled with face searches (camera photo), the cheapest search that runs end to end.
     public class MaintenanceJobTests
     {
-        const string Login = "wait 3\ntype txtUsername admin\ntype txtPassword admin\ntap btnSignIn\nwait 4\n";
-
         static string Face(string sPhoto) => "tap btnCaptureOneFR\ntap btnOK\nphoto " + sPhoto + "\n";
 
         /// <summary>The screen printed after the last host command that starts with sCommand.</summary>
@@ -39,7 +37,7 @@ namespace Tests
             using (AppSession oSession = G2("FPS Configuration|Log Info: ON"))
             {
                 string sFaces = string.Concat(Enumerable.Repeat(Face(oSession.Image("face", 5, 640, 480)), 11));
-                string sOut = oSession.Run(Login + sFaces + "wait 1\nmenu mnuOptionsRetention\nselect spinRetention 10 Transactions\ntap btnOK\nwait 2\nmenu mnuOptionsRetention",
+                string sOut = oSession.Run(AppSession.Login + sFaces + "wait 1\nmenu mnuOptionsRetention\nselect spinRetention 10 Transactions\ntap btnOK\nwait 2\nmenu mnuOptionsRetention",
                     "MOBILEID_BOARD", "1");
                 Assert.Contains("row 10 ", After(sOut, "wait 1"));
                 Assert.Contains("row 9 ", After(sOut, "wait 2"));
@@ -55,7 +53,7 @@ namespace Tests
             using (AppSession oSession = G2())
             {
                 string sFace = Face(oSession.Image("face", 5, 640, 480));
-                string sOut = oSession.Run(Login + sFace + "wait 3\n" + sFace + "menu mnuOptionsClearTransactions\ndialog positive", "MOBILEID_BOARD", "1");
+                string sOut = oSession.Run(AppSession.Login + sFace + "wait 3\n" + sFace + "menu mnuOptionsClearTransactions\ndialog positive", "MOBILEID_BOARD", "1");
                 Assert.Contains("row 0 \"No Candidates\"", After(sOut, "wait 3"));
                 Assert.Contains("dialog \"Clear Transactions?\"", After(sOut, "menu mnuOptionsClearTransactions"));
                 string sCleared = After(sOut, "dialog positive");
@@ -70,9 +68,9 @@ namespace Tests
         {
             using (AppSession oSession = G2())
             {
-                string sOut = oSession.Run(Login + "menu mnuOptionsResponseBeep\nmenu mnuOptionsCaptureAssoc\nmenu mnuOptionsNewUI", "MOBILEID_BOARD", "1");
+                string sOut = oSession.Run(AppSession.Login + "menu mnuOptionsResponseBeep\nmenu mnuOptionsCaptureAssoc\nmenu mnuOptionsNewUI", "MOBILEID_BOARD", "1");
                 Assert.Contains("imgbtnCaptureOneFP ImageButton\n", After(sOut, "menu mnuOptionsNewUI").Replace("\r", ""));
-                sOut = oSession.Run(Login + "menu", "MOBILEID_BOARD", "1").Replace("\r", "");
+                sOut = oSession.Run(AppSession.Login + "menu", "MOBILEID_BOARD", "1").Replace("\r", "");
                 Assert.Contains("\"Capture association\" checked", sOut);
                 Assert.Contains("\"Response beep\"\n", sOut);
                 Assert.Contains("\"Response vibrate\" checked", sOut);
@@ -86,7 +84,7 @@ namespace Tests
         {
             using (AppSession oSession = G2("FPS Configuration|Admin User Options: ON", "FPS Configuration|Log Info: ON"))
             {
-                string sOut = oSession.Run(Login + "menu mnuOptionsBoardInfo\ndialog positive\nmenu mnuOptionsDeviceInfo\ntap btnSubmitData\nback\nboard off\nmenu mnuOptionsBoardInfo\nwait 2",
+                string sOut = oSession.Run(AppSession.Login + "menu mnuOptionsBoardInfo\ndialog positive\nmenu mnuOptionsDeviceInfo\ntap btnSubmitData\nback\nboard off\nmenu mnuOptionsBoardInfo\nwait 2",
                     "MOBILEID_BOARD", "1");
                 Assert.Contains("Model Number: SICUIB301\\nSerial Number: G2000001\\n\\nBattery: 100% (4200 mV)", sOut);
                 Assert.Contains("txtScannerSerialNumber TextView \"Scanner serial number: IB000002\"", After(sOut, "menu mnuOptionsDeviceInfo"));
@@ -101,7 +99,7 @@ namespace Tests
         {
             using (AppSession oSession = G2())
             {
-                string sOut = oSession.Run(Login + "menu mnuOptionsTestFPScanner\nwait 3",
+                string sOut = oSession.Run(AppSession.Login + "menu mnuOptionsTestFPScanner\nwait 3",
                     "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", oSession.Image("finger", 7));
                 Assert.Contains("== MainActivity > ScannerCaptureIBActivity", After(sOut, "menu mnuOptionsTestFPScanner"));
                 string sBack = After(sOut, "wait 3");
@@ -118,7 +116,7 @@ namespace Tests
         {
             using (AppSession oSession = G2("FPS Configuration|Enhanced Test Mode: ON", "FPS Configuration|Log Info: ON"))
             {
-                string sOut = oSession.Run(Login + "menu mnuOptionsTestMode\nwait 6",
+                string sOut = oSession.Run(AppSession.Login + "menu mnuOptionsTestMode\nwait 6",
                     "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", oSession.Image("finger", 7));
                 Assert.Contains("txtStatusMessage TextView \"Enhanced Test Mode started\"", After(sOut, "menu mnuOptionsTestMode"));
                 Assert.Contains("two fps captured (2 capture(s) done; Transaction count = 2)", sOut);
@@ -134,11 +132,11 @@ namespace Tests
         {
             using (AppSession oSession = G2())
             {
-                string sOut = oSession.Run(Login + "menu\nwait 2", "MOBILEID_BOARD", "1");
+                string sOut = oSession.Run(AppSession.Login + "menu\nwait 2", "MOBILEID_BOARD", "1");
                 Assert.Empty(oSession.Operations.m_oLog);
                 using (AppSession oLogging = G2("FPS Configuration|Debug Phone: ON", "FPS Configuration|Log Info: ON"))
                 {
-                    sOut = oLogging.Run(Login + "menu\nwait 3", "MOBILEID_BOARD", "1");
+                    sOut = oLogging.Run(AppSession.Login + "menu\nwait 3", "MOBILEID_BOARD", "1");
                     Assert.Contains("menu mnuOptionsDeviceInfo", sOut);
                     Assert.DoesNotContain("mnuOptionsDebugPhoneLog", sOut);
                     Assert.Contains(oLogging.Operations.m_oLog, s => s.StartsWith("FPS\tLogInfoForApp\t") && s.Contains("\tadmin\t") && s.Contains("\tLogin\t"));

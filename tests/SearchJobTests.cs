@@ -6,8 +6,7 @@ namespace Tests
     // Jobs 9, 12-15, 17: fingerprint search, its hits, additional searches, dispositions, RFP.
     public class SearchJobTests
     {
-        const string LOGIN = "wait 3\ntype txtUsername admin\ntype txtPassword admin\ntap btnSignIn\nwait 4\n";
-        const string NEWUI_HIT = LOGIN + "menu mnuOptionsNewUI\ntap imgbtnCaptureOneFP\nwait 6\nrow 0\nwait 1\n";
+        const string NEWUI_HIT = AppSession.Login + "menu mnuOptionsNewUI\ntap imgbtnCaptureOneFP\nwait 6\nrow 0\nwait 1\n";
 
         /// <summary>
         /// First run on a G2 board, then a person enrolled on the server with the finger the scanner
@@ -36,7 +35,7 @@ namespace Tests
             using (AppSession oSession = new AppSession())
             {
                 string sFinger = Enrolled(oSession, "Local");
-                string sOut = oSession.Run(LOGIN + "tap btnCaptureOneFP\nwait 6", "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", sFinger);
+                string sOut = oSession.Run(AppSession.Login + "tap btnCaptureOneFP\nwait 6", "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", sFinger);
                 Assert.Contains("ScannerCaptureIBActivity", sOut);
                 Assert.Contains("row 0 \"Hit | No Hit | Smith, John\"", sOut);
             }
@@ -49,7 +48,7 @@ namespace Tests
             {
                 oSession.Setting("FPS Configuration", "Search Queue: ON");
                 oSession.FirstRun("IdentiFI-45");
-                string sOut = oSession.Run(LOGIN + "tap btnCaptureOneFP\nwait 6\nrow 0", "MOBILEID_FINGER_IMAGE", oSession.Image("other", 13));
+                string sOut = oSession.Run(AppSession.Login + "tap btnCaptureOneFP\nwait 6\nrow 0", "MOBILEID_FINGER_IMAGE", oSession.Image("other", 13));
                 Assert.Contains("ScannerCaptureIdentiFIActivity", sOut);
                 Assert.Contains("row 0 \"No Hit | No Hit\"", sOut);
                 Assert.Contains("dialog \"MobileID\" \"No Hit\"", sOut);
@@ -104,7 +103,7 @@ namespace Tests
             using (AppSession oSession = new AppSession())
             {
                 oSession.Setting("FPS Configuration", "RFP: ON").FirstRun("G2");
-                string sOut = oSession.Run(LOGIN + "tap btnCaptureOneFP\nwait 4\nmenu mnuOptionsRFP\nselect spinRFP Patrol\ntap btnOK\nwait 5",
+                string sOut = oSession.Run(AppSession.Login + "tap btnCaptureOneFP\nwait 4\nmenu mnuOptionsRFP\nselect spinRFP Patrol\ntap btnOK\nwait 5",
                     "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", oSession.Image("finger", 7));
                 Assert.Contains("row 0 \"Waiting to Send | Waiting to Send\"", sOut);
                 Assert.Contains("toast \"You must select an RFP", sOut);
