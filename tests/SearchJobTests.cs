@@ -42,6 +42,19 @@ namespace Tests
         }
 
         [Fact]
+        public void WithAutoNextOffEachPrintIsAcceptedWithOK()
+        {
+            using (AppSession oSession = new AppSession())
+            {
+                string sFinger = Enrolled(oSession, "Local");
+                string sOut = oSession.Run(AppSession.Login + "tap btnCaptureOneFP\nmenu menuFPCaptureAutoNext\nfinger " + sFinger + "\nwait 3\ntap btnOK\nwait 3\ntap btnOK\nwait 6", "MOBILEID_BOARD", "1");
+                Assert.Contains("txtIBInstructions TextView \"Click OK to accept\"", sOut);
+                Assert.Contains("btnOK Button \"OK\"\n", sOut);
+                Assert.Contains("row 0 \"Hit | No Hit | Smith, John\"", sOut);
+            }
+        }
+
+        [Fact]
         public void QueuedFingerSearchOnTheIdentiFIMissesAndSaysNoHit()
         {
             using (AppSession oSession = new AppSession())
@@ -63,6 +76,7 @@ namespace Tests
                 string sFinger = Enrolled(oSession, "Local");
                 string sOut = oSession.Run(NEWUI_HIT + "tap imageViewHitPhoto", "MOBILEID_BOARD", "1", "MOBILEID_FINGER_IMAGE", sFinger);
                 Assert.Contains("row 0 \"Local | HIT | State | NO HIT\"", sOut);
+                Assert.Contains("textViewNamePrompt TextView \"Name:\"", sOut);
                 Assert.Contains("textViewName TextView \"Smith, John\"", sOut);
                 Assert.Contains("== MainActivity > TransactionLandingActivity > DisplayImageActivity\ntitle \"MobileID\" \"Smith, John\"", sOut);
             }

@@ -132,5 +132,21 @@ namespace Tests
                 Assert.Contains("Device Type was changed.", sOut);
             }
         }
+
+        [Fact]
+        public void ChangeURLAtTheLoginScreenEmptiesTheLocalTransactions()
+        {
+            using (AppSession oSession = new AppSession())
+            {
+                oSession.FirstRun("G2");
+                Assert.Contains("row 0 ", oSession.Run(LOGIN + "\ntab 1\ntap btnCaptureOneFR\ntap btnOK\nphoto " + oSession.Image("face", 5, 640, 480) + "\nwait 3", "MOBILEID_BOARD", "1"));
+                string sURL = oSession.URL.Replace("/fps/fps.asmx", "/FPS/FPS.asmx");
+                string sOut = oSession.Run("wait 3\ntype txtUsername DWPCHANGEURL\ntap btnSignIn\ntype txtURL " + sURL + "\ntap btnOK\nwait 3\ndialog positive", "MOBILEID_BOARD", "1");
+                Assert.Contains("URL was changed.", sOut);
+                sOut = oSession.Run(LOGIN + "\ntab 1", "MOBILEID_BOARD", "1");
+                Assert.Contains("tabs 0 \"Switch to Fingerprint\" | 1* ", sOut);
+                Assert.DoesNotContain("row 0 ", sOut);
+            }
+        }
     }
 }

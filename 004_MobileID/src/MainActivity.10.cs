@@ -178,6 +178,8 @@ namespace MobileID
 						m_oAppPreferences.putRegistrationChecked (false);
 						m_oAppPreferences.putDeviceInfoSubmitted (false);
 						m_oAppPreferences.putURL (sValue);
+						// Before login the stores are not open yet and the adapters not made.
+						initLocalDBs ();
 						m_oDataSrcFP.Truncate ();
 						m_oTransactionsFP.Clear ();
 						m_bListChanged = true;
@@ -234,6 +236,7 @@ namespace MobileID
 						m_oAppPreferences.putRegistrationChecked (false);
 						m_oAppPreferences.putDeviceInfoSubmitted (false);
 						m_oAppPreferences.putDeviceType (sValue);
+						initLocalDBs ();
 						m_oDataSrcFP.Truncate ();
 						m_oTransactionsFP.Clear ();
 						m_bListChanged = true;

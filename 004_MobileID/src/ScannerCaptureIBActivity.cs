@@ -1879,6 +1879,7 @@ namespace MobileID
                         m_bLive = false;
 
                         Common.setEnabled(this, Resource.Id.btnOK, true);
+                        Common.setVisible(this, Resource.Id.btnOK, true);
                         Common.setText(this, Resource.Id.btnCapture, "Recapture");
                         Common.setEnabled(this, Resource.Id.btnCapture, true);
 

@@ -69,11 +69,11 @@ namespace Android.Graphics {
 			var part = source.Image.Clone (new System.Drawing.Rectangle (x, y, width, height), PixelFormat.Format32bppArgb);
 			var sx = m?.ScaleX ?? 1;
 			var sy = m?.ScaleY ?? 1;
-			var result = new System.Drawing.Bitmap (part, Math.Max (1, (int) Math.Round (width * Math.Abs (sx))), Math.Max (1, (int) Math.Round (height * Math.Abs (sy))));
-			if (sx < 0 && sy < 0) result.RotateFlip (System.Drawing.RotateFlipType.RotateNoneFlipXY);
-			else if (sx < 0) result.RotateFlip (System.Drawing.RotateFlipType.RotateNoneFlipX);
-			else if (sy < 0) result.RotateFlip (System.Drawing.RotateFlipType.RotateNoneFlipY);
-			return new Bitmap (result);
+			// Mirrored before scaling: libgdiplus leaves a scaled copy's pixels unflipped.
+			if (sx < 0 && sy < 0) part.RotateFlip (System.Drawing.RotateFlipType.RotateNoneFlipXY);
+			else if (sx < 0) part.RotateFlip (System.Drawing.RotateFlipType.RotateNoneFlipX);
+			else if (sy < 0) part.RotateFlip (System.Drawing.RotateFlipType.RotateNoneFlipY);
+			return new Bitmap (new System.Drawing.Bitmap (part, Math.Max (1, (int) Math.Round (width * Math.Abs (sx))), Math.Max (1, (int) Math.Round (height * Math.Abs (sy)))));
 		}
 
 		/// <summary>Android's ARGB_8888 buffer holds R, G, B, A bytes per pixel.</summary>
