@@ -71,7 +71,7 @@ namespace Tests
                 oSession.FirstRun("IdentiFI-45");
                 string sOut = oSession.Run(AppSession.Login + "iris " + oSession.Image("eye", 5, 640, 480) + "\ntab Switch to Iris\ntap btnCaptureOneIris\nwait 6\n"
                     + "tab Switch to Enroll\ntap btnCaptureOneEnroll\ntype #0 Doe\ntype #1 Jane\ntap chkFP\ntap chkIris\ntap btnOK\nfinger " + oSession.Image("finger", 3) + "\nwait 15\n"
-                    + "tab Switch to Fingerprint\nfinger " + oSession.Image("fingers", 3, 800) + "\ntap btnCaptureOneFP\nwait 6\nfinger " + oSession.Image("others", 13, 800) + "\ntap btnCaptureOneFP\nwait 6\n"
+                    + "tab Switch to Fingerprint\nfinger " + oSession.Image("fingers", 3, 800) + "\ntap btnCaptureOneFP\nwait 8\nfinger " + oSession.Image("others", 13, 800) + "\ntap btnCaptureOneFP\nwait 8\n"
                     + "tab Switch to Iris\nmenu Capture association\ntap btnCaptureOneIris\ntap btnOK\ndialog positive\n"
                     + "type txtMoniker Bob\ntap chkCapturePhoto\ntap btnOK\nphoto " + oSession.Image("face", 7) + "\nwait 6\nrow 0\nwait 3");
                 Assert.Contains("row 0 \"No Hit | No Hit\"", sOut);

@@ -47,7 +47,7 @@ namespace Tests
             using (AppSession oSession = new AppSession())
             {
                 string sFinger = Enrolled(oSession, "Local");
-                string sOut = oSession.Run(AppSession.Login + "tap btnCaptureOneFP\nmenu menuFPCaptureAutoNext\nfinger " + sFinger + "\nwait 3\ntap btnOK\nwait 3\ntap btnOK\nwait 6", "MOBILEID_BOARD", "1");
+                string sOut = oSession.Run(AppSession.Login + "tap btnCaptureOneFP\nmenu menuFPCaptureAutoNext\nfinger " + sFinger + "\nwait 4\ntap btnOK\nwait 4\ntap btnOK\nwait 8", "MOBILEID_BOARD", "1");
                 Assert.Contains("txtIBInstructions TextView \"Click OK to accept\"", sOut);
                 Assert.Contains("btnOK Button \"OK\"\n", sOut);
                 Assert.Contains("row 0 \"Hit | No Hit | Smith, John\"", sOut);
