@@ -94,7 +94,36 @@ namespace Android.Runtime {
 		public static IntPtr ToLocalJniHandle (IList value) => value == null ? IntPtr.Zero : JavaVm.New ("java/util/ArrayList", new ArrayList (value), null);
 	}
 
-	public static class JavaList<T> {
-		public static IntPtr ToLocalJniHandle (IList<T> value) => JavaList.ToLocalJniHandle ((IList) value?.ToList ());
+	/// <summary>A java.util.ArrayList seen as an IList&lt;T&gt;: what Java adds to it shows here (wrapped as T).</summary>
+	public sealed class JavaList<T> : IList<T> {
+		readonly ArrayList items = new ArrayList ();   // the Java list's elements (Java-side values)
+
+		public JavaList () { }
+
+		public T this [int index] { get => Element (items [index]); set => items [index] = value; }
+		public int Count => items.Count;
+		public bool IsReadOnly => false;
+		public void Add (T item) => items.Add (item);
+		public void Clear () => items.Clear ();
+		public bool Contains (T item) => IndexOf (item) >= 0;
+		public void CopyTo (T[] array, int arrayIndex) => this.ToList ().CopyTo (array, arrayIndex);
+		public int IndexOf (T item) => this.ToList ().IndexOf (item);
+		public void Insert (int index, T item) => items.Insert (index, item);
+		public void RemoveAt (int index) => items.RemoveAt (index);
+		public IEnumerator<T> GetEnumerator () => items.Cast<object> ().Select (Element).GetEnumerator ();
+		IEnumerator IEnumerable.GetEnumerator () => GetEnumerator ();
+
+		public bool Remove (T item)
+		{
+			int i = IndexOf (item);
+			if (i >= 0)
+				items.RemoveAt (i);
+			return i >= 0;
+		}
+
+		static T Element (object value) => value is T t ? t : (T) (object) Java.Lang.Object.GetObject (JavaVm.HandleOf (value), JniHandleOwnership.DoNotTransfer, typeof (T));
+
+		/// <summary>A JavaList passes its own Java list; any other list is copied into a new one.</summary>
+		public static IntPtr ToLocalJniHandle (IList<T> value) => value is JavaList<T> list ? JavaVm.New ("java/util/ArrayList", list.items, null) : JavaList.ToLocalJniHandle ((IList) value?.ToList ());
 	}
 }
