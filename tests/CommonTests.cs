@@ -89,9 +89,10 @@ namespace Tests
         {
             Tuple<Type, string[]> oIris = Opened(a => Common.DoIrisScannerActivity("IdentiFI-50", a, "r.png", "l.png", Common.ACTIVITYCAPTUREIRISES, true));
             Assert.Equal(typeof(IrisCaptureIdentiFIActivity), oIris.Item1);
-            Tuple<Type, string[]> oNone = Opened(a => Common.DoIrisScannerActivity("G2", a, "r.png", "l.png", Common.ACTIVITYCAPTUREIRISES, true));
+            Assert.Equal(typeof(Iddk2000CaptureActivity), Opened(a => Common.DoIrisScannerActivity("G2", a, "r.png", "l.png", Common.ACTIVITYCAPTUREIRISES, true)).Item1);
+            Tuple<Type, string[]> oNone = Opened(a => Common.DoIrisScannerActivity("IB", a, "r.png", "l.png", Common.ACTIVITYCAPTUREIRISES, true));
             Assert.Equal(typeof(HostActivity), oNone.Item1);
-            Assert.Contains("No iris scanner for device type G2.", oNone.Item2);
+            Assert.Contains("No iris scanner for device type IB.", oNone.Item2);
         }
     }
 }

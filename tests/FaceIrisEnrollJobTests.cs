@@ -82,5 +82,25 @@ namespace Tests
                 Assert.Equal(new[] { "Finger LI.bin", "Finger RI.bin", "Iris LEFT.bin", "Iris RIGHT.bin" }, Directory.GetFiles(Directory.GetDirectories(Path.Combine(oSession.Data, "records")).Single(), "*.bin").Select(Path.GetFileName).OrderBy(f => f));
             }
         }
+
+        [Fact]
+        public void G2IrisSearchHitsTheEnrolledEyeAndMissesAnother()
+        {
+            using (AppSession oSession = new AppSession())
+            {
+                oSession.Setting("FPS Configuration", "Iris: ON").Setting("FPS Configuration", "Iris URL: " + oSession.URL.Replace("fps/fps.asmx", "irsu/irsu.asmx"));
+                oSession.FirstRun("G2");
+                string sOut = oSession.Run(AppSession.Login + "iris " + oSession.Image("eye", 5, 640, 480) + "\nmenu Test iris scanner\nwait 4\nmenu Device info\nback\n"
+                    + "tab Switch to Enroll\ntap btnCaptureOneEnroll\ntype #0 Doe\ntype #1 Jane\ntap chkIris\ntap btnOK\nwait 4\ntab Switch to Iris\ntap btnCaptureOneIris\nwait 4\n"
+                    + "iris " + oSession.Image("eye2", 9, 640, 480) + "\ntap btnCaptureOneIris\nwait 4\ntap btnCaptureOneIris\nback", "MOBILEID_BOARD", "1");
+                Assert.Contains("== MainActivity > Iddk2000CaptureActivity", sOut);
+                Assert.Contains("txtIrisScannerSerialNumber TextView \"Iris scanner serial number: IS000003\"", sOut);
+                // the enrolled eye hit, the other eye missed, the cancelled capture added no row
+                string sLast = sOut.Substring(sOut.LastIndexOf("> back"));
+                Assert.Contains("row 0 \"No Hit | No Hit\"", sLast);
+                Assert.Contains("row 1 \"Hit | No Hit | Doe, Jane\"", sLast);
+                Assert.DoesNotContain("row 2 ", sLast);
+            }
+        }
     }
 }

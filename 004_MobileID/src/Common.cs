@@ -124,11 +124,12 @@ namespace MobileID
         }
 
         /// <summary>
-        /// Only the IdentiFI devices have an iris capture screen.
+        /// The IdentiFI devices and the G2 (its board powers an IriShield camera) have an iris
+        /// capture screen.
         /// </summary>
         public static bool IsIrisDevice(string sDeviceType)
         {
-            return IsIdentiFI(sDeviceType);
+            return IsIdentiFI(sDeviceType) || IsSICUIB(sDeviceType);
         }
 
         /// <summary>
@@ -160,8 +161,8 @@ namespace MobileID
         }
 
         /// <summary>
-        /// Opens the iris capture screen; only IdentiFI devices have one. The iris test from the
-        /// menu runs the screen in test mode.
+        /// Opens the iris capture screen of the device type: the IdentiFI screen, or the IriShield
+        /// screen for the G2. The iris test from the menu runs the screen in test mode.
         /// </summary>
         public static void DoIrisScannerActivity(string sDeviceType, Activity oActivity, string sIrisRightFileNamePNG, string sIrisLeftFileNamePNG, int iRequestCode, bool bCheckQuality)
         {
@@ -170,7 +171,7 @@ namespace MobileID
                 makeAlert(oActivity, getAppName(oActivity), "No iris scanner for device type " + sDeviceType + ".");
                 return;
             }
-            Intent oIntent = new Intent(oActivity, typeof(IrisCaptureIdentiFIActivity));
+            Intent oIntent = new Intent(oActivity, IsIdentiFI(sDeviceType) ? typeof(IrisCaptureIdentiFIActivity) : typeof(Iddk2000CaptureActivity));
             oIntent.PutExtra("IrisRightFileNamePNG", sIrisRightFileNamePNG);
             oIntent.PutExtra("IrisLeftFileNamePNG", sIrisLeftFileNamePNG);
             oIntent.PutExtra("AutoLogoffMinutes", m_iAutoLogoffMinutes);
