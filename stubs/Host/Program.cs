@@ -21,7 +21,7 @@ using Android.Widget;
 namespace Host {
 
 	static class Program {
-		const string Help = "commands (ID: a view's id name, or #N for the Nth one without an id that takes input): screen | tap ID | type ID TEXT | done ID | select ID N|TEXT | row [ID] N|TEXT | tab N|TEXT | "
+		const string Help = "commands (ID: a view's id name, or #N for the Nth one without an id that takes input): screen | tap ID | type ID TEXT | done ID | select ID N|TEXT | row [ID] N|TEXT | swipe [ID] N|TEXT | tab N|TEXT | "
 			+ "menu [ITEM] | dialog positive|negative|neutral|TEXT | back | finger FILE | iris FILE | board on|off | usb on|off | photo FILE | wait SECONDS | quit";
 
 		/// <summary>A command the screen does not allow (no such view, nothing to answer...): the app goes on.</summary>
@@ -133,10 +133,11 @@ namespace Host {
 			case "type": ViewOf<TextView> (a1).Text = a2 ?? ""; break;
 			case "done": ViewOf<TextView> (a1).OnEditorAction (ImeAction.Done); break;
 			case "select": { var v = ViewOf<Spinner> (a1); v.SetSelection (Index (v, a2)); break; }
-			case "row": {
+			case "row":
+			case "swipe": {
 				bool named = a2 != null && Roots ().SelectMany (r => r.Tree ()).Any (x => x.IdName == a1);
 				var v = named ? ViewOf<ListView> (a1) : Roots ().SelectMany (r => r.Tree ()).OfType<ListView> ().FirstOrDefault (Shown) ?? throw new Refused ("no list on the screen");
-				if (!v.PerformItemClick (Index (v, named ? a2 : rest))) throw new Refused ("the list does not take taps");
+				if (!v.TouchRow (Index (v, named ? a2 : rest), w [0] == "swipe" ? v.MeasuredWidth - 20 : 0)) throw new Refused ("the list does not take taps");
 				break;
 			}
 			case "tab": {

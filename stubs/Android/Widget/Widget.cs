@@ -1,6 +1,6 @@
 // Stands in for part of the Android framework: android.widget (text, buttons, images, layouts,
 // lists and spinners with their adapters, toasts). Views keep their state for the host to print;
-// the host acts through PerformClick/Tap, Text, SetSelection and PerformItemClick.
+// the host acts through PerformClick/Tap, Text, SetSelection and TouchRow.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -167,6 +167,8 @@ namespace Android.Widget {
 		}
 		public sealed class NothingSelectedEventArgs : EventArgs { }
 
+		public const int InvalidPosition = -1;
+
 		BaseAdapter adapter;
 		int selected = -1, notified = -1;
 
@@ -211,7 +213,22 @@ namespace Android.Widget {
 	public class Spinner : AdapterView { public Spinner (Context context) : base (context) { } }
 
 	public class ListView : AdapterView {
+		/// <summary>The rows lie one under the other from the top, this high each (no layout pass or scrolling here).</summary>
+		const int RowHeight = 100;
+
 		public ListView (Context context) : base (context) { }
 		public int DividerHeight { get; set; }
+
+		public int PointToPosition (int x, int y) => y >= 0 && y / RowHeight < (Adapter?.Count ?? 0) ? y / RowHeight : InvalidPosition;
+
+		/// <summary>The host's finger on a row: down near its left edge, moved dx to the right, up. One that stays put and that no listener takes taps the row (false: the list takes no taps).</summary>
+		public bool TouchRow (int position, float dx)
+		{
+			float x = 10, y = position * RowHeight + RowHeight / 2;
+			bool taken = DispatchTouchEvent (MotionEvent.Obtain (0, 0, MotionEventActions.Down, x, y, 0));
+			if (dx != 0) taken |= DispatchTouchEvent (MotionEvent.Obtain (0, 0, MotionEventActions.Move, x + dx, y, 0));
+			taken |= DispatchTouchEvent (MotionEvent.Obtain (0, 0, MotionEventActions.Up, x + dx, y, 0));
+			return taken || dx != 0 || PerformItemClick (position);
+		}
 	}
 }
