@@ -62,6 +62,28 @@ namespace Tests
             }
         }
 
+        // A search stays pending for 4 s: the answered row goes from the list, the database (a
+        // restart does not bring it back) and is logged by its key; the waiting row stays and a tap
+        // on it still goes through.
+        [Fact]
+        public void SwipeRemovesAnAnsweredRowAndKeepsAWaitingOne()
+        {
+            using (AppSession oSession = G2("FPS Configuration|Log Info: ON", "Server|Search Seconds: 4"))
+            {
+                string sFace = Face(oSession.Image("face", 5, 640, 480));
+                string sOut = oSession.Run(AppSession.Login + sFace + "wait 7\n" + sFace + "wait 1\nswipe 0\nrow 0\ndialog positive\nswipe 1\nwait 3", "MOBILEID_BOARD", "1");
+                Assert.Contains("row 1 \"No Candidates\"", After(sOut, "wait 1"));
+                Assert.Contains("row 0 \"Waiting", After(sOut, "swipe 0"));
+                Assert.DoesNotContain("row 1 ", After(sOut, "swipe 1"));
+                Assert.Contains("dialog \"MobileID\" \"Waiting for response.\"", After(sOut, "row 0"));
+                string[] sKeys = oSession.Operations.m_oLog.Where(s => s.Contains("\tCapture Button Clicked for Submission\t")).Select(s => s.Split('\t')[8]).ToArray();
+                Assert.Equal(new[] { sKeys[0] }, oSession.Operations.m_oLog.Where(s => s.Contains("\tDelete Swipe\t")).Select(s => s.Split('\t')[8]));
+                sOut = oSession.Run(AppSession.Login + "tab 1", "MOBILEID_BOARD", "1");
+                Assert.Contains("row 0 ", After(sOut, "tab 1"));
+                Assert.DoesNotContain("row 1 ", After(sOut, "tab 1"));
+            }
+        }
+
         // New UI is the server's setting for the session; the check marks of the others are stored.
         [Fact]
         public void PreferenceTogglesSurviveARestart()
