@@ -61,7 +61,7 @@ namespace Tests
             {
                 oSession.Setting("FPS Configuration", "Search Queue: ON");
                 oSession.FirstRun("IdentiFI-45");
-                string sOut = oSession.Run(AppSession.Login + "tap btnCaptureOneFP\nwait 6\nrow 0", "MOBILEID_FINGER_IMAGE", oSession.Image("other", 13));
+                string sOut = oSession.Run(AppSession.Login + "tap btnCaptureOneFP\nwait 10\nrow 0", "MOBILEID_FINGER_IMAGE", oSession.Image("other", 13));
                 Assert.Contains("ScannerCaptureIdentiFIActivity", sOut);
                 Assert.Contains("row 0 \"No Hit | No Hit\"", sOut);
                 Assert.Contains("dialog \"MobileID\" \"No Hit\"", sOut);

@@ -33,18 +33,25 @@ namespace Servers
         HttpListener m_oListener;
         clsOperations m_oOperations;
 
-        // Mono builds the serializers' code in a shared temporary assembly: one server at a time.
+        // Mono builds the serializers' code in a shared temporary assembly, which a build beside
+        // it can spoil: the table is built once a process (every server has the same operations).
         static readonly object s_oBuilding = new object();
+        static Dictionary<string, clsOp> s_oOps;
 
         public clsServers(clsOperations oOperations)
         {
             m_oOperations = oOperations;
             lock (s_oBuilding)
             {
-                AddService("FPS", typeof(FPS.FPS.FPS));
-                AddService("FRSU", typeof(FRSU.FRSU.FRSU));
-                AddService("IRSU", typeof(IRSU.IRSU));
-                AddService("FIO", typeof(FIO.FIO));
+                if (s_oOps == null)
+                {
+                    AddService("FPS", typeof(FPS.FPS.FPS));
+                    AddService("FRSU", typeof(FRSU.FRSU.FRSU));
+                    AddService("IRSU", typeof(IRSU.IRSU));
+                    AddService("FIO", typeof(FIO.FIO));
+                    s_oOps = m_oOps;
+                }
+                m_oOps = s_oOps;
             }
         }
 
