@@ -25,8 +25,6 @@ namespace MobileID
         private string m_sIrisRightFileNamePNG = "";
         private string m_sLastError = "";
 
-        private bool m_bFPCaptureAutoNext = true;
-
         private string m_sScannerSDK = "";
         private string m_sSerialNumber = "";
 
@@ -44,9 +42,6 @@ namespace MobileID
         private bool m_bOK;
         private bool m_bAutoLogoff;
         private volatile bool m_bStop;
-
-        private bool m_bFPCaptureVibrate;
-        private bool m_bFPCaptureBeep;
 
         private bool m_bTestMode;
 
@@ -78,10 +73,6 @@ namespace MobileID
                 m_sIrisRightFileNamePNG = Intent.GetStringExtra("IrisRightFileNamePNG");
                 m_iAutoLogoffMinutes = Intent.GetIntExtra("AutoLogoffMinutes", 0);
                 m_bTestMode = Intent.GetBooleanExtra("TestMode", false);
-
-                m_bFPCaptureBeep = true;
-                m_bFPCaptureVibrate = true;
-                m_bFPCaptureAutoNext = true;
 
                 // As on the IdentiFI screen: outside test mode 0 and anything above 3 become 3
                 // minutes; the capture is cancelled once that long has passed without a click.
@@ -168,7 +159,7 @@ namespace MobileID
         }
 
         /// <summary>
-        /// Also reached from the capture thread through PerformClick when auto-next is on.
+        /// Also reached from the capture thread through PerformClick once both eyes are captured.
         /// </summary>
         [Export("btnOK_Click")]
         public void btnOK_Click(View view)
@@ -317,7 +308,7 @@ namespace MobileID
         }
 
         /// <summary>
-        /// The capture thread: the right eye, then the left; with auto-next on, OK follows.
+        /// The capture thread: the right eye, then the left; then OK follows on its own.
         /// </summary>
         private void doCaptureIrises()
         {
@@ -331,24 +322,9 @@ namespace MobileID
             m_lastResultImageLeft = oLeft;
             m_bCaptured = true;
 
-            if (m_bFPCaptureVibrate)
-            {
-                Common.doVibrate(this, 300);
-            }
-            if (m_bFPCaptureBeep)
-            {
-                Common.doBeepSound(this);
-            }
-            if (m_bFPCaptureAutoNext)
-            {
-                RunOnUiThread(() => {
-                    m_btnOK.PerformClick();
-                });
-            }
-            else
-            {
-                Common.setEnabled(this, m_btnOK, true);
-            }
+            Common.doVibrate(this, 300);
+            Common.doBeepSound(this);
+            RunOnUiThread(() => m_btnOK.PerformClick());
         }
 
         /// <summary>
