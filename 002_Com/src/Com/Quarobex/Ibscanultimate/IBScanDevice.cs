@@ -165,7 +165,7 @@ namespace Com.Quarobex.Ibscanultimate {
 		public const long IbsuLedFRightMiddleGreen = 16384;
 
 		[Register ("IBSU_LED_F_RIGHT_MIDDLE_RED")]
-		public const long IbsuLedFRightMiddleRed = 1073741824;
+		public const long IbsuLedFRightMiddleRed = 32768;
 
 		[Register ("IBSU_LED_F_RIGHT_RING_GREEN")]
 		public const long IbsuLedFRightRingGreen = 256;
@@ -516,7 +516,7 @@ namespace Com.Quarobex.Ibscanultimate {
 		static IntPtr id_setLEDs_J;
 		/// <summary>
 		/// The value is a long to match the Java signatures ()J and (J)V, so no flag bits are lost
-		/// crossing JNI. The highest IBSU_LED_F_* flag, 1073741824, is bit 30.
+		/// crossing JNI. The highest IBSU_LED_F_* flag, 536870912, is bit 29.
 		/// </summary>
 		public virtual unsafe long LEDs {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.quarobex.ibscanultimate']/class[@name='IBScanDevice']/method[@name='getLEDs' and count(parameter)=0]"
