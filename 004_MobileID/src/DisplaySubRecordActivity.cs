@@ -151,7 +151,8 @@ namespace MobileID
             /// </summary>
             protected override void OnCancelled()
             {
-                m_oActivity.m_oDisplaySubHitTask = null;
+                if (m_oActivity.m_oDisplaySubHitTask == this)
+                    m_oActivity.m_oDisplaySubHitTask = null;
             }
         }
 
@@ -214,6 +215,16 @@ namespace MobileID
         }
 
         System.Threading.Timer m_oTimerAutoLogoff;
+
+        protected override void OnDestroy()
+        {
+            if (m_oTimerAutoLogoff != null)
+            {
+                m_oTimerAutoLogoff.Dispose();
+                m_oTimerAutoLogoff = null;
+            }
+            base.OnDestroy();
+        }
 
         bool m_bAutoLogoff = false;
 
