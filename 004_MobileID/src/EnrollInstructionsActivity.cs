@@ -560,6 +560,8 @@ namespace MobileID
                 m_iUserEnrolledFingers = new int[iUserEnrolledFingers.Count];
                 m_iUserEnrolledFingers = iUserEnrolledFingers.ToArray();
                 m_iNumUserEnrolledFingers = iUserEnrolledFingers.Count;
+                m_iNumUserVerifiedFingers = (m_bRTVerified ? 1 : 0) + (m_bRIVerified ? 1 : 0) + (m_bRMVerified ? 1 : 0)
+                    + (m_bLTVerified ? 1 : 0) + (m_bLIVerified ? 1 : 0) + (m_bLMVerified ? 1 : 0);
             }
   
             // Absolute paths handed to the scanner activity and read back once it returns.
