@@ -62,6 +62,16 @@ namespace MobileID
 			}
         }
 
+        protected override void OnDestroy()
+        {
+            m_bTimerRunning = false;
+            m_oTimerG2Battery?.Dispose();
+            m_oTimerG2Battery = null;
+            m_oTimerAutoLogoff?.Dispose();
+            m_oTimerAutoLogoff = null;
+            base.OnDestroy();
+        }
+
 		/// <summary>
 		/// Timers the process auto logoff.
 		/// </summary>
@@ -170,7 +180,9 @@ namespace MobileID
                 foreach (UsbDevice usbDevice in deviceList.Values)
                 {
                     // The board counts as present when any attached USB device's product name
-                    // contains "Simple CDC Device".
+                    // contains "Simple CDC Device"; a device without a product name is skipped.
+                    if (usbDevice.ProductName == null)
+                        continue;
                     if (usbDevice.ProductName.Contains("Simple CDC Device"))
                     {
                         return true;
