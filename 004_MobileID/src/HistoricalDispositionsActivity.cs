@@ -212,6 +212,11 @@ namespace MobileID
 
         protected override void OnDestroy()
         {
+            if (m_oTimerAutoLogoff != null)
+            {
+                m_oTimerAutoLogoff.Dispose();
+                m_oTimerAutoLogoff = null;
+            }
             base.OnDestroy();
         }
     }
