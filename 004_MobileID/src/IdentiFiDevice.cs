@@ -188,6 +188,13 @@ namespace MobileID
                             // OnWifiConnectionErrorEvent see the current state.
                             m_bNetworkConnected = false;
                             OnWifiConnectionErrorEvent(this, new OnWifiConnectionErrorEventArgs());
+                        },
+                        NetworkLost = network =>
+                        {
+                            Common.logMsg("NetworkLost");
+
+                            // The joined network went away, so the flag follows the actual state.
+                            m_bNetworkConnected = false;
                         }
                     };
                 }
@@ -1683,7 +1690,7 @@ namespace MobileID
                 OnSetPowerOffModeEvent(this, new OnSetPowerOffModeEventArgs(p0));
         }
         /// <summary>
-        /// Adapts Android's network callback to two plain delegates. It also owns the process
+        /// Adapts Android's network callback to plain delegates. It also owns the process
         /// binding, so the binding is set the moment the network appears.
         /// </summary>
         private class NetworkCallback : ConnectivityManager.NetworkCallback
@@ -1691,11 +1698,12 @@ namespace MobileID
             private ConnectivityManager _conn;
 
             /// <summary>
-            /// Both delegates are optional, and an unset one is simply skipped through the
+            /// All delegates are optional, and an unset one is simply skipped through the
             /// null-conditional invoke.
             /// </summary>
             public Action<Network> NetworkAvailable { get; set; }
             public Action NetworkUnavailable { get; set; }
+            public Action<Network> NetworkLost { get; set; }
 
             public NetworkCallback(ConnectivityManager connectivityManager)
             {
@@ -1733,6 +1741,24 @@ namespace MobileID
                     // Runs only when the request could not be satisfied, so no binding was made
                     // and none needs undoing here.
                     NetworkUnavailable?.Invoke();
+                }
+                catch (System.Exception)
+                {
+
+                }
+            }
+
+            public override void OnLost(Network network)
+            {
+                try
+                {
+                    base.OnLost(network);
+
+                    // The network bound in OnAvailable is gone, so traffic returns to the
+                    // phone's default network.
+                    _conn.BindProcessToNetwork(null);
+
+                    NetworkLost?.Invoke(network);
                 }
                 catch (System.Exception)
                 {

@@ -53,6 +53,7 @@ namespace Android.Net {
 		public class NetworkCallback : Java.Lang.Object {
 			public virtual void OnAvailable (Network network) { }
 			public virtual void OnUnavailable () { }
+			public virtual void OnLost (Network network) { }
 		}
 
 		/// <summary>The requested network joins at once: the callback hears it on the UI thread.</summary>
