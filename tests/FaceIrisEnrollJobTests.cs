@@ -103,6 +103,14 @@ namespace Tests
                 Assert.Contains("row 0 \"No Hit | No Hit\"", sLast);
                 Assert.Contains("row 1 \"Hit | No Hit | Doe, Jane\"", sLast);
                 Assert.DoesNotContain("row 2 ", sLast);
+
+                // With the board off, the power prompt comes first; once it sees the board the
+                // iris camera is powered and the capture goes on.
+                sOut = oSession.Run(AppSession.Login + "iris " + oSession.Image("eye", 5, 640, 480) + "\ntab Switch to Iris\nboard off\ntap btnCaptureOneIris\nboard on\nwait 6", "MOBILEID_BOARD", "1");
+                Assert.Contains("== MainActivity > G2UserPromptPowerActivity", sOut);
+                sLast = sOut.Substring(sOut.LastIndexOf("> wait 6"));
+                Assert.Contains("row 0 \"Hit | No Hit | Doe, Jane\"", sLast);
+                Assert.Contains("row 2 ", sLast);
             }
         }
     }

@@ -658,8 +658,7 @@ namespace MobileID
 						}
 						break;
 
-					// Powers on with the FP flag set (true, false), even though this is the iris
-					// path, unlike the iris test path which passes (false, true).
+					// Powers on with the iris flag set (false, true), like the iris test path.
 					case Common.ACTIVITYCAPTUREIRISES2:
 						Common.setEnabled (this, m_btnCaptureOneIris, true);
 						Common.setEnabled (this, m_imgbtnCaptureOneIris, m_btnCaptureOneIris.Enabled);
@@ -685,7 +684,7 @@ namespace MobileID
 						else
 						{
 							DebugPhoneLogMsg ("Returned: DeviceType prompt for capture irises");
-							if (doDeviceTypeInitAndPowerOn ("IrisCapture2", true, false) != 0)
+							if (doDeviceTypeInitAndPowerOn ("IrisCapture2", false, true) != 0)
 							{
 								Common.makeAlert (this, Common.getAppName (this), m_sLastError);
 								Common.setText (this, m_txtStatusMessage, m_sLastError);
