@@ -349,6 +349,7 @@ namespace MobileID
                         // The pending count is sampled before the response call so a change
                         // afterwards can be spotted as a new hit.
                         iCountPending = oTransaction.getCountPending();
+                        iCurrentCountPending = iCountPending;
 
                         // we have a current reference to this object which is not the same as the db reference
                         if (m_oActivity.m_bPaused && oTransaction.getKey() == m_oActivity.getCurrentDisplayTransactionKey())
@@ -423,8 +424,8 @@ namespace MobileID
                                     // A different pending count before and after the call means at
                                     // least one result type has just resolved; that marks a new
                                     // hit and forces a save. If the call failed,
-                                    // iCurrentCountPending keeps its value from an earlier
-                                    // transaction, so this comparison can also fire then.
+                                    // iCurrentCountPending keeps the value sampled before the
+                                    // call, so this comparison does not fire then.
                                     if (iCountPending != iCurrentCountPending)
                                     {
                                         oTransaction.setNewHit(true);
@@ -637,6 +638,7 @@ namespace MobileID
 
                         oTransaction = m_oActivity.m_oTransactionsFR[m_oActivity.m_oTransactionsFR.Count - 1 - i];
                         iCountPending = oTransaction.getCountPending();
+                        iCurrentCountPending = iCountPending;
 
                         // we have a current reference to this object which is not the same as the db reference
                         if (m_oActivity.m_bPaused && oTransaction.getKey() == m_oActivity.getCurrentDisplayTransactionFRKey())
