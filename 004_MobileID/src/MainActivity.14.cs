@@ -63,6 +63,7 @@ namespace MobileID
                         // Pending count taken before this pass's response fetch. It is compared
                         // with the count after the fetch to detect a change worth redisplaying.
                         iCountPending = oTransactionIris.getCountPending();
+                        iResponseCompleteCountPending = iCountPending;
 
                         // While paused, the transaction on screen is skipped so it is not changed
                         // under the user. Every other transaction, and all of them when not
@@ -151,7 +152,7 @@ namespace MobileID
                                 }
 
                                 // need to refresh display if there is a hit and pending agencies found
-                                if (m_oActivity.m_oTransactionsIris[j].getSent())
+                                if (oTransactionIris.getSent())
                                 {
                                     // A change in the pending count means at least one result type
                                     // returned during this pass. The transaction is flagged as a
