@@ -144,6 +144,11 @@ namespace Tests
                 Assert.Contains("two fps captured (2 capture(s) done; Transaction count = 2)", sOut);
                 Assert.Contains(oSession.Operations.m_oLog, s => s.Contains("\tLogin\t"));
                 Assert.DoesNotContain(oSession.Operations.m_oLog, s => s.Contains("LogInfoForSubmission"));
+
+                // A board that can't be powered stops the test mode before any capture.
+                sOut = oSession.Run(AppSession.Login + "board off\nmenu mnuOptionsTestMode\nwait 4", "MOBILEID_BOARD", "1");
+                Assert.Contains("\"Enhanced Test Mode stopped: 0 - turn ON fp power -- Board is not currently detected in list of Usb devices\"", sOut);
+                Assert.DoesNotContain("ScannerCaptureIBActivity", sOut);
             }
         }
 

@@ -683,12 +683,21 @@ namespace MobileID
                             Common.makeToast(this, "Enhanced Test Mode: " + m_iEnhancedTestModeState.ToString() + " - turn ON fp power", ToastLength.Short);
                             Common.setText(this, m_txtStatusMessage, "Enhanced Test Mode: " + m_iEnhancedTestModeState.ToString() + " - turn ON fp power");
                             // The power-on runs on the UI thread, but RunOnUiThread only posts the
-                            // work when called from a background thread. This timer thread can
-                            // read iRet before the lambda has set it, so a failed power-on may not
-                            // be seen here.
+                            // work when called from a background thread. This timer thread waits
+                            // for the lambda to finish before reading iRet.
+                            ManualResetEvent oPowerOnDone = new ManualResetEvent(false);
                             RunOnUiThread(() => {
-                                iRet = doDeviceTypeInitAndPowerOn("FPCapture EnhancedTestMode", true, false);
+                                try
+                                {
+                                    iRet = doDeviceTypeInitAndPowerOn("FPCapture EnhancedTestMode", true, false);
+                                }
+                                finally
+                                {
+                                    oPowerOnDone.Set();
+                                }
                             });
+                            oPowerOnDone.WaitOne();
+                            oPowerOnDone.Dispose();
                             if (iRet != 0)
                             {
                                 Common.makeToast(this, m_sLastError, ToastLength.Long);
@@ -1073,8 +1082,9 @@ namespace MobileID
                 foreach (UsbDevice d in deviceList)
                 {
                     // The board is recognised by its USB product name. ProductName can be null on
-                    // some devices; a null would throw here, the catch would handle it, and the
-                    // board would be reported as absent.
+                    // some devices; such devices are skipped so the scan goes on.
+                    if (d.ProductName == null)
+                        continue;
                     if (d.ProductName.Contains("Simple CDC Device"))
                     {
                         return true;
