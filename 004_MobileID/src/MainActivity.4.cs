@@ -35,9 +35,10 @@ namespace MobileID
             {
                 foreach (UsbDevice usbDevice in ((UsbManager)GetSystemService (Context.UsbService)).DeviceList.Values)
                     {
-                    // ProductName can be null for some devices, and the resulting exception ends
-                    // the scan for every device; the error is shown as a toast and the method
-                    // returns false.
+                    // ProductName can be null for some devices; such devices are skipped so the
+                    // scan goes on to the remaining devices.
+                    if (usbDevice.ProductName == null)
+                        continue;
                     if (usbDevice.ProductName.Contains("IB DANNO SCANNER") || usbDevice.ProductName.Contains("IB COLUMBO SCANNER"))
                         {
                         return true;
@@ -70,6 +71,8 @@ namespace MobileID
             {
                 foreach (UsbDevice usbDevice in ((UsbManager)GetSystemService (Context.UsbService)).DeviceList.Values)
                     {
+                    if (usbDevice.ProductName == null)
+                        continue;
                     if(usbDevice.ProductName.Contains("IriShield"))
                         {
                         return true;
