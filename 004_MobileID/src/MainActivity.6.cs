@@ -517,10 +517,9 @@ namespace MobileID
         {
             try
             {
-                // The SDK level is compared against the ACTIVITYENROLLIRISES constant, so this
-                // check depends on that constant's numeric value. The runtime permission request
-                // is made only when the permission is not already granted.
-                if((int)Build.VERSION.SdkInt >= ACTIVITYENROLLIRISES)
+                // Runtime permissions apply from API level 23 (Marshmallow) onward. The runtime
+                // permission request is made only when the permission is not already granted.
+                if(Build.VERSION.SdkInt >= BuildVersionCodes.M)
                 {
                     if(CheckSelfPermission(Android.Manifest.Permission.Camera) != Android.Content.PM.Permission.Granted)
                     {

@@ -221,7 +221,7 @@ namespace Android.OS {
 		}
 	}
 
-	public enum BuildVersionCodes { Q = 29 }
+	public enum BuildVersionCodes { M = 23, Q = 29 }
 
 	public static class Build {
 		public static class VERSION {
