@@ -36,8 +36,9 @@ namespace Tests
             Assert.False((bool)Field(oActivity, "m_bFR"));
             Assert.False((bool)Field(oActivity, "m_bSkipLogin"));
 
-            // Text values keep their case; a line without a colon changes nothing.
-            Assert.Equal(0, Parse(oActivity, "Iris URL: http://Host/irsu/irsu.asmx"));
+            // Text values keep their case and start after the colon; a line without a colon
+            // changes nothing.
+            Assert.Equal(0, Parse(oActivity, "  Iris URL : http://Host/irsu/irsu.asmx"));
             Assert.Equal("http://Host/irsu/irsu.asmx", Field(oActivity, "m_sIrisURL"));
             Assert.Equal(0, Parse(oActivity, "Iris URL"));
             Assert.Equal("http://Host/irsu/irsu.asmx", Field(oActivity, "m_sIrisURL"));

@@ -53,7 +53,7 @@ namespace MobileID {
 					// The option name is upper-cased and each branch upper-cases its literal, so
 					// option names match regardless of case.
 					sOption = oScanner.Next().Trim().ToUpper();
-					valueRaw = sLine.Substring(sOption.Length + 1).Trim();
+					valueRaw = sLine.Substring(sLine.IndexOf(option) + 1).Trim();
 					// Boolean options are true only for ON, YES or TRUE in any case; any other
 					// text, including an empty value, sets them to false.
 					sValue = valueRaw.ToUpper(); // Shift it all to upper case so it doesn't need to be done for each compare.
