@@ -263,6 +263,7 @@ namespace MobileID
                     // If the app apparently paused while waiting for an image capture result,
                     // it may be possible the result was missed.  As such, transition to the state
                     // responsible for reestablishing device status (like present finger LED on).
+                    m_bFirstLive = true;
                     transitionToRefresh();
                 }
             }
@@ -1464,10 +1465,16 @@ namespace MobileID
                         {
                             try
                             {
-                                // This reads a property only to test that the device still
+                                // This reads a property to test that the device still
                                 // responds. An IBScanException here means it is gone, so the
                                 // device is closed.
                                 bool bCaptureActive = m_ibScanDevice.IsCaptureActive;
+                                if ((!m_bExiting) && m_bFirstLive && !bCaptureActive)
+                                {
+                                    m_bFirstLive = false;
+                                    m_bLive = true;
+                                    transitionToStartingCapture();
+                                }
                             }
                             catch (IBScanException)
                             {
