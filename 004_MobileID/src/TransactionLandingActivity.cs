@@ -475,7 +475,7 @@ namespace MobileID
                     if (DateTime.Now.AddMinutes(-1 * Common.m_iAutoLogoffMinutes) > m_dLastActivity)
                     {
                         m_bAutoLogoff = true;
-                        btnCancel_Click(null);
+                        RunOnUiThread(() => btnCancel_Click(null));
                     }
                 }
             }
@@ -1167,6 +1167,8 @@ namespace MobileID
 
             try
             {
+                m_oTimerAutoLogoff?.Dispose();
+                m_oTimerSearches?.Dispose();
                 if (m_oDisplayHitTask != null)
                 {
                     m_oDisplayHitTask.Cancel(true);
@@ -3026,7 +3028,8 @@ namespace MobileID
                     }
                     // Clearing the reference lets the next navigation start a new task without
                     // cancelling this finished one.
-                    m_oActivity.m_oDisplayHitTask = null;
+                    if (m_oActivity.m_oDisplayHitTask == this)
+                        m_oActivity.m_oDisplayHitTask = null;
                 }
                 catch (System.Exception err)
                 {
@@ -3036,12 +3039,13 @@ namespace MobileID
                 }
             }
             /// <summary>
-            /// Clears the reference so later navigation does not cancel a task that is already
-            /// cancelled.
+            /// Clears the reference, unless a newer task already replaced it, so later navigation
+            /// does not cancel a task that is already cancelled.
             /// </summary>
             protected override void OnCancelled()
             {
-                m_oActivity.m_oDisplayHitTask = null;
+                if (m_oActivity.m_oDisplayHitTask == this)
+                    m_oActivity.m_oDisplayHitTask = null;
             }
         }
         /// <summary>
@@ -3076,10 +3080,13 @@ namespace MobileID
                         m_oActivity.m_bError = true;
                         return 1;
                     }
-                    for (int i = 0; i < m_oActivity.m_oTransactionContainer.getNumSubResultTypes(); i++)
+                    m_oActivity.RunOnUiThread(() =>
                     {
-                        m_oActivity.setAdditionalButtonColor(m_oActivity.m_oAdditionalSearchButtons[i], i);
-                    }
+                        for (int i = 0; i < m_oActivity.m_oTransactionContainer.getNumSubResultTypes(); i++)
+                        {
+                            m_oActivity.setAdditionalButtonColor(m_oActivity.m_oAdditionalSearchButtons[i], i);
+                        }
+                    });
                     return 0;
                 }
                 catch (System.Exception err)
