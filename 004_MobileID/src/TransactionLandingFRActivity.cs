@@ -610,7 +610,7 @@ namespace MobileID
                         }
                     }
                 }
-                if (!m_oTransactionFR.getReviewComment().Equals(m_txtDispositionDescription.Text.ToString()))
+                if (!(m_oTransactionFR.getReviewComment() ?? string.Empty).Equals(m_txtDispositionDescription.Text.ToString()))
                 {
                     m_oTransactionFR.setReviewComment(m_txtDispositionDescription.Text.ToString());
                     m_oTransactionFR.setSendReviewToServer(true);
@@ -637,6 +637,8 @@ namespace MobileID
 
             try
             {
+                m_oTimerAutoLogoff?.Dispose();
+                m_oTimerSearches?.Dispose();
                 if (m_oDisplayHitTask != null)
                 {
                     m_oDisplayHitTask.Cancel(true);
@@ -1507,7 +1509,7 @@ namespace MobileID
                     // first hit.
                     if (m_oActivity.m_bFirst)
                     {
-                        oFRSU.SearchResults(m_oActivity.m_oTransactionFR.getSearchKey(), ref bPending, ref iNumHits);
+                        iReturn = oFRSU.SearchResults(m_oActivity.m_oTransactionFR.getSearchKey(), ref bPending, ref iNumHits);
                         if (iReturn != 0)
                         {
                             m_oActivity.m_sLastError = "Search Results Error: " + oFRSU.LastError();
@@ -1638,11 +1640,13 @@ namespace MobileID
             }
 
             /// <summary>
-            /// Clears the activity's reference so callers do not cancel a finished task twice.
+            /// Clears the activity's reference, unless a newer task already replaced it, so
+            /// callers do not cancel a finished task twice.
             /// </summary>
             protected override void OnCancelled()
             {
-                m_oActivity.m_oDisplayHitTask = null;
+                if (m_oActivity.m_oDisplayHitTask == this)
+                    m_oActivity.m_oDisplayHitTask = null;
             }
         }
     }
