@@ -445,9 +445,12 @@ namespace MobileID
                     }
 
                     // Clearing the field lets refreshHits and the tab handlers know no fetch is in
-                    // flight. When refreshHits chained a new task above, this line clears that new
-                    // task's field as well.
-                    m_oActivity.m_oDisplayHitTask = null;
+                    // flight. When refreshHits chained a new task above, that new task's field is
+                    // left in place.
+                    if (m_oActivity.m_oDisplayHitTask == this)
+                    {
+                        m_oActivity.m_oDisplayHitTask = null;
+                    }
                 }
                 catch (System.Exception ex)
                 {
@@ -459,7 +462,10 @@ namespace MobileID
 
             protected override void OnCancelled()
             {
-                m_oActivity.m_oDisplayHitTask = null;
+                if (m_oActivity.m_oDisplayHitTask == this)
+                {
+                    m_oActivity.m_oDisplayHitTask = null;
+                }
             }
         }
 
@@ -559,11 +565,14 @@ namespace MobileID
                         return 1;
                     }
 
-                    // This recolours the buttons from the background thread.
-                    for (int i = 0; i < m_oActivity.m_oTransactionIris.getNumSubResultTypes(); i++)
+                    // This recolours the buttons on the UI thread.
+                    m_oActivity.RunOnUiThread(() =>
                     {
-                        m_oActivity.setAdditionalButtonColor(m_oActivity.m_oAdditionalSearchButtons[i], i);
-                    }
+                        for (int i = 0; i < m_oActivity.m_oTransactionIris.getNumSubResultTypes(); i++)
+                        {
+                            m_oActivity.setAdditionalButtonColor(m_oActivity.m_oAdditionalSearchButtons[i], i);
+                        }
+                    });
 
                     return 0;
                 }
@@ -1335,9 +1344,8 @@ namespace MobileID
                         }
                     }
                 }
-                // Null is not handled here: if the incoming review comment is null, Equals throws
-                // and the screen does not close.
-                if (!m_oTransactionIris.getReviewComment().Equals(m_txtDispositionDescription.Text.ToString()))
+                // A null incoming review comment is compared as an empty one.
+                if (!(m_oTransactionIris.getReviewComment() ?? string.Empty).Equals(m_txtDispositionDescription.Text.ToString()))
                 {
                     m_oTransactionIris.setReviewComment(m_txtDispositionDescription.Text.ToString());
                     m_oTransactionIris.setSendReviewToServer(true);
@@ -1364,6 +1372,18 @@ namespace MobileID
 
             try
             {
+                if (m_oTimerAutoLogoff != null)
+                {
+                    m_oTimerAutoLogoff.Dispose();
+                    m_oTimerAutoLogoff = null;
+                }
+
+                if (m_oTimerSearches != null)
+                {
+                    m_oTimerSearches.Dispose();
+                    m_oTimerSearches = null;
+                }
+
                 if (m_oDisplayHitTask != null)
                 {
                     m_oDisplayHitTask.Cancel(true);
