@@ -353,6 +353,17 @@ namespace MobileID
         private DisplaySubImageListHitTask m_oDisplaySubImageListHitTask;
         private Timer m_oTimerAutoLogoff;
         private bool m_bAutoLogoff;
+
+        protected override void OnDestroy()
+        {
+            if (m_oTimerAutoLogoff != null)
+            {
+                m_oTimerAutoLogoff.Dispose();
+                m_oTimerAutoLogoff = null;
+            }
+            base.OnDestroy();
+        }
+
         private void refreshHits()
         {
             // Cancels any running task so that only one fetch writes to the shared result fields.
