@@ -75,6 +75,6 @@ namespace SICUIB301 {
 	}
 }
 
-// The board library's own namespace, which MainActivity.3.cs imports without using any of its
+// The board library's own namespace, which MainActivity.Timers.cs imports without using any of its
 // types: one internal marker makes it exist.
 namespace Milevel.GaldeDor.SICUIB301 { static class Imported { } }

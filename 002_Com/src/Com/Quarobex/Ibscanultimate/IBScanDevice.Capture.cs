@@ -169,7 +169,7 @@ namespace Com.Quarobex.Ibscanultimate {
 
 		/// <summary>
 		/// Java-to-managed entry point named by GetSavePngImage_Ljava_lang_String_arrayBIIIDDHandler
-		/// in IBScanDevice.2.cs, in the form of n_SaveBitmapImage there.
+		/// in IBScanDevice.ImageExport.cs, in the form of n_SaveBitmapImage there.
 		/// </summary>
 		static int n_SavePngImage_Ljava_lang_String_arrayBIIIDD (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, int p2, int p3, int p4, double p5, double p6)
 		{

@@ -6,9 +6,9 @@ namespace Com.Quarobex.Ibscanultimate {
 	public partial class IBScanDevice {
 
 		/// <summary>
-		/// The members of ImageData that IBScanDevice.6.cs uses without declaring, and the ones the
+		/// The members of ImageData that IBScanDevice.ImageEnums.cs uses without declaring, and the ones the
 		/// app calls: the wrapping constructor, the image size fields and the plain bitmap methods.
-		/// Like the overloads in IBScanDevice.6.cs, ids are looked up on class_ref.
+		/// Like the overloads in IBScanDevice.ImageEnums.cs, ids are looked up on class_ref.
 		/// </summary>
 		public partial class ImageData {
 
@@ -100,7 +100,7 @@ namespace Com.Quarobex.Ibscanultimate {
 			}
 
 			/// <summary>
-			/// Connector named by the four-argument ToBitmapScaled overload in IBScanDevice.6.cs.
+			/// Connector named by the four-argument ToBitmapScaled overload in IBScanDevice.ImageEnums.cs.
 			/// </summary>
 			static Delegate GetToBitmapScaled_IILcom_quarobex_ibscanultimate_IBScanDevice_RollingState_IHandler ()
 			{
