@@ -34,9 +34,9 @@ namespace Host {
 
 		static int Main (string [] args)
 		{
-			var file = args.FirstOrDefault () ?? Find ("MobileID.dll") ?? Find ("004_MobileID/bin/Debug/net48/MobileID.dll");
+			var file = args.FirstOrDefault () ?? Find ("MobileID.dll") ?? Find ("MobileID/bin/Debug/net48/MobileID.dll");
 			if (file == null) {
-				Console.Error.WriteLine ("MobileID.dll not found: build 004_MobileID or name the assembly as the first argument");
+				Console.Error.WriteLine ("MobileID.dll not found: build MobileID or name the assembly as the first argument");
 				return 2;
 			}
 			var app = Assembly.LoadFrom (file);
@@ -83,7 +83,7 @@ namespace Host {
 		static Type Launcher (Assembly app)
 		{
 			var res = Environment.GetEnvironmentVariable ("MOBILEID_RESOURCES");
-			var manifest = string.IsNullOrEmpty (res) ? Find ("004_MobileID/Properties/AndroidManifest.xml") : Path.Combine (res, "..", "Properties", "AndroidManifest.xml");
+			var manifest = string.IsNullOrEmpty (res) ? Find ("MobileID/Properties/AndroidManifest.xml") : Path.Combine (res, "..", "Properties", "AndroidManifest.xml");
 			XNamespace a = "http://schemas.android.com/apk/res/android";
 			bool Has (XElement e, string tag, string name) => e.Descendants (tag).Any (x => (string) x.Attribute (a + "name") == name);
 			var name = manifest == null || !File.Exists (manifest) ? null : (string) XDocument.Load (manifest).Descendants ("activity")

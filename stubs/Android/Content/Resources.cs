@@ -1,6 +1,6 @@
 // Stands in for part of the Android framework: android.content.res.Resources and the resource
 // table. Values, layouts and menus are read at run time from the app's resource folder
-// (004_MobileID/Resources, or the folder named by MOBILEID_RESOURCES); ids come from the app's
+// (MobileID/Resources, or the folder named by MOBILEID_RESOURCES); ids come from the app's
 // MobileID.Resource class. A missing file or name reads as empty.
 using System;
 using System.Collections.Generic;
@@ -62,7 +62,7 @@ namespace Android.Content.Res {
 		static Dictionary<string, string> values;
 		static string folder;
 
-		/// <summary>MOBILEID_RESOURCES, else 004_MobileID/Resources found upward from the current (or program) folder.</summary>
+		/// <summary>MOBILEID_RESOURCES, else MobileID/Resources found upward from the current (or program) folder.</summary>
 		internal static string Folder {
 			get {
 				if (folder != null) return folder;
@@ -70,10 +70,10 @@ namespace Android.Content.Res {
 				if (!string.IsNullOrEmpty (env)) return folder = env;
 				foreach (var start in new [] { Directory.GetCurrentDirectory (), AppDomain.CurrentDomain.BaseDirectory })
 					for (var d = new DirectoryInfo (start); d != null; d = d.Parent) {
-						var p = Path.Combine (d.FullName, "004_MobileID", "Resources");
+						var p = Path.Combine (d.FullName, "MobileID", "Resources");
 						if (Directory.Exists (p)) return folder = p;
 					}
-				return folder = Path.Combine (Directory.GetCurrentDirectory (), "004_MobileID", "Resources");
+				return folder = Path.Combine (Directory.GetCurrentDirectory (), "MobileID", "Resources");
 			}
 		}
 
