@@ -376,7 +376,7 @@ namespace MobileID
 
                 sThisFuncName = "x";
 
-                // Before a user is known or initial setup is finishing, only the headers are
+                // Before a user is known or before initial setup is finishing, only the headers are
                 // built. The method returns success with the list still hidden and the adapters
                 // left alone.
                 if (String.IsNullOrEmpty(m_sUsername) || !m_bInitialSetupFinishing)
