@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 10, 11, 16: face search, iris search, mobile enrolment.
+    // Face search, iris search, mobile enrolment.
     public class FaceIrisEnrollJobTests
     {
         [Fact]

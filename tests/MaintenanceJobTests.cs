@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 18-24: retention, clearing the list, preferences, device and board info, scanner tests,
+    // Retention, clearing the list, preferences, device and board info, scanner tests,
     // enhanced test mode, debug phone log and the activity log upload. A G2 board with the IB scanner;
     // the list is filled with face searches (camera photo), the cheapest search that runs end to end.
     public class MaintenanceJobTests

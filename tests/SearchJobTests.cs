@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 9, 12-15, 17: fingerprint search, its hits, additional searches, dispositions, RFP.
+    // Fingerprint search, its hits, additional searches, dispositions, RFP.
     public class SearchJobTests
     {
         const string NEWUI_HIT = AppSession.Login + "menu mnuOptionsNewUI\ntap imgbtnCaptureOneFP\nwait 6\nrow 0\nwait 1\n";

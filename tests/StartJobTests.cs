@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 1-8: start-up, server configuration and registration, first run, server URL, login,
+    // Start-up, server configuration and registration, first run, server URL, login,
     // user finger check and enrolment, password change.
     public class StartJobTests
     {
