@@ -894,20 +894,20 @@ namespace MobileID
                     Common.makeAlert(this, Common.getAppName(this), "No Dispositions found at server");
                     return;
                 }
-                Intent Divindex = new Intent(this, typeof(HistoricalDispositionsActivity));
-                Divindex.PutExtra("URL", m_sURL);
-                Divindex.PutExtra("Username", m_sUsername);
-                Divindex.PutExtra("TransactionType", m_oTransactionContainer.getTransactionType());
-                Divindex.PutExtra("Transaction", JsonConvert.SerializeObject(m_oTransactionContainer.getTransaction(), new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore }));
-                Divindex.PutExtra("DateTimes", m_sDispositionDateTimes);
-                Divindex.PutExtra("UserNames", m_sDispositionUserNames);
-                Divindex.PutExtra("Dispositions", m_sDispositionDispositions);
-                Divindex.PutExtra("Comments", m_sDispositionComments);
-                Divindex.PutExtra("NumRows", m_iDispotisionNumRows);
+                Intent oIntent = new Intent(this, typeof(HistoricalDispositionsActivity));
+                oIntent.PutExtra("URL", m_sURL);
+                oIntent.PutExtra("Username", m_sUsername);
+                oIntent.PutExtra("TransactionType", m_oTransactionContainer.getTransactionType());
+                oIntent.PutExtra("Transaction", JsonConvert.SerializeObject(m_oTransactionContainer.getTransaction(), new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore }));
+                oIntent.PutExtra("DateTimes", m_sDispositionDateTimes);
+                oIntent.PutExtra("UserNames", m_sDispositionUserNames);
+                oIntent.PutExtra("Dispositions", m_sDispositionDispositions);
+                oIntent.PutExtra("Comments", m_sDispositionComments);
+                oIntent.PutExtra("NumRows", m_iDispotisionNumRows);
                 // The idle clock is moved 2 hours ahead so this screen is not logged off while the
                 // user is in the history screen.
                 m_dLastActivity = DateTime.Now.AddHours(2.0);
-                this.StartActivity(Divindex);
+                this.StartActivity(oIntent);
                 return;
             }
             catch (System.Exception err)
