@@ -347,8 +347,8 @@ namespace MobileID
                         sLogWhere = "b7a";
                         // The browser opens as a new task while this screen keeps polling behind
                         // it.
-                        Android.Net.Uri l = Android.Net.Uri.Parse("googlechrome://navigate?url=" + sADFSURLEmbedded);
-                        Intent oIntent = new Intent(Intent.ActionView, l);
+                        Android.Net.Uri oUri = Android.Net.Uri.Parse("googlechrome://navigate?url=" + sADFSURLEmbedded);
+                        Intent oIntent = new Intent(Intent.ActionView, oUri);
                         oIntent.AddFlags(ActivityFlags.NewTask);
                         oIntent.AddFlags(ActivityFlags.ClearWhenTaskReset);
                         oIntent.AddFlags(ActivityFlags.ClearTop);
