@@ -40,7 +40,7 @@ namespace MobileID
             switch (item.ItemId)
             {
                 // Up arrow enabled above.
-                case 16908332: //android.R.id.home
+                case Android.Resource.Id.Home: //android.R.id.home
                     btnCancel_Click(null);
                     return true;
             }
