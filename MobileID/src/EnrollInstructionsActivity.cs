@@ -282,7 +282,6 @@ namespace MobileID
                             j += 1;
                         }
                     }
-                    m_oActivity.m_iUserEnrolledFingers = new int[iFingers.Count];
                     m_oActivity.m_iUserEnrolledFingers = iFingers.ToArray();
                     m_oActivity.m_iNumUserEnrolledFingers = iFingers.Count;
                     Common.logMsg("getUserEnrolledFingers: m_oActivity.m_sUserEnrolledFingers = " + m_oActivity.m_sUserEnrolledFingers);
@@ -557,7 +556,6 @@ namespace MobileID
                         m_bRMVerified = true;
                     }                 
                 }
-                m_iUserEnrolledFingers = new int[iUserEnrolledFingers.Count];
                 m_iUserEnrolledFingers = iUserEnrolledFingers.ToArray();
                 m_iNumUserEnrolledFingers = iUserEnrolledFingers.Count;
                 m_iNumUserVerifiedFingers = (m_bRTVerified ? 1 : 0) + (m_bRIVerified ? 1 : 0) + (m_bRMVerified ? 1 : 0)
