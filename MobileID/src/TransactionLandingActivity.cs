@@ -3237,7 +3237,7 @@ namespace MobileID
                     if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.FP)
                     {
                         iRetVal = Common.g_oFPS.SearchSub(oTransaction.getSearchKey(),
-                                                       (int)oTransaction.getSubResultTypesVals()[iNumSubResultType],
+                                                       oTransaction.getSubResultTypesVals()[iNumSubResultType],
                                                        ref sSearchKey);
                         if (iRetVal != 0)
                         {
@@ -3254,7 +3254,7 @@ namespace MobileID
                     if (m_oActivity.m_oTransactionContainer.Type == TransactionContainer.TransactionType.Iris)
                     {
                         iRetVal = Common.g_oIRSU.SearchSub(oTransaction.getSearchKey(),
-                                                       (int)oTransaction.getSubResultTypesVals()[iNumSubResultType],
+                                                       oTransaction.getSubResultTypesVals()[iNumSubResultType],
                                                        ref sSearchKey);
                         if (iRetVal != 0)
                         {
