@@ -2420,7 +2420,7 @@ namespace MobileID
                         }
                         case AppState.IMAGE_CAPTURED:
                         {
-                            Java.Lang.Object obj = (Java.Lang.Object)msg.Obj;
+                            Java.Lang.Object obj = msg.Obj;
                             Java.Lang.Object[] messageObjects = (Java.Lang.Object[])obj;
                             IBScanDevice.ImageData image = (IBScanDevice.ImageData)messageObjects[0];
                             IBScanDevice.ImageType imageType = (IBScanDevice.ImageType)messageObjects[1];
