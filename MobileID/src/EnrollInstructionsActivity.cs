@@ -680,9 +680,9 @@ namespace MobileID
                 return;
             }
 
-            Android.Content.Intent edit = new Android.Content.Intent();
-            edit.PutExtra("Enrolled", true);
-            SetResult(Result.Ok, edit);
+            Android.Content.Intent oIntent = new Android.Content.Intent();
+            oIntent.PutExtra("Enrolled", true);
+            SetResult(Result.Ok, oIntent);
             Finish();
         }
 
