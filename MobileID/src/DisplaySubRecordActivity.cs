@@ -392,14 +392,14 @@ namespace MobileID
             m_dLastActivity = System.DateTime.Now;
             try
             {
-                byte[] oList = new byte[0];
+                byte[] oImage = new byte[0];
                 // A 10000 by 10000 bound effectively keeps the full size.
                 Bitmap oBitmap = Common.LoadAndResizeBitmap(sFileName, 10000, 10000);
                 MemoryStream stream = new MemoryStream();
                 oBitmap.Compress(Bitmap.CompressFormat.Png, 100, stream);
-                oList = stream.ToArray();
+                oImage = stream.ToArray();
 
-                imgOnClick(oList, sText);
+                imgOnClick(oImage, sText);
                 return;
             }
             catch (System.Exception exc)
@@ -502,10 +502,10 @@ namespace MobileID
                     Bitmap oBitmap = Common.LoadAndResizeBitmap(m_oImage, 10000, 10000);
                     MemoryStream stream = new MemoryStream();
                     oBitmap.Compress(Bitmap.CompressFormat.Png, 100, stream);
-                    byte[] oList = stream.ToArray();
+                    byte[] oStreamData = stream.ToArray();
                     // The decoded image is stored as PNG, so a later tap on the photo passes those
                     // PNG bytes to DisplayImageActivity.
-                    this.m_oImage = oList;
+                    this.m_oImage = oStreamData;
 
                     Bitmap bitmap = BitmapFactory.DecodeByteArray(m_oImage, 0, m_oImage.Length);
                     Common.setBitmap(this, this.m_imgHitPhoto, bitmap);
