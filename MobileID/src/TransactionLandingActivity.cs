@@ -697,11 +697,10 @@ namespace MobileID
             {
 
 
-                byte[] bArray = new byte[0];
                 Bitmap bm = Common.LoadAndResizeBitmap(sFileName, 10000, 10000);
                 MemoryStream stream = new MemoryStream();
                 bm.Compress(Bitmap.CompressFormat.Png, 100, stream);
-                bArray = stream.ToArray();
+                byte[] bArray = stream.ToArray();
 
                 imgOnClick(bArray, sText);
             }
