@@ -1141,9 +1141,7 @@ namespace MobileID
         private int AppStateToInt(AppState oAppState)
         {
             // These numbers are the Message.What codes. IntToAppState must map them back exactly.
-            AppState enumValue = oAppState;
-
-            switch (enumValue) {
+            switch (oAppState) {
                 case AppState.NO_SCANNER_ATTACHED:
                     return 1;
                 case AppState.SCANNER_ATTACHED:
@@ -1173,9 +1171,7 @@ namespace MobileID
 
         private AppState IntToAppState(int iAppState)
         {
-            int intValue = iAppState;
-
-            switch (intValue) {
+            switch (iAppState) {
                 case 1:
                     return AppState.NO_SCANNER_ATTACHED;
                 case 2:
