@@ -585,8 +585,8 @@ namespace MobileID
                 intent.PutExtra("ReviewStatusDescriptions", m_sReviewStatusDescriptions);
                 intent.PutExtra("NumReviewStatusValues", m_iNumReviewStatusValues);
 
-                intent.PutStringArrayListExtra("ResultTypes_TextBlobType", (IList<string>)m_sResultTypes_TextBlobType);
-                intent.PutIntegerArrayListExtra("SubResultTypesVals_ImageListType", (IList<Java.Lang.Integer>)m_iSubResultTypesVals_ImageListType);
+                intent.PutStringArrayListExtra("ResultTypes_TextBlobType", m_sResultTypes_TextBlobType);
+                intent.PutIntegerArrayListExtra("SubResultTypesVals_ImageListType", m_iSubResultTypesVals_ImageListType);
                 // Pushes the last-activity time two hours ahead, so the inactivity check is not
                 // triggered while the record screen is open.
                 m_dLastActivity = System.DateTime.Now.AddHours(2);
@@ -752,8 +752,8 @@ namespace MobileID
                 intent.PutExtra("ReviewStatusVals", m_iIrisReviewStatusVals);
                 intent.PutExtra("ReviewStatusDescriptions", m_sIrisReviewStatusDescriptions);
                 intent.PutExtra("NumReviewStatusValues", m_iIrisNumReviewStatusValues);
-                intent.PutStringArrayListExtra("ResultTypes_TextBlobType", (IList<string>)m_sIrisResultTypes_TextBlobType);
-                intent.PutIntegerArrayListExtra("SubResultTypesVals_ImageListType", (IList<Java.Lang.Integer>)m_iIrisSubResultTypesVals_ImageListType);
+                intent.PutStringArrayListExtra("ResultTypes_TextBlobType", m_sIrisResultTypes_TextBlobType);
+                intent.PutIntegerArrayListExtra("SubResultTypesVals_ImageListType", m_iIrisSubResultTypesVals_ImageListType);
                 m_dLastActivity = System.DateTime.Now.AddHours(2);
                 m_oTransactionIrisDisplay = oTransactionIris; // save as MainActivity class level
                 m_oUIImageDisplay = oTransactionIris.getUIImage(); // save as MainActivity class level
