@@ -356,7 +356,7 @@ namespace MobileID
 
                         // Same reverse walk and race guards as the fingerprint poll. Face
                         // transactions are not skipped for display, pause or test names.
-                        oTransactionFR = (TransactionFR)(m_oActivity.m_oTransactionsFR[m_oActivity.m_oTransactionsFR.Count - 1 - i]);
+                        oTransactionFR = m_oActivity.m_oTransactionsFR[m_oActivity.m_oTransactionsFR.Count - 1 - i];
                         if (oTransactionFR.getSent() == false)
                         {
                             // Start and complete stamps bracket DoOneSubmissionFR, and only a
@@ -645,7 +645,7 @@ namespace MobileID
                             return 0;
                         }
 
-                        oTransactionEnroll = (TransactionEnroll)(m_oActivity.m_oTransactionsEnroll[m_oActivity.m_oTransactionsEnroll.Count - 1 - i]);
+                        oTransactionEnroll = m_oActivity.m_oTransactionsEnroll[m_oActivity.m_oTransactionsEnroll.Count - 1 - i];
                         // Enrollments already marked as errors are never retried, unlike the other
                         // transaction types.
                         if ((oTransactionEnroll.getSent() == false) && (oTransactionEnroll.getError() == false))
