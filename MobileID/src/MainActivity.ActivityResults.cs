@@ -1046,9 +1046,8 @@ namespace MobileID
 								Common.logMsg ("sUserEnrolledFingers[" + ii.ToString () + "]: " + saEnrolledFingers [ii]);
 								oEnrolledFingerList.Add (Common.getFingerNumberByLabelTwoCharacter (saEnrolledFingers [ii]));
 							}
-							// The array is sized and then replaced by ToArray, so the length
-							// always equals the count set below.
-							m_iUserEnrolledFingers = new int[oEnrolledFingerList.Count];
+							// ToArray gives an array whose length always equals the count set
+							// below.
 							m_iUserEnrolledFingers = oEnrolledFingerList.ToArray ();
 							m_iNumUserEnrolledFingers = oEnrolledFingerList.Count;
 						}
