@@ -525,7 +525,7 @@ namespace MobileID
                     {
                         // The request code is 1, and the result arrives in
                         // OnRequestPermissionsResult.
-                        RequestPermissions(new string[] { Android.Manifest.Permission.Camera }, 1);
+                        RequestPermissions(new string[] { Android.Manifest.Permission.Camera }, REQUESTPERMISSIONCAMERA);
                     }
                 }
             }
