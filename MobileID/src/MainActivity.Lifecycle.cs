@@ -121,7 +121,7 @@ namespace MobileID
 		public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [Android.Runtime.GeneratedEnum] Android.Content.PM.Permission[] grantResults)
 		{
 			Common.logMsg("OnRequestPermissionsResult");
-			if (requestCode == 1)
+			if (requestCode == REQUESTPERMISSIONCAMERA)
 			{
 				if (grantResults.Length == 0 || grantResults[0] != Permission.Granted)
 				{
