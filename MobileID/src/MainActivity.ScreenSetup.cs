@@ -625,7 +625,7 @@ namespace MobileID
                     sThisFuncName = "r";
                     // The request code 1 marks the login result when it comes back to this
                     // activity.
-                    this.StartActivityForResult(intent1, 1);
+                    this.StartActivityForResult(intent1, ACTIVITYLOGIN);
                     sThisFuncName = "s";
                 }
             }
@@ -653,7 +653,7 @@ namespace MobileID
                     {
                         Intent intent1 = new Intent(this, typeof(AssociationActivity));
                         intent1.PutExtra("CaptureAssociationPhoto", m_oAppPreferences.getCaptureAssociationPhoto());
-                        this.StartActivityForResult(intent1, 3);
+                        this.StartActivityForResult(intent1, ACTIVITYASSOCIATION);
                     }
 
                     else if (m_oAppPreferences.getIrisView())
@@ -724,7 +724,7 @@ namespace MobileID
                     intent1.PutExtra("CacheName", m_sCacheName);
 
                     DebugPhoneLogMsg("Go to Capture photo (association)");
-                    this.StartActivityForResult(intent1, 4);
+                    this.StartActivityForResult(intent1, ACTIVITYASSOCIATIONPHOTO);
                 }
                 else
                 {
@@ -737,7 +737,7 @@ namespace MobileID
                     intent1 = new Intent(MediaStore.ActionImageCapture);
                     intent1.PutExtra(MediaStore.ExtraOutput, uri);
                     DebugPhoneLogMsg("Go to Capture photo (association)");
-                    this.StartActivityForResult(intent1, 4);
+                    this.StartActivityForResult(intent1, ACTIVITYASSOCIATIONPHOTO);
                 }
             }
             catch (Exception ex1)
@@ -801,7 +801,7 @@ namespace MobileID
                     intent1 = new Intent(MediaStore.ActionImageCapture);
                     intent1.PutExtra(MediaStore.ExtraOutput, uri);
                     DebugPhoneLogMsg("Go to Capture photo (probe)");
-                    this.StartActivityForResult(intent1, 5);
+                    this.StartActivityForResult(intent1, ACTIVITYPROBEPHOTO);
                 }
             }
             catch (Exception ex1)
