@@ -46,7 +46,7 @@ namespace MobileID
                     iActivity_PasswordChangeActivity.PutExtra("Username", m_sUsername);
                     // Request code 2 is also used by the expiry warning's YES button, so both
                     // paths come back through the same result handling.
-                    StartActivityForResult(iActivity_PasswordChangeActivity, 2);
+                    StartActivityForResult(iActivity_PasswordChangeActivity, ACTIVITYPASSWORDCHANGE);
                     // The caller stops here because the password change screen now owns the flow;
                     // setup is expected to resume only after it returns.
                     bReturn = true;
@@ -73,7 +73,7 @@ namespace MobileID
                         Intent iActivity_PasswordChangeActivity = new Intent(this, typeof(PasswordChangeActivity));
                         iActivity_PasswordChangeActivity.PutExtra("URL", m_sURL);
                         iActivity_PasswordChangeActivity.PutExtra("Username", m_sUsername);
-                        StartActivityForResult(iActivity_PasswordChangeActivity, 2);
+                        StartActivityForResult(iActivity_PasswordChangeActivity, ACTIVITYPASSWORDCHANGE);
                     });
                     // NO only closes the dialog; the warning flag is already cleared, so it does
                     // not come back this session.
