@@ -284,7 +284,7 @@ namespace MobileID
                         Intent myIntent = new Intent(this, typeof(PasswordChangeActivity));
                         myIntent.PutExtra("URL", m_sURL);
                         myIntent.PutExtra("Username", m_sUsername);
-                        StartActivityForResult(myIntent, 2);
+                        StartActivityForResult(myIntent, ACTIVITYPASSWORDCHANGE);
                         return true;
                     }
 
@@ -429,7 +429,7 @@ namespace MobileID
 
                     Intent myIntentCC = new Intent(this, typeof(CheckURLActivity));
                     myIntentCC.PutExtra("URL", m_sURL);
-                    StartActivityForResult(myIntentCC, 8);
+                    StartActivityForResult(myIntentCC, ACTIVITYCHECKURL);
                     return true;
                 case Resource.Id.mnuOptionsChangeDeviceType:
                     Intent myIntentDT = new Intent(this, typeof(CheckURLActivity));
