@@ -900,9 +900,9 @@ namespace MobileID
                         break;
 			#endregion
 
-                    // Literal request code 11. The Transaction is read as a serializable extra
+                    // Request code 11. The Transaction is read as a serializable extra
                     // here, not as JSON as in the display-record case.
-                    case 11:
+                    case ACTIVITYREVIEW:
                         if (resultCode == Android.App.Result.Canceled)
                         {
                             return;
