@@ -176,12 +176,12 @@ namespace MobileID
                     // images while the shared temp names are reused.
                     string sIrisRightFileName = new Java.IO.File(m_oFilesDir, m_oTransactionNewIris.getKey() + "_irisright.png").AbsolutePath;
                     string sIrisLeftFileName = new Java.IO.File(m_oFilesDir, m_oTransactionNewIris.getKey() + "_irisleft.png").AbsolutePath;
-                    Java.IO.File djf1 = new Java.IO.File(m_sIrisRightFileNamePNG);
+                    Java.IO.File oIrisRightFile = new Java.IO.File(m_sIrisRightFileNamePNG);
                     // RenameTo returns false on failure, and that result is ignored. The
                     // transaction is still pointed at the keyed names.
-                    djf1.RenameTo(new Java.IO.File(sIrisRightFileName));
-                    Java.IO.File djf2 = new Java.IO.File(m_sIrisLeftFileNamePNG);
-                    djf2.RenameTo(new Java.IO.File(sIrisLeftFileName));
+                    oIrisRightFile.RenameTo(new Java.IO.File(sIrisRightFileName));
+                    Java.IO.File oIrisLeftFile = new Java.IO.File(m_sIrisLeftFileNamePNG);
+                    oIrisLeftFile.RenameTo(new Java.IO.File(sIrisLeftFileName));
                     m_oTransactionNewIris.setIrisRightFileName(sIrisRightFileName);
                     m_oTransactionNewIris.setIrisLeftFileName(sIrisLeftFileName);
                     // If the insert fails, the pending new-transaction objects are cleared so a
