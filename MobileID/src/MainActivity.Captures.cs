@@ -288,10 +288,10 @@ namespace MobileID
                     // The camera app needs a content URI from the app's FileProvider. The
                     // authority must match the "<package>.fileprovider" provider declared by the
                     // app.
-                    Android.Net.Uri apkURI = FileProvider.GetUriForFile(this, PackageName + ".fileprovider", oFile);
+                    Android.Net.Uri oImageURI = FileProvider.GetUriForFile(this, PackageName + ".fileprovider", oFile);
 
                     var imageIntent = new Intent(Android.Provider.MediaStore.ActionImageCapture);
-                    imageIntent.PutExtra(MediaStore.ExtraOutput, apkURI);
+                    imageIntent.PutExtra(MediaStore.ExtraOutput, oImageURI);
                     this.StartActivityForResult(imageIntent, ACTIVITYENROLLFRONTVIEW);
                 }
                 else
