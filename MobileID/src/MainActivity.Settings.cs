@@ -41,19 +41,19 @@ namespace MobileID {
 		/// </summary>
 		int parseSettingsLine(String sLine) {
 			Java.Util.Scanner oScanner;
-			String option = ":";
+			String sSeparator = ":";
 			String sOption = "";
 			String sValue = "";
 			String valueRaw = "";
 
 			try {
-				if (sLine.Contains(option)) {
+				if (sLine.Contains(sSeparator)) {
 					oScanner = new Java.Util.Scanner(sLine);
-					oScanner.UseDelimiter(option);
+					oScanner.UseDelimiter(sSeparator);
 					// The option name is upper-cased and each branch upper-cases its literal, so
 					// option names match regardless of case.
 					sOption = oScanner.Next().Trim().ToUpper();
-					valueRaw = sLine.Substring(sLine.IndexOf(option) + 1).Trim();
+					valueRaw = sLine.Substring(sLine.IndexOf(sSeparator) + 1).Trim();
 					// Boolean options are true only for ON, YES or TRUE in any case; any other
 					// text, including an empty value, sets them to false.
 					sValue = valueRaw.ToUpper(); // Shift it all to upper case so it doesn't need to be done for each compare.
