@@ -85,16 +85,16 @@ namespace MobileID {
 						// With "RI,LI", the first entry sets m_iFinger1 and the second sets
 						// m_iFinger2. The raw upper-cased list is also stored whole in
 						// preferences.
-						String[] f = sValue.Split(',');
-						String sf = "";
+						String[] saFingers = sValue.Split(',');
+						String sFinger = "";
 						m_oAppPreferences.putFingers(sValue); // For roll prints ICAO or ULW
-						for (int i = 0; i < f.Length; i++) {
-							sf = f[i].ToString().Trim();
+						for (int i = 0; i < saFingers.Length; i++) {
+							sFinger = saFingers[i].ToString().Trim();
 							if (i == 0) {
-								m_iFinger1 = Common.getFingerNumberByLabelTwoCharacter(sf);
+								m_iFinger1 = Common.getFingerNumberByLabelTwoCharacter(sFinger);
 							}
 							else {
-								m_iFinger2 = Common.getFingerNumberByLabelTwoCharacter(sf);
+								m_iFinger2 = Common.getFingerNumberByLabelTwoCharacter(sFinger);
 							}
 						}
 					}
