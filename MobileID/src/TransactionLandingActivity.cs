@@ -303,8 +303,8 @@ namespace MobileID
                 m_txtStatusMessage.Touch += txtStatusMessageOnTouch;
                 m_txtDispositionDescription.EditorAction += HandleEditorAction;
 
-                var m_btnHistoricalDispositions = FindViewById<Button>(Resource.Id.buttonHistoricalDispositions);
-                m_btnHistoricalDispositions.Click += async (sender, e) => { await btnHistoricalDispositions_Click(); };
+                var btnHistoricalDispositions = FindViewById<Button>(Resource.Id.buttonHistoricalDispositions);
+                btnHistoricalDispositions.Click += async (sender, e) => { await btnHistoricalDispositions_Click(); };
 
                 //-----------------------------------------------------
                 //do the basic screen setup
