@@ -397,7 +397,7 @@ namespace MobileID
                 string[] sNames = null;
                 string[] sValues = null;
                 int iRet = 0;
-                string sDoThis = string.Empty;
+                string sData = string.Empty;
 
                 try
                 {
@@ -412,8 +412,8 @@ namespace MobileID
                     // exception caught below.
                     for (int i = 0; i < sNames.Length; i++)
                     {
-                        sDoThis = sNames[i] + ": " + sValues[i];
-                        m_oActivity.parseSettingsLine(sDoThis);
+                        sData = sNames[i] + ": " + sValues[i];
+                        m_oActivity.parseSettingsLine(sData);
                     }
                 }
                 catch (System.Exception ex)
