@@ -41,12 +41,12 @@ namespace MobileID
                     // change screen a second time.
                     m_bLoginPasswordExpired = false;
                     Common.makeToast(this, m_sLoginPasswordExpiredMsg, ToastLength.Short);
-                    Intent iActivity_PasswordChangeActivity = new Intent(this, typeof(PasswordChangeActivity));
-                    iActivity_PasswordChangeActivity.PutExtra("URL", m_sURL);
-                    iActivity_PasswordChangeActivity.PutExtra("Username", m_sUsername);
+                    Intent oIntent = new Intent(this, typeof(PasswordChangeActivity));
+                    oIntent.PutExtra("URL", m_sURL);
+                    oIntent.PutExtra("Username", m_sUsername);
                     // Request code 2 is also used by the expiry warning's YES button, so both
                     // paths come back through the same result handling.
-                    StartActivityForResult(iActivity_PasswordChangeActivity, ACTIVITYPASSWORDCHANGE);
+                    StartActivityForResult(oIntent, ACTIVITYPASSWORDCHANGE);
                     // The caller stops here because the password change screen now owns the flow;
                     // setup is expected to resume only after it returns.
                     bReturn = true;
@@ -70,10 +70,10 @@ namespace MobileID
                     // stays false, so setup has already carried on underneath.
                     builder.SetPositiveButton("YES", (senderAlert, args) =>
                     {
-                        Intent iActivity_PasswordChangeActivity = new Intent(this, typeof(PasswordChangeActivity));
-                        iActivity_PasswordChangeActivity.PutExtra("URL", m_sURL);
-                        iActivity_PasswordChangeActivity.PutExtra("Username", m_sUsername);
-                        StartActivityForResult(iActivity_PasswordChangeActivity, ACTIVITYPASSWORDCHANGE);
+                        Intent oIntent = new Intent(this, typeof(PasswordChangeActivity));
+                        oIntent.PutExtra("URL", m_sURL);
+                        oIntent.PutExtra("Username", m_sUsername);
+                        StartActivityForResult(oIntent, ACTIVITYPASSWORDCHANGE);
                     });
                     // NO only closes the dialog; the warning flag is already cleared, so it does
                     // not come back this session.
