@@ -438,7 +438,7 @@ namespace MobileID
         public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)
         {
             //-- pressing back button on the form 
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 btnCancel_Click(null);
                 return true;
