@@ -562,7 +562,7 @@ namespace MobileID
         /// </summary>
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 btnCancel_Click(null);
                 return true;
