@@ -33,7 +33,7 @@ namespace MobileID
         {
             // Breadcrumb for the error message: each step overwrites it, so the catch block can
             // report how far setup got before the exception.
-            string sThisFuncName = "begin";
+            string sStep = "begin";
 
             try
             {
@@ -48,7 +48,7 @@ namespace MobileID
 
                 m_dLastActivity = DateTime.Now;
 
-                sThisFuncName = "a";
+                sStep = "a";
                 this.ActionBar.Title = Common.getAppName(this);
 
                 // A saved view whose feature is now turned off falls back to the FP view. Without
@@ -68,14 +68,14 @@ namespace MobileID
                 // action bar keeps its default mode.
                 if (m_bFR || m_bEnroll || m_bIris)
                 {
-                    sThisFuncName = "b";
+                    sStep = "b";
                     // Tabs are created and their handlers attached only on the first call. Later
                     // calls reuse them, so handlers are never attached twice.
                     if (m_oFPTab == null)
                     {
                         this.ActionBar.NavigationMode = Android.App.ActionBarNavigationMode.Tabs;
 
-                        sThisFuncName = "c";
+                        sStep = "c";
                         m_oFPTab = this.ActionBar.NewTab();
                         m_oFPTab.SetText(m_sSwitchToFPText);
                         // SelectTab below also raises TabSelected. The view check makes the
@@ -95,7 +95,7 @@ namespace MobileID
                         };
                         this.ActionBar.AddTab(m_oFPTab);
 
-                        sThisFuncName = "d";
+                        sStep = "d";
                         if (m_bFR)
                         {
                             m_oFRTab = this.ActionBar.NewTab();
@@ -116,7 +116,7 @@ namespace MobileID
                             this.ActionBar.AddTab(m_oFRTab);
                         }
 
-                        sThisFuncName = "e";
+                        sStep = "e";
                         if (m_bIris)
                         {
                             m_oIrisTab = this.ActionBar.NewTab();
@@ -138,7 +138,7 @@ namespace MobileID
                             this.ActionBar.AddTab(m_oIrisTab);
                         }
 
-                        sThisFuncName = "f";
+                        sStep = "f";
                         if (m_bEnroll)
                         {
                             m_oEnrollTab = this.ActionBar.NewTab();
@@ -159,51 +159,51 @@ namespace MobileID
                             this.ActionBar.AddTab(m_oEnrollTab);
                         }
 
-                        sThisFuncName = "g";
+                        sStep = "g";
                     }
 
                     // Labels are set again on every call, so changed label text shows without
                     // recreating the tabs.
-                    sThisFuncName = "h";
+                    sStep = "h";
                     m_oFPTab.SetText(m_sSwitchToFPText);
 
-                    sThisFuncName = "i";
+                    sStep = "i";
                     if (m_bFR)
                         m_oFRTab.SetText(m_sSwitchToFRText);
 
-                    sThisFuncName = "j";
+                    sStep = "j";
                     if (m_bIris)
                         m_oIrisTab.SetText(m_sSwitchToIrisText);
 
-                    sThisFuncName = "k";
+                    sStep = "k";
                     if(m_bEnroll)
                         m_oEnrollTab.SetText(m_sSwitchToEnrollText);
 
-                    sThisFuncName = "l";
+                    sStep = "l";
                     // The same order of checks (FR, Iris, Enroll, else FP) is used for headers and
                     // adapters below. Keep all three in step, or the tab, headers and rows could
                     // show different views.
                     if (m_oAppPreferences.getFRView())
                     {
-                        sThisFuncName = "m";
+                        sStep = "m";
                         // Selecting only when the tab differs avoids needless TabSelected events.
                         if (this.ActionBar.SelectedTab != m_oFRTab)
                             this.ActionBar.SelectTab(m_oFRTab);
                     }
                     else if (m_oAppPreferences.getIrisView())
                     {
-                        sThisFuncName = "n";
+                        sStep = "n";
                         if (this.ActionBar.SelectedTab != m_oIrisTab)
                             this.ActionBar.SelectTab(m_oIrisTab);
                     }
                     else if (m_oAppPreferences.getEnrollView())
                     {
-                        sThisFuncName = "o";
+                        sStep = "o";
                         if (this.ActionBar.SelectedTab != m_oEnrollTab)
                             this.ActionBar.SelectTab(m_oEnrollTab);
                     }
                     else {
-                        sThisFuncName = "p";
+                        sStep = "p";
                         if (this.ActionBar.SelectedTab != m_oFPTab)
                             this.ActionBar.SelectTab(m_oFPTab);
                     }
@@ -213,7 +213,7 @@ namespace MobileID
                 // setup reaches the end, so an early return leaves it hidden.
                 Common.setVisible(this, m_lvTransactions, false);
 
-                sThisFuncName = "q";
+                sStep = "q";
                 // Headers are rebuilt from scratch each call; without clearing them, columns would
                 // pile up on every tab switch.
                 m_oLayoutColHeaders.RemoveAllViews();
@@ -230,10 +230,10 @@ namespace MobileID
                 vs.SetBackgroundColor(Color.LightGray);
                 m_oLayoutColHeaders.AddView(vs);
 
-                sThisFuncName = "r";
+                sStep = "r";
                 if (m_oAppPreferences.getFRView())
                 {
-                    sThisFuncName = "s";
+                    sStep = "s";
                     oTxt = new TextView(this);
                     p = new LinearLayout.LayoutParams(iColWidth, LinearLayout.LayoutParams.WrapContent);
                     p.Weight = 1;
@@ -259,7 +259,7 @@ namespace MobileID
                 }
                 else if (m_oAppPreferences.getIrisView())
                 {
-                    sThisFuncName = "t";
+                    sStep = "t";
 
                     // Separators go only between result-type columns (i < count - 1), never after
                     // the last one; the optional Score, Name and Date columns add their own
@@ -302,7 +302,7 @@ namespace MobileID
                 }
                 else if (m_oAppPreferences.getEnrollView())
                 {
-                    sThisFuncName = "u";
+                    sStep = "u";
                     oTxt = new TextView(this);
                     p = new LinearLayout.LayoutParams(iColWidth, LinearLayout.LayoutParams.WrapContent);
                     p.Weight = 1;
@@ -312,7 +312,7 @@ namespace MobileID
                 }
                 else
                 {
-                    sThisFuncName = "v";
+                    sStep = "v";
                     // Same between-columns rule as the iris loop. m_sResultTypes must hold at
                     // least m_iNumResultTypes entries.
                     for (int i = 0; i < m_iNumResultTypes; i++)
@@ -367,14 +367,14 @@ namespace MobileID
                     Common.setText(this, oTxt, "Date");
                 }
 
-                sThisFuncName = "w";
+                sStep = "w";
                 vs = new View(this);
                 p = new LinearLayout.LayoutParams(iSeparatorWidth, LinearLayout.LayoutParams.MatchParent);
                 vs.LayoutParameters = p;
                 vs.SetBackgroundColor(Color.LightGray);
                 m_oLayoutColHeaders.AddView(vs);
 
-                sThisFuncName = "x";
+                sStep = "x";
 
                 // Before a user is known or before initial setup is finishing, only the headers are
                 // built. The method returns success with the list still hidden and the adapters
@@ -390,10 +390,10 @@ namespace MobileID
                     return 1;
                 }
 
-                sThisFuncName = "x2";
+                sStep = "x2";
                 if (m_oAppPreferences.getFRView())
                 {
-                    sThisFuncName = "x3";
+                    sStep = "x3";
                     // The new UI hides the column headers and spaces rows 20 px apart; the old UI
                     // shows headers with 1 px dividers.
                     if (m_bNewUI)
@@ -442,7 +442,7 @@ namespace MobileID
                 }
                 else
                 {
-                    sThisFuncName = "x4";
+                    sStep = "x4";
                     if (m_bNewUI)
                     {
                         Common.setVisible(this, m_oLayoutColHeaders, false);
@@ -456,14 +456,14 @@ namespace MobileID
                         m_lvTransactions.DividerHeight = 1;
                     }
 
-                    sThisFuncName = "x5";
+                    sStep = "x5";
                     m_oAdapterFP.setNewUI(m_bNewUI);
 
-                    sThisFuncName = "x6";
+                    sStep = "x6";
                     m_lvTransactions.Adapter = m_oAdapterFP;
                 }
 
-                sThisFuncName = "y";
+                sStep = "y";
                 Common.setVisible(this, m_lvTransactions, true);
 
                 if (m_bRFP)
@@ -481,7 +481,7 @@ namespace MobileID
                     }
                 }
 
-                sThisFuncName = "z";
+                sStep = "z";
                 // The RFP text is filled in but kept hidden; only the prompt and spinner show, and
                 // only in the FP view.
                 Common.setVisible(this, m_txtRFP, false);
@@ -490,7 +490,7 @@ namespace MobileID
                 Common.setVisible(this, m_txtRFPPrompt, m_bRFP && m_oAppPreferences.getFPView());
                 Common.setVisible(this, m_spinRFP, m_bRFP && m_oAppPreferences.getFPView());
 
-                sThisFuncName = "aa";
+                sStep = "aa";
 
                 Common.setText(this, m_btnCaptureOneFP, m_sFPCaptureButtonText);
                 Common.setText(this, m_btnCaptureOneFR, m_sFRCaptureButtonText);
@@ -520,7 +520,7 @@ namespace MobileID
             }
             catch (Exception ex1)
             {
-                m_sLastError = "Error (" + System.Reflection.MethodBase.GetCurrentMethod().Name + "." + sThisFuncName + "): " + ex1.Message;
+                m_sLastError = "Error (" + System.Reflection.MethodBase.GetCurrentMethod().Name + "." + sStep + "): " + ex1.Message;
                 return 1;
             }
 
@@ -534,14 +534,14 @@ namespace MobileID
         /// </summary>
         private int doLogin()
         {
-            string sThisFuncName = "a";
+            string sStep = "a";
 
             try
             {
-                sThisFuncName = "b";
+                sStep = "b";
                 if (m_bSkipLogin)
                 {
-                    sThisFuncName = "c";
+                    sStep = "c";
                     Common.setText(this, m_txtStatusMessage, "");
 
                     // The skip-login path sets the username before the log entry below, so the
@@ -550,7 +550,7 @@ namespace MobileID
 
                     Common.LogInfoToSendInsert(new LogInfo(Java.Util.UUID.RandomUUID().ToString(), "App", "FPS", Common.m_sLogSessionKey, m_oAppPreferences.getMachine(), m_oAppPreferences.getDeviceId(), Resources.GetString(Resource.String.string_APPVERSION), m_sUsername, string.Empty, string.Empty, 0, DateTime.Now, "Login", string.Empty), ref m_sLastError);
 
-                    sThisFuncName = "d";
+                    sStep = "d";
                     // The progress indicator is shown before the config task starts.
                     showProgress(true);
                     m_oRetrieveUserConfigTask = new RetrieveUserConfigTask(this);
@@ -558,11 +558,11 @@ namespace MobileID
                 }
                 else
                 {
-                    sThisFuncName = "e";
+                    sStep = "e";
                     DebugPhoneLogMsg("Click: Login");
-                    sThisFuncName = "f";
+                    sStep = "f";
 
-                    sThisFuncName = "g";
+                    sStep = "g";
                     // If power-on fails on a Wally phone, a toast is shown and login continues. On
                     // other devices the user is asked to power on and this method returns without
                     // opening login.
@@ -574,21 +574,21 @@ namespace MobileID
                         }
                         else
                         {
-                            sThisFuncName = "i";
+                            sStep = "i";
                             // The request code must match the one handled when the power-on prompt
                             // returns.
                             if (doDeviceTypePromptUserPowerOn(ACTIVITYDEVICETYPEPROMPT_Login) != 0)
                                 return 1;
 
-                            sThisFuncName = "j";
+                            sStep = "j";
                             return 0;
                         }
                     }
 
-                    sThisFuncName = "k";
+                    sStep = "k";
                     Intent intent1 = new Intent(this, typeof(LoginActivity));
 
-                    sThisFuncName = "l";
+                    sStep = "l";
                     intent1.PutExtra("URL", m_sURL);
                     intent1.PutExtra("Machine", m_oAppPreferences.getMachine());
                     intent1.PutExtra("MachineType", m_oAppPreferences.getMachineType());
@@ -599,39 +599,39 @@ namespace MobileID
                     intent1.PutExtra("UserAllowedFingers", m_sUserAllowedFingers);
                     intent1.PutExtra("RememberLastUsername", m_bRememberLastUsername);
 
-                    sThisFuncName = "m";
+                    sStep = "m";
                     intent1.PutExtra("NoPassword", m_bNoPassword);
                     intent1.PutExtra("PasswordForEnrollOnly", m_bPasswordForEnrollOnly);
                     intent1.PutExtra("ADFS", m_bADFS);
                     intent1.PutExtra("ADFSURL", m_sADFSURL);
                     intent1.PutExtra("ADFSURLReplaceValue", m_sADFSURLReplaceValue);
 
-                    sThisFuncName = "n";
+                    sStep = "n";
                     intent1.PutExtra("ADFSLogout", m_bADFSLogout);
                     intent1.PutExtra("ADFSExternalBrowser", m_bADFSExternalBrowser);
 
                     intent1.PutExtra("RFP", m_bRFP);
 
-                    sThisFuncName = "o";
+                    sStep = "o";
                     // Iris is always passed as false here, whatever m_bIris holds.
                     intent1.PutExtra("Iris", false);
 
-                    sThisFuncName = "p";
+                    sStep = "p";
                     // The last-activity time is moved two hours ahead while the login screen is
                     // open. Any elapsed-time check based on it will not fire during login.
                     m_dLastActivity = DateTime.Now.AddHours(2.0);
-                    sThisFuncName = "q";
+                    sStep = "q";
                     DebugPhoneLogMsg("Go to Login");
-                    sThisFuncName = "r";
+                    sStep = "r";
                     // The request code 1 marks the login result when it comes back to this
                     // activity.
                     this.StartActivityForResult(intent1, ACTIVITYLOGIN);
-                    sThisFuncName = "s";
+                    sStep = "s";
                 }
             }
             catch (Exception ex1)
             {
-                m_sLastError = "Error (" + System.Reflection.MethodBase.GetCurrentMethod().Name + " - " + sThisFuncName + "): " + ex1.Message;
+                m_sLastError = "Error (" + System.Reflection.MethodBase.GetCurrentMethod().Name + " - " + sStep + "): " + ex1.Message;
                 return 1;
             }
             
