@@ -538,12 +538,12 @@ namespace MobileID
 
             // Holds a step marker that is added to the method name in the error text, so the
             // message shows which step threw.
-            String sErrMsg0 = "begin";
+            String sStep = "begin";
             int iReturn = 0;
 
             try
             {
-                sErrMsg0 = "a";              
+                sStep = "a";              
                 if (oTransactionIris == null)
                 {
                     m_sLastError = "oTransactionIris object is null (TransactionIrisInsert).";
@@ -559,18 +559,18 @@ namespace MobileID
                     m_sLastError = "m_oDataSrcIris object is null (TransactionIrisInsert).";
                     return 1;
                 }
-                sErrMsg0 = "b";              
+                sStep = "b";              
                 m_oTransactionsIris.Insert(0, oTransactionIris);
                 m_bListChangedIris = true;
 
-                sErrMsg0 = "c";
+                sStep = "c";
                 iReturn = m_oDataSrcIris.Insert(oTransactionIris);
                 if (iReturn != 0)
                 {
                     m_sLastError = "Error inserting iris transaction: " + m_oDataSrcIris.getLastError();
                     return iReturn;
                 }
-                sErrMsg0 = "d";
+                sStep = "d";
                 iReturn = applyTransactionIrisRetention();
                 if (iReturn != 0)
                 {
@@ -579,7 +579,7 @@ namespace MobileID
             }
             catch (System.Exception ex)
             {
-                m_sLastError = "Error (" + MethodBase.GetCurrentMethod().Name + "." + sErrMsg0 + "): " + ex.Message;
+                m_sLastError = "Error (" + MethodBase.GetCurrentMethod().Name + "." + sStep + "): " + ex.Message;
                 return 1;
             }
 
