@@ -1157,7 +1157,7 @@ namespace MobileID
             try
             {
                 InputMethodManager oInputMethodManager = (InputMethodManager)GetSystemService(Context.InputMethodService);
-                oInputMethodManager.HideSoftInputFromWindow(oView.WindowToken, 0);
+                oInputMethodManager.HideSoftInputFromWindow(oView.WindowToken, HideSoftInputFlags.None);
             }
             catch (System.Exception oException)
             {
