@@ -2165,7 +2165,7 @@ namespace MobileID
             try
             {
                 InputMethodManager oIMM = (InputMethodManager)GetSystemService(Context.InputMethodService);
-                oIMM.HideSoftInputFromWindow(oView.WindowToken, 0);
+                oIMM.HideSoftInputFromWindow(oView.WindowToken, HideSoftInputFlags.None);
             }
             catch (System.Exception ex)
             {
