@@ -367,8 +367,8 @@ namespace MobileID
                                     if (oTransaction.getNumTCNs() > 0 && oTransaction.getTCNs()[0].Trim().Length > 0)
                                     {
                                         oTransaction.setRetrieveTCNs(false);
-                                        var oRet = m_oActivity.TransactionUpdate(oTransaction);
-                                        if (oRet != 0) return 1;
+                                        var iTransactionUpdateRet = m_oActivity.TransactionUpdate(oTransaction);
+                                        if (iTransactionUpdateRet != 0) return 1;
                                     }
                                     // Case numbers stop being fetched after more than 300
                                     // attempts, even when none arrived, so a search with no case
@@ -376,8 +376,8 @@ namespace MobileID
                                     if (oTransaction.getNumTCNFetchAttempts() > 300)
                                     {
                                         oTransaction.setRetrieveTCNs(false);
-                                        var oRet = m_oActivity.TransactionUpdate(oTransaction);
-                                        if (oRet != 0) return 1;
+                                        var iTransactionUpdateRet = m_oActivity.TransactionUpdate(oTransaction);
+                                        if (iTransactionUpdateRet != 0) return 1;
                                     }
                                 }
                                 else
@@ -390,8 +390,8 @@ namespace MobileID
                                     else if (Common.isOldWebServiceErrorMessage(m_oActivity.m_sLastError))
                                     {
                                         oTransaction.setRetrieveTCNs(false);
-                                        var oRet = m_oActivity.TransactionUpdate(oTransaction);
-                                        if (oRet != 0) return 1;
+                                        var iTransactionUpdateRet = m_oActivity.TransactionUpdate(oTransaction);
+                                        if (iTransactionUpdateRet != 0) return 1;
                                     }
                                     else
                                     {
@@ -443,8 +443,8 @@ namespace MobileID
                                             Common.LogInfoToSendInsert(new LogInfo(Java.Util.UUID.RandomUUID().ToString(), "Submission", "FPS", Common.m_sLogSessionKey, m_oActivity.m_oAppPreferences.getMachine(), m_oActivity.m_oAppPreferences.getDeviceId(), m_oActivity.Resources.GetString(Resource.String.app_version), m_oActivity.m_sUsername, oTransaction.getSearchKey(), string.Empty, 0, oTransaction.getDTResponse(), "Response First DT", string.Empty), ref m_oActivity.m_sLastError);
                                         }
 
-                                        var oRet = m_oActivity.TransactionUpdate(oTransaction);
-                                        if (oRet != 0) return 1;
+                                        var iTransactionUpdateRet = m_oActivity.TransactionUpdate(oTransaction);
+                                        if (iTransactionUpdateRet != 0) return 1;
 
                                         m_oActivity.m_bNewResponse = true;
                                     }
@@ -491,8 +491,8 @@ namespace MobileID
                             {
                                 if (oTransaction.getOneReviewDone())
                                 {
-                                    var oRet = m_oActivity.TransactionUpdate(oTransaction);
-                                    if (oRet != 0) return 1;
+                                    var iTransactionUpdateRet = m_oActivity.TransactionUpdate(oTransaction);
+                                    if (iTransactionUpdateRet != 0) return 1;
                                 }
                             }
                             else
@@ -680,8 +680,8 @@ namespace MobileID
 
                                         Common.LogInfoToSendInsert(new LogInfo(Java.Util.UUID.RandomUUID().ToString(), "Submission", "FRSU", Common.m_sLogSessionKey, m_oActivity.m_oAppPreferences.getMachine(), m_oActivity.m_oAppPreferences.getDeviceId(), m_oActivity.Resources.GetString(Resource.String.app_version), m_oActivity.m_sUsername, oTransaction.getSearchKey(), string.Empty, 0, oTransaction.getDTResponse(), "Response First DT", string.Empty), ref m_oActivity.m_sLastError);
 
-                                        var oRet = m_oActivity.TransactionFRUpdate(oTransaction);
-                                        if (oRet != 0) return 1;
+                                        var iTransactionUpdateRet = m_oActivity.TransactionFRUpdate(oTransaction);
+                                        if (iTransactionUpdateRet != 0) return 1;
 
                                         m_oActivity.m_bNewResponseFR = true;
                                     }
@@ -697,8 +697,8 @@ namespace MobileID
                             {
                                 if (oTransaction.getOneReviewDone())
                                 {
-                                    var oRet = m_oActivity.TransactionFRUpdate(oTransaction);
-                                    if (oRet != 0) return 1;
+                                    var iTransactionUpdateRet = m_oActivity.TransactionFRUpdate(oTransaction);
+                                    if (iTransactionUpdateRet != 0) return 1;
                                 }
                             }
                             else
@@ -721,8 +721,8 @@ namespace MobileID
                             {
                                 if (oTransaction.getUIItemsAttempted())
                                 {
-                                    var oRet = m_oActivity.TransactionFRUpdate(oTransaction);
-                                    if (oRet != 0) return 1;
+                                    var iTransactionUpdateRet = m_oActivity.TransactionFRUpdate(oTransaction);
+                                    if (iTransactionUpdateRet != 0) return 1;
                                 }
                             }
                             else
