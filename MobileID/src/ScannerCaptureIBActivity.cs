@@ -1488,13 +1488,13 @@ namespace MobileID
                         m_savedData.state = AppState.REFRESH;
 
                         UsbManager oUsbManager = (UsbManager)GetSystemService(UsbService);
-                        IDictionary<string, UsbDevice> o = oUsbManager.DeviceList;
+                        IDictionary<string, UsbDevice> oDeviceList = oUsbManager.DeviceList;
 
                         // Permission is requested for every attached scan device that lacks it.
                         // The count below only includes devices the SDK can open, so a device
                         // waiting for permission ends in NO_SCANNER_ATTACHED until a later
                         // refresh.
-                        foreach (UsbDevice oUsbDevice in o.Values)
+                        foreach (UsbDevice oUsbDevice in oDeviceList.Values)
                         {
                             bool bIsBiometricDevice = IBScan.IsScanDevice(oUsbDevice);
                             if (bIsBiometricDevice)
