@@ -806,7 +806,7 @@ namespace MobileID
                     return iReturn;
                 }
 
-                string sText4 = System.Environment.NewLine;
+                string sNewLine = System.Environment.NewLine;
                 sValue = m_sName;
                 if (string.IsNullOrEmpty(sValue))
                 {
@@ -866,7 +866,7 @@ namespace MobileID
                     // Values with line breaks become a tappable row that opens the full text in
                     // TextBlobActivity. The prompt and value are stored in view tags, so the click
                     // handler reads them from the row itself and not from captured loop variables.
-                    if (sVal.Contains(sText4))
+                    if (sVal.Contains(sNewLine))
                     {
 
                         oLayout = new LinearLayout(this);
