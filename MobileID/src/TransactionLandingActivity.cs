@@ -1967,10 +1967,10 @@ namespace MobileID
                 };
                 if (m_oAdditionalSearchButtons.Count > 0)
                 {
-                    Space oObject = new Space(this);
+                    Space oSpace = new Space(this);
                     FrameLayout.LayoutParams oParams = new FrameLayout.LayoutParams(25, 25);
-                    oObject.LayoutParameters = oParams;
-                    m_oLayoutAdditionalSearchesButtons.AddView(oObject);
+                    oSpace.LayoutParameters = oParams;
+                    m_oLayoutAdditionalSearchesButtons.AddView(oSpace);
                 }
                 m_oLayoutAdditionalSearchesButtons.AddView(oButton);
                 m_oAdditionalSearchButtons.Add(oButton);
