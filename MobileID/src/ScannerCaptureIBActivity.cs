@@ -2016,7 +2016,7 @@ namespace MobileID
         {
         }
 
-        public void DeviceImagePreviewAvailable(IBScanDevice DeviceImagePreviewAvailable, IBScanDevice.ImageData image)
+        public void DeviceImagePreviewAvailable(IBScanDevice p0, IBScanDevice.ImageData image)
         {
             try
             {
