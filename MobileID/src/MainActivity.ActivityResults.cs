@@ -1255,11 +1255,10 @@ namespace MobileID
 							sFinger1FileName = new Java.IO.File (m_oFilesDir, m_oTransactionNew.getKey () + ".jpg").AbsolutePath;
 						}
 						// The camera image is downsized to the probe limits and stored again as
-						// JPEG. m_iRETENTIONMAXTRANSACTIONS is passed as the JPEG quality, where
-						// Android expects a value from 0 to 100.
+						// JPEG at quality 100.
 						Bitmap bitmapforassoc = Common.LoadAndResizeBitmap (m_sCacheName, m_iNewProbeMaxWidth, m_iNewProbeMaxHeight);
 						oMemoryStream = new MemoryStream ();
-						bitmapforassoc.Compress (Bitmap.CompressFormat.Jpeg, m_iRETENTIONMAXTRANSACTIONS, oMemoryStream);
+						bitmapforassoc.Compress (Bitmap.CompressFormat.Jpeg, 100, oMemoryStream);
 						oBytes = oMemoryStream.ToArray ();
 						if (Common.writeFile (sFinger1FileName, oBytes, ref m_sLastError) != 0)
 						{
@@ -1348,7 +1347,7 @@ namespace MobileID
 						sFinger2FileName = new Java.IO.File (m_oFilesDir, m_oTransactionNewFR.getKey () + ".jpg").AbsolutePath;
 						Bitmap bitmapforprobe2 = Common.LoadAndResizeBitmap (m_sCacheName, m_iNewProbeMaxWidth, m_iNewProbeMaxHeight);
 						oMemoryStream = new MemoryStream ();
-						bitmapforprobe2.Compress (Bitmap.CompressFormat.Jpeg, m_iRETENTIONMAXTRANSACTIONS, oMemoryStream);
+						bitmapforprobe2.Compress (Bitmap.CompressFormat.Jpeg, 100, oMemoryStream);
 						oBytes = oMemoryStream.ToArray ();
 						if (Common.writeFile (sFinger2FileName, oBytes, ref m_sLastError) != 0)
 						{
@@ -1714,7 +1713,7 @@ namespace MobileID
 						sFinger1FileName = new Java.IO.File (m_oFilesDir, m_oTransactionNewEnroll.getKey () + ".jpg").AbsolutePath;
 						Bitmap bitmapforenroll = Common.LoadAndResizeBitmap (m_sCacheName, m_iNewProbeMaxWidth, m_iNewProbeMaxHeight);
 						oMemoryStream = new MemoryStream ();
-						bitmapforenroll.Compress (Bitmap.CompressFormat.Jpeg, m_iRETENTIONMAXTRANSACTIONS, oMemoryStream);
+						bitmapforenroll.Compress (Bitmap.CompressFormat.Jpeg, 100, oMemoryStream);
 						oBytes = oMemoryStream.ToArray ();
 						if (Common.writeFile (sFinger1FileName, oBytes, ref m_sLastError) != 0)
 						{

@@ -149,10 +149,10 @@ namespace MobileID
                     Common.setText(m_oActivity, m_oActivity.m_txtStatusMessage, "Checking network connectivity ");
                     if (!Common.IsNetworkConnected(m_oActivity))
                     {
-                        int iCountSeconds = MainActivity.ACTIVITYTESTFPSCANNER; // just use this settings for now
+                        int iCountSeconds = 15; // just use this settings for now
                         int iWaitTime = 500;
                         // With a 500 ms wait the loop runs twice per second of
-                        // ACTIVITYTESTFPSCANNER; e.g. a value of 10 gives 20 checks, about 10
+                        // iCountSeconds; e.g. a value of 10 gives 20 checks, about 10
                         // seconds. The dot count cycles 1..5 and then 0 because of i % 6.
                         for (int i = 1; i <= iCountSeconds * (1000 / iWaitTime); i++)
                         {
@@ -186,7 +186,7 @@ namespace MobileID
                     // every 500 ms.
                     if (!Common.IsURLAvailable(m_oActivity, m_oActivity.m_sURL))
                     {
-                        int iCountSeconds = MainActivity.ACTIVITYTESTFPSCANNER; // just use this settings for now
+                        int iCountSeconds = 15; // just use this settings for now
                         int iWaitTime = 500;
                         for (int i = 1; i <= iCountSeconds * (1000 / iWaitTime); i++)
                         {

@@ -671,7 +671,7 @@ namespace MobileID
 		}
 		/// <summary>
 		/// A row may be swiped away once it has been sent and at least one result is no longer
-		/// pending, or once its age in whole hours reaches ACTIVITYMUUPDATE. When review is
+		/// pending, or once its age in whole hours reaches 12. When review is
 		/// required, a row with no completed review is always kept, whatever its age.
 		/// </summary>
 		private bool canDismissWithView(int position, bool bFPView, bool bFRView, bool bIrisView, bool bEnrollView)
@@ -712,7 +712,7 @@ namespace MobileID
 					isOld = true;
 				}
 				// iHours stays -1 when no view flag is set, so age never makes such a row old.
-				if (iHours >= ACTIVITYMUUPDATE)
+				if (iHours >= 12)
 				{
 					isOld = true;
 				}

@@ -469,7 +469,7 @@ namespace MobileID {
 				// First, the network
 				if (!Common.IsNetworkConnected(this)) {
 					// Wait up to 15 seconds in case it is switching
-					for (int i = 1, t = ACTIVITYTESTFPSCANNER, s = m_iRETENTIONMAXTRANSACTIONS; i <= t * (1000 / s); i++) {
+					for (int i = 1, t = 15, s = 100; i <= t * (1000 / s); i++) {
 						System.Threading.Thread.Sleep(s);
 						if (Common.IsNetworkConnected(this)) {
 							break;
@@ -483,7 +483,7 @@ namespace MobileID {
 				// And the URL
 				if (!Common.IsURLAvailable(this, m_sURL)) {
 					// Wait up to 15 seconds, it may be switching and it may be a slow connection
-					for (int i = 1, t = ACTIVITYTESTFPSCANNER, s = m_iRETENTIONMAXTRANSACTIONS; i <= t * (1000 / s); i++) {
+					for (int i = 1, t = 15, s = 100; i <= t * (1000 / s); i++) {
 						System.Threading.Thread.Sleep(s);
 						if (Common.IsURLAvailable(this, m_sURL)) {
 							break;

@@ -495,10 +495,9 @@ namespace MobileID
 
         private void RestartAutoLogoffHandler()
         {
-            // Falls back to ACTIVITYTESTFPSCANNER when no auto-logoff minutes are configured, so
-            // that constant's value is used as a minute count. The result is in milliseconds, e.g.
-            // 15 minutes gives 15 * 60 * 1000 = 900000.
-            int time = ((Common.m_iAutoLogoffMinutes > 0) ? Common.m_iAutoLogoffMinutes : ACTIVITYTESTFPSCANNER) * 60 * 1000;
+            // Falls back to 15 minutes when no auto-logoff minutes are configured. The result is
+            // in milliseconds, e.g. 15 minutes gives 15 * 60 * 1000 = 900000.
+            int time = ((Common.m_iAutoLogoffMinutes > 0) ? Common.m_iAutoLogoffMinutes : 15) * 60 * 1000;
 
             // The handler and runnable are created once and reused; HasCallbacks and
             // RemoveCallbacks only match the same runnable instance, so it must not be recreated

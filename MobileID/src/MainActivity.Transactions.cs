@@ -350,7 +350,7 @@ namespace MobileID
                     int.TryParse(sRetention, out iMaxHours);
                     if (iMaxHours < 0)
                     {
-                        iMaxHours = ACTIVITYMUUPDATE;
+                        iMaxHours = 12;
                     }
                 }
                 else
@@ -778,7 +778,7 @@ namespace MobileID
                     int.TryParse(sRetention, out iMaxHours);
                     if (iMaxHours < 0)
                     {
-                        iMaxHours = ACTIVITYMUUPDATE;
+                        iMaxHours = 12;
                     }
                 }
                 else
@@ -918,7 +918,7 @@ namespace MobileID
                     int.TryParse(sRetention, out iMaxHours);
                     if (iMaxHours < 0)
                     {
-                        iMaxHours = ACTIVITYMUUPDATE;
+                        iMaxHours = 12;
                     }
                 }
                 else
@@ -1059,7 +1059,7 @@ namespace MobileID
                     int.TryParse(sRetention, out iMaxHours);
                     if (iMaxHours < 0)
                     {
-                        iMaxHours = ACTIVITYMUUPDATE;
+                        iMaxHours = 12;
                     }
                 }
                 else
