@@ -38,10 +38,12 @@ namespace Tests
 
             // Text values keep their case and start after the colon; a line without a colon
             // changes nothing.
-            Assert.Equal(0, Parse(oActivity, "  Iris URL : http://Host/irsu/irsu.asmx"));
+            Assert.Equal(0, Parse(oActivity, "Iris URL: http://Host/irsu/irsu.asmx"));
             Assert.Equal("http://Host/irsu/irsu.asmx", Field(oActivity, "m_sIrisURL"));
+            Assert.Equal(0, Parse(oActivity, "  Iris URL : http://Host2/irsu/irsu.asmx"));
+            Assert.Equal("http://Host2/irsu/irsu.asmx", Field(oActivity, "m_sIrisURL"));
             Assert.Equal(0, Parse(oActivity, "Iris URL"));
-            Assert.Equal("http://Host/irsu/irsu.asmx", Field(oActivity, "m_sIrisURL"));
+            Assert.Equal("http://Host2/irsu/irsu.asmx", Field(oActivity, "m_sIrisURL"));
         }
 
         [Fact]
